@@ -1,0 +1,8 @@
+namespace OBDEZA.MobileApps.Components.Authentication
+{
+    public enum PorousType
+    {
+        Soft,
+        Hard
+    }
+}

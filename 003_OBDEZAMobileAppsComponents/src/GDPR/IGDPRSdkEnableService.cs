@@ -1,0 +1,9 @@
+namespace OBDEZA.MobileApps.Components.GDPR
+{
+    public interface IGDPRSdkEnableService
+    {
+        void EnableFacebook(bool enable);
+        void EnableGoogleAnalytics(bool enable);
+        void EnableCxense(bool enable);
+    }
+}

@@ -1,0 +1,7 @@
+namespace OBDEZA.MobileApps.Components.Helpers
+{
+    public interface IClipboardManager
+    {
+        void CopyToClipboard(string text);
+    }
+}

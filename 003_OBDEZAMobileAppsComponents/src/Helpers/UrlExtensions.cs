@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using OBDEZA.MobileApps.Utilities;
+using OBDEZA.MobileApps.Utilities.Network;
+
+namespace OBDEZA.MobileApps.Components.Helpers
+{
+    public static class UrlExtensions
+    {
+        public static string GetFileNameFromUrl(this Uri link)
+        {
+            return Path.GetFileName(link.AbsolutePath);
+        }
+
+        public static string GetFileExtensionFromUrl(this Uri link)
+        {
+            return Path.GetExtension(link.AbsolutePath);
+        }
+
+        public static string AddHeaderForInternalLink(this string link)
+        {
+            // Skipped when origin=app is already present, so the parameter is never added twice.
+            if (string.IsNullOrEmpty(link) || link.Contains("origin=app")) return link;
+
+            var queryStringFromUrl = new QueryStringBuilder(link);
+            queryStringFromUrl.Append("origin", "app");
+            link = queryStringFromUrl.Result;
+            return link;
+        }
+
+        public static string AddPaywallAttributes(this string link, string source, string articlePath)
+        {
+            if (string.IsNullOrEmpty(link)) return link;
+
+            // No duplicate check: each call appends the three utm parameters again.
+            var queryStringFromUrl = new QueryStringBuilder(link);
+            queryStringFromUrl.Append("utm_source", source);
+            queryStringFromUrl.Append("utm_medium", "paywall");
+            queryStringFromUrl.Append("utm_term", articlePath);
+            link = queryStringFromUrl.Result;
+            return link;
+        }
+
+        public static string AddHeaderForAuthentication(this string link, IDeviceInformation deviceInfo)
+        {
+            // Adds origin first, then the platform. A link that already holds appplatform=android
+            // is returned as is.
+            if (!string.IsNullOrWhiteSpace(link) && !link.Contains("appplatform=android"))
+            {
+                link = link.AddHeaderForInternalLink();
+                var queryStringFromUrl = new QueryStringBuilder(link);
+                queryStringFromUrl.Append("appplatform", deviceInfo.DevicePlatform.ToString());
+                link = queryStringFromUrl.Result;
+            }
+
+            return link;
+        }
+
+        public static string AddArticleIdToUrl(this string link, string articleId)
+        {
+            // Appends with '&', so the link must already carry a query string. articleId is not
+            // escaped.
+            return link + "&articleid=" + articleId;
+        }
+
+        public static NameValueCollection AddHeaderForInternalLink(this NameValueCollection queryParams)
+        {
+            // Set replaces any existing origin values instead of adding another.
+            queryParams.Set("origin", "app");
+            return queryParams;
+        }
+
+        public static string RemoveCookieBanner(this string link)
+        {
+            // Same effect as AddHeaderForInternalLink.
+            return link.AddHeaderForInternalLink();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace OBDEZA.MobileApps.Components.Notifications
+{
+    public enum PushNotificationProvider
+    {
+        Pushwoosh,
+        Swrve,
+        Airship
+    }
+}

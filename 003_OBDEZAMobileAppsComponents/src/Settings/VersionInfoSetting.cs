@@ -1,0 +1,39 @@
+using OBDEZA.MobileApps.Services.Models;
+using OBDEZA.MobileApps.Services.Parsers;
+
+namespace OBDEZA.MobileApps.Components.Settings
+{
+    /// <summary>
+    /// Stores the postponed-update choice as a JSON string under one settings key.
+    /// </summary>
+    public class VersionInfoSetting : IVersionInfoSetting
+    {
+        private const string SettingsKey = "PostponedUpdate";
+
+        private readonly ISettingsStorage _settingsStorage;
+        private readonly IJsonParser _jsonParser;
+
+        public VersionInfoSetting(ISettingsStorage settingsStorage, IJsonParser jsonParser)
+        {
+            _settingsStorage = settingsStorage;
+            _jsonParser = jsonParser;
+        }
+
+        public PostponedUpdate PostponedUpdate
+        {
+            get
+            {
+                // A missing key yields an empty string; what that parses to is left to the parser.
+                var postponedUpdate = _settingsStorage.Get(SettingsKey, string.Empty);
+                var result = _jsonParser.ParseJson<PostponedUpdate>(postponedUpdate, null);
+                return result;
+            }
+
+            set
+            {
+                var VersionInfoData = _jsonParser.SerializeObject(value, null);
+                _settingsStorage.AddOrUpdate(SettingsKey, VersionInfoData);
+            }
+        }
+    }
+}

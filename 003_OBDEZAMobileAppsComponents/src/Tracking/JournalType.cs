@@ -1,0 +1,10 @@
+namespace OBDEZA.MobileApps.Components.Tracking
+{
+    public enum JournalType
+    {
+        View,
+        Event,
+        Ad,
+        HttpRequest
+    }
+}

@@ -1,0 +1,7 @@
+namespace OBDEZA.MobileApps.Components.Tracking.UI
+{
+    public interface IViewLoadedState
+    {
+        bool ViewHasBeenFullyLoaded { get; set; }
+    }
+}

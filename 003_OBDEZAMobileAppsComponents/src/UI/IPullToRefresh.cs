@@ -1,0 +1,7 @@
+namespace OBDEZA.MobileApps.Components.UI
+{
+    public interface IPullToRefresh
+    {
+        bool ShouldRefresh { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+
+namespace OBDEZA.MobileApps.NewsApp.Cxense.Interface
+{
+    public interface ICxenseService
+    {
+        Task CxenseAuthenticateUser();
+        Task SendEvent(string locationUrl);
+        Task<string[]> GetSegmentsForUser();
+        /// <summary>
+        /// Resolves the user's segments into a single type.
+        /// </summary>
+        Task<SegmentType> GetSegmentTypeForUser();
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace OBDEZA.MobileApps.NewsApp.Events
+{
+	/// <summary>
+	/// Marker event with no data.
+	/// </summary>
+	public class ShowEditionSelectionEventArgs : EventArgs
+	{
+        public ShowEditionSelectionEventArgs() { }
+	}
+}

@@ -1,0 +1,27 @@
+namespace OBDEZA.MobileApps.NewsApp.Models.Widgets
+{
+	/// <summary>
+	/// Values are fixed, non-sequential server ids. Changing a number breaks the mapping of
+	/// incoming widgets.
+	/// </summary>
+	public enum WidgetType
+	{
+		Unsupported = 0,
+		Html = 1,
+        Url = 156,
+        Bel20 = 47,
+		LiveSportsAnnouncement = 95,
+		ArticleList = 105,
+		Breaking = 110,
+		Banner = 132,
+		Poll = 135,
+		Personalised = 147,
+        Ad = 145,
+		MessagentContentRenderer = 148,
+        ReadLater = 150,
+        Particles = 151,
+        Profile = 152,
+        Rss = 158
+
+    }
+}

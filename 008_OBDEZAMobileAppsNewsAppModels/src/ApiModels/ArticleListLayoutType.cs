@@ -1,0 +1,12 @@
+namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
+{
+	/// <summary>
+	/// Values are char codes, so Horizontal is 66 ('B'). The default value 0 matches no member.
+	/// </summary>
+	public enum ArticleListLayoutType
+	{
+		Horizontal = 'B',
+		Vertical = 'C',
+		Tiled = 'D'
+	};
+}

@@ -1,0 +1,27 @@
+namespace OBDEZA.MobileApps.NewsApp.Models.Configuration.ArticleTeaser
+{
+    using static ArticleTeaserPlusImagePosition;
+
+    /// <summary>
+    /// Where the plus label sits on a teaser image; NoImage means the label is shown without an
+    /// image placement.
+    /// </summary>
+    public enum ArticleTeaserPlusImagePosition
+    {
+        LeftTopCorner,
+        RightTopCorner,
+        RightBottomCorner,
+        LeftBottomCorner,
+        NoImage
+    }
+
+
+    public interface IArticleTeaserConfiguration
+    {
+        /// <summary>
+        /// Whether the plus label is drawn on the teaser image; PlusImagePosition gives the corner.
+        /// </summary>
+        bool ShowPlusLabelOnImage { get; }
+        ArticleTeaserPlusImagePosition PlusImagePosition { get; }
+    }   
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace OBDEZA.MobileApps.NewsApp.Models.Configuration
+{
+	public interface IMyNewsEditionConfiguration
+	{
+		/// <summary>
+		/// Section picked by Guid. Guid.Empty is the default value and identifies no section.
+		/// </summary>
+		Guid SectionId { get; }
+	}
+}

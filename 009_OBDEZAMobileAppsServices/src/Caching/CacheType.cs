@@ -1,0 +1,11 @@
+namespace OBDEZA.MobileApps.Services.Caching
+{
+    /// <summary>
+    /// Chooses whether cached data lives only in memory or survives restarts.
+    /// </summary>
+    public enum CacheType
+    {
+        InMemory,
+        Persistent
+    }
+}

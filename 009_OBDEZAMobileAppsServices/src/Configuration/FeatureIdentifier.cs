@@ -1,0 +1,18 @@
+namespace OBDEZA.MobileApps.Services.Configuration
+{
+    /// <summary>
+    /// Keys of remote on/off feature flags.
+    /// </summary>
+    public enum FeatureIdentifier
+    {
+        ShowTagsOnSearch,
+        SsoDeeplinkAllowUserSwitch,
+        EnableSubscriptionIos,
+        EnableSubscriptionAndroid,
+        EnableUniversalLoginServiceNavigation,
+        EnableUniversalLoginPaywall,
+        TripleAPaywallSubscribeButtonHidden,
+        EnablePorous,
+        EnableSuperSecretMode
+    }
+}

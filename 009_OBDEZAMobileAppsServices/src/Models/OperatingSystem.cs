@@ -1,0 +1,11 @@
+namespace OBDEZA.MobileApps.Services.Models
+{
+    /// <summary>
+    /// Android is the default value, so an unset field reads as Android.
+    /// </summary>
+    public enum OperatingSystem
+    {
+        Android,
+        iOS
+    }
+}

@@ -1,0 +1,14 @@
+using System.Net.Http;
+
+namespace OBDEZA.MobileApps.Services.Network
+{
+    /// <summary>
+    /// The overload with a handler lets callers set up the message pipeline themselves.
+    /// </summary>
+    public interface IHttpClientFactory
+    {
+        HttpClient Build();
+
+	    HttpClient Build(HttpMessageHandler messageHandler);
+    }
+}
