@@ -150,25 +150,25 @@ namespace OBDEZA.MobileApps.Utilities.Configuration
         /// Gets the preview base URL for events.
         /// </summary>
         /// <value>The api base URL.</value>
-        string TmgTrackerPreviewUrl { get; }
+        string ElneroTrackerPreviewUrl { get; }
 
         /// <summary>
         /// Gets the production base URL for events.
         /// </summary>
         /// <value>The api base URL.</value>
-        string TmgTrackerProductionUrl { get; }
+        string ElneroTrackerProductionUrl { get; }
 
         /// <summary>
         /// Gets the preview Heartbeat base URL.
         /// </summary>
         /// <value>The api base URL.</value>
-        string TmgHeartBeatTrackerPreviewUrl { get; }
+        string ElneroHeartBeatTrackerPreviewUrl { get; }
 
         /// <summary>
         /// Gets the production Heartbeat base URL.
         /// </summary>
         /// <value>The api base URL.</value>
-        string TmgHeartBeatTrackerProductionUrl { get; }
+        string ElneroHeartBeatTrackerProductionUrl { get; }
 
         /// <summary>
         /// Gets the Authorization request type for the current brand

@@ -9,6 +9,15 @@ namespace OBDEZA.MobileApps.Utilities.Diagnostics
 
         Warning,
 
-        Error
+        Error,
+
+        // Other names the callers use for the same levels.
+        Debug = Diagnostic,
+
+        Trace = Diagnostic,
+
+        Info = Diagnostic,
+
+        Warn = Warning
     }
 }

@@ -11,6 +11,19 @@ namespace OBDEZA.MobileApps.Utilities.Network
 
         BadConnectionRetry,
 
-        NoConnectionNoRetry
+        NoConnectionNoRetry,
+
+        // The names the request tracker and the presenter use for the same states.
+        NotConnected = NoConnectionNoRetry,
+
+        UnableToConnect = NoConnectionNoRetry,
+
+        ReConnecting = TechnicalIssueNoRetry,
+
+        RequestFailed = TechnicalIssueNoRetry,
+
+        NotReachable = BadConnectionRetry,
+
+        RetryingTimerStarted = BadConnectionRetry
     }
 }

@@ -28,12 +28,12 @@ namespace OBDEZA.MobileApps.NewsApp.Configuration
             // tracked.
             urls.Add(appConfig.MhTrackerPreviewUrl);
             urls.Add(appConfig.MhTrackerProductionUrl);
-            urls.Add(appConfig.TmgTrackerPreviewUrl);
-            urls.Add(appConfig.TmgTrackerProductionUrl);
+            urls.Add(appConfig.ElneroTrackerPreviewUrl);
+            urls.Add(appConfig.ElneroTrackerProductionUrl);
             urls.Add(appConfig.MhHeartBeatTrackerPreviewUrl);
-            urls.Add(appConfig.TmgHeartBeatTrackerPreviewUrl);
+            urls.Add(appConfig.ElneroHeartBeatTrackerPreviewUrl);
             urls.Add(appConfig.MhHeartBeatTrackerProductionUrl);
-            urls.Add(appConfig.TmgHeartBeatTrackerProductionUrl);
+            urls.Add(appConfig.ElneroHeartBeatTrackerProductionUrl);
             urls.Add(cxsenseConfiguration.CxenseBaseUrl);
             urls.Add(cxsenseConfiguration.EventBaseUrl);
 

@@ -8,13 +8,17 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configs
 {
     public class AppConfig : IAppConfig
     {
-        public Environment Environment => Environment.Production;
+        public Environment Environment => Environment.Prod;
         public int ApiTimeoutSeconds => 20;
         public string CustomUrlScheme => BrandName.ToLower() + "-news-app://";
         public bool IsCALVILIN => BrandName == "CALVILIN";
         public bool IsBRATATO => BrandName == "BRATATO";
         public bool IsEVMETOR => BrandName == "EVMETOR";
         public bool IsRENVOLIN => BrandName == "RENVOLIN";
+        public bool IsDSO => BrandName == "DSO";
+        public bool IsGVA => BrandName == "GVA";
+        public bool IsHBVL => BrandName == "HBVL";
+        public bool IsNHD => BrandName == "NHD";
         public bool IsDRALEVAN => BrandName == "DRALEVAN";
         public bool IsWELRIRIO => BrandName == "WELRIRIO";
         public bool IsLD => BrandName == "LD";
@@ -54,9 +58,11 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configs
 
         /// <summary>
         /// The environment prefix comes first. Production and other environments differ only by
-        /// this prefix.
+        /// this prefix. The environment variable NEWSAPP_API_BASE_URL, when set, points the app at
+        /// another API host (for example a local one).
         /// </summary>
         public string ApiBaseURL =>
+            System.Environment.GetEnvironmentVariable("NEWSAPP_API_BASE_URL") ??
             "https://" + Environment.ToUrlPrefix() + "contentapi.newsbrand.example";
 
         public string ApiVersion => "api/v2";
@@ -67,6 +73,7 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configs
         public string ApiVersionURL => $"{ApiBaseURL}/{ApiVersion}";
 
         public string DomainURL => $"http://{Environment.ToWebUrlPrefix()}.newsbrand.example";
+        public string MobileDomainURL => DomainURL;
         public string ArticleBaseURL => $"{DomainURL}/cnt";
         /// <summary>
         /// A new list is built on each read, so changes made by callers are not kept.

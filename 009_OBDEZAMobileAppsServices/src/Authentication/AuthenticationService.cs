@@ -257,6 +257,15 @@ namespace OBDEZA.MobileApps.Services.Authentication
             }
         }
 
+        public void UpdateSsoCookie(CookieContainer cookieContainer)
+        {
+            var cookies = cookieContainer.ToList(_appConfig.DomainURL);
+            if (cookies.Any())
+            {
+                UpdateCookies(cookies);
+            }
+        }
+
         public void ClearExistingUserAccounts()
         {
             // Same as Logout but without clearing cookies on the old instance or publishing a

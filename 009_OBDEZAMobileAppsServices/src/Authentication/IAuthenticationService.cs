@@ -23,5 +23,10 @@ namespace OBDEZA.MobileApps.Services.Authentication
         /// </summary>
         void UpdateCookies(IList<Cookie> cookies);
         void ClearExistingUserAccounts();
+
+        /// <summary>
+        /// Stores the sign-in cookies an authenticated response has set.
+        /// </summary>
+        void UpdateSsoCookie(CookieContainer cookieContainer);
     }
 }

@@ -507,7 +507,7 @@ namespace OBDEZA.MobileApps.Services.Configuration
         {
             // The app version must parse as an integer: the version code on Android, the version
             // name elsewhere; otherwise this throws.
-            var versionCode = int.Parse(_deviceInfo.DevicePlatform == DevicePlatform.Android ? _deviceInfo.AppVersionCode : _deviceInfo.AppVersionName);
+            var versionCode = int.Parse(_deviceInfo.DevicePlatform == DevicePlatform.android ? _deviceInfo.AppVersionCode : _deviceInfo.AppVersionName);
             _settingsServiceStorageProvider.StoreAllSettings(_loadedSettings, _loadedWords, _loadedFeatureSwitches, _settingsVersion, versionCode);
         }
 
@@ -635,7 +635,7 @@ namespace OBDEZA.MobileApps.Services.Configuration
 
         private void CheckNewAppVersion()
         {
-            var versionCode = int.Parse(_deviceInfo.DevicePlatform == DevicePlatform.Android ? _deviceInfo.AppVersionCode : _deviceInfo.AppVersionName);
+            var versionCode = int.Parse(_deviceInfo.DevicePlatform == DevicePlatform.android ? _deviceInfo.AppVersionCode : _deviceInfo.AppVersionName);
             var lastVersion = _settingsServiceStorageProvider.LoadAppVersion();
 
             // Only an upgrade clears the cache; the same or a lower version keeps it.

@@ -12,7 +12,7 @@ namespace OBDEZA.MobileApps.Services.Helpers
 		/// Writes a single Cookie header holding all of the user's cookies for domainUrl as
 		/// "name=value;" pairs. With no user or no cookies, the header is empty.
 		/// </summary>
-		public static HttpRequestMessage AppendDomainCookies(this HttpRequestMessage request, string domainUrl, UserAccount currentUser)
+		public static HttpRequestMessage AppendDomainCookies(HttpRequestMessage request, string domainUrl, UserAccount currentUser)
 		{
 			if(currentUser?.Cookies == null)
 			{

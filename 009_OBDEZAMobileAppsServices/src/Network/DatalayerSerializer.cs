@@ -1,4 +1,3 @@
-using OBDEZA.MobileApps.Utilities.Extensions;
 using OBDEZA.MobileApps.Utilities.Models;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using OBDEZA.MobileApps.Services.Network.Handlers;
 using OBDEZA.MobileApps.Utilities.Configuration;
 using System;
 using System.Net.Http;
@@ -12,9 +13,34 @@ namespace OBDEZA.MobileApps.Services.Network
 		private readonly IAppConfig _appConfig;
 		private HttpClient _httpClient;
 
+		private readonly IMessageHandlerFactory _messageHandlerFactory;
+		private HttpClient _cookieLessClient;
+
 		public HttpClientFactory(IAppConfig appConfig)
 		{
 			_appConfig = appConfig;
+		}
+
+		public HttpClientFactory(IAppConfig appConfig, IMessageHandlerFactory messageHandlerFactory)
+			: this(appConfig)
+		{
+			_messageHandlerFactory = messageHandlerFactory;
+		}
+
+		public HttpClient BuildCookieLessClient()
+		{
+			if (_cookieLessClient == null)
+			{
+				var handler = _messageHandlerFactory?.CreateMessageHandler(true) ?? new HttpClientHandler();
+				if (handler is HttpClientHandler clientHandler)
+				{
+					clientHandler.UseCookies = false;
+				}
+
+				_cookieLessClient = ConfigureHttpClient(new HttpClient(handler));
+			}
+
+			return _cookieLessClient;
 		}
 
 		public HttpClient Build()

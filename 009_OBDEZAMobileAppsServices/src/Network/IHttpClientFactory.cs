@@ -10,5 +10,10 @@ namespace OBDEZA.MobileApps.Services.Network
         HttpClient Build();
 
 	    HttpClient Build(HttpMessageHandler messageHandler);
+
+        /// <summary>
+        /// A client that keeps no cookies: they are sent and stored by the caller.
+        /// </summary>
+        HttpClient BuildCookieLessClient();
     }
 }

@@ -1,5 +1,4 @@
-using OBDEZA.MobileApps.Services.Authentication;
-using Polly.Retry;
+using Polly;
 
 namespace OBDEZA.MobileApps.Services.Network
 {
@@ -8,11 +7,13 @@ namespace OBDEZA.MobileApps.Services.Network
     /// </summary>
     public interface IRetryPolicyProvider
     {
-        RetryPolicy GetDefaultRetryPolicy(string requestUrl);
+        IAsyncPolicy GetDefaultRetryPolicy(string requestUrl);
+
+        IAsyncPolicy GetNoOPolicy();
 
         /// <summary>
-        /// The authentication policy also receives the authentication service.
+        /// Retries a request that the API refused, once the user has been authenticated again.
         /// </summary>
-        RetryPolicy GetAuthenticationRetryPolicy(IAuthenticationService authenticationService, string requestUrl);
+        IAsyncPolicy GetAuthenticationRetryPolicy(string requestUrl);
     }
 }

@@ -131,7 +131,7 @@ namespace OBDEZA.MobileApps.Services.Network
 
             message.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(this.ContentType));
             // Android sends the version name, and other platforms send the version code.
-            message.Headers.Add("AppVersion", _deviceInfo.DevicePlatform == DevicePlatform.Android ? _deviceInfo.AppVersionName : _deviceInfo.AppVersionCode);
+            message.Headers.Add("AppVersion", _deviceInfo.DevicePlatform == DevicePlatform.android ? _deviceInfo.AppVersionName : _deviceInfo.AppVersionCode);
 
             if (this.Authenticated && _authenticationService.Value.CurrentUser != null)
             {

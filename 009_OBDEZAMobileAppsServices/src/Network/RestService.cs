@@ -91,7 +91,7 @@ namespace OBDEZA.MobileApps.Services.Network
             if (authenticated == true)
             {
                 // Create the retries policy.
-                var policy = _retryPolicyProvider.GetAuthenticationRetryPolicy(_authenticationService.Value, sanitizedUrl);
+                var policy = _retryPolicyProvider.GetAuthenticationRetryPolicy(sanitizedUrl);
 
                 // Wrap the inner API call by the retry policy.
                 return policy.ExecuteAsync(async () => await GetWithRetryInternal(sanitizedUrl, authenticated, contentType).ConfigureAwait(false));
@@ -397,7 +397,7 @@ namespace OBDEZA.MobileApps.Services.Network
         private void AddAppVersionToHeader(HttpRequestMessage request)
         {
             // Android sends the version name, and other platforms send the version code.
-            request.Headers.Add("AppVersion", _deviceInfo.DevicePlatform == DevicePlatform.Android ? _deviceInfo.AppVersionName : _deviceInfo.AppVersionCode);
+            request.Headers.Add("AppVersion", _deviceInfo.DevicePlatform == DevicePlatform.android ? _deviceInfo.AppVersionName : _deviceInfo.AppVersionCode);
         }
     }
 }

@@ -183,7 +183,7 @@ namespace OBDEZA.MobileApps.Components.Tracking.Partners
         private void AddAzureTrackerSpecificInfo(IDictionary<string, string> dataLayer, ISessionInfo sessionInfo)
         {
             // iOS reports the version name while other platforms report the version code.
-            var appVersion = _deviceInfo.DevicePlatform == DevicePlatform.iOS ? _deviceInfo.AppVersionName : _deviceInfo.AppVersionCode;
+            var appVersion = _deviceInfo.DevicePlatform == DevicePlatform.ios ? _deviceInfo.AppVersionName : _deviceInfo.AppVersionCode;
 
             dataLayer.Add("device_resolution", _deviceInfo.Resolution);
             dataLayer.Add("device_orientation", _deviceInfo.OrientationName);

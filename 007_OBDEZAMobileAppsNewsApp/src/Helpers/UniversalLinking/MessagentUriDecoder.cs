@@ -90,7 +90,7 @@ namespace OBDEZA.MobileApps.NewsApp.Helpers.UniversalLinking
             var request = new HttpRequestMessage(HttpMethod.Get, uri);
             request.Headers.Add("Cache-Control", "no-cache");
             // iOS sends the version name and other platforms send the version code.
-            request.Headers.Add("AppVersion", _deviceInfo.DevicePlatform == DevicePlatform.iOS ? _deviceInfo.AppVersionName : _deviceInfo.AppVersionCode);
+            request.Headers.Add("AppVersion", _deviceInfo.DevicePlatform == DevicePlatform.ios ? _deviceInfo.AppVersionName : _deviceInfo.AppVersionCode);
 
             // App cookies are attached only for the app's own domain and its subdomains.
             if (IsAppDomain(uri))

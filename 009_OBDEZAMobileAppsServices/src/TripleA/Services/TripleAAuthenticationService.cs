@@ -2,6 +2,7 @@ using OBDEZA.MobileApps.Services.Authentication;
 using OBDEZA.MobileApps.Services.Caching;
 using OBDEZA.MobileApps.Services.TripleA.Clients;
 using OBDEZA.MobileApps.Services.TripleA.Models;
+using OBDEZA.MobileApps.Utilities;
 using OBDEZA.MobileApps.Utilities.Configuration;
 using OBDEZA.MobileApps.Utilities.Models;
 using System;
@@ -79,6 +80,27 @@ namespace OBDEZA.MobileApps.Services.TripleA.Services
 				await _persistentCache.InvalidateCache();
 				await _cache.InvalidateCache();
 			}
+		}
+
+		void IAuthenticationService.Logout() => Logout().Forget();
+
+		async Task<AuthenticationResult> IAuthenticationService.AuthenticateWithCookies(AuthenticationInformation authenticationInformation)
+		{
+			// Signing in takes the e-mail address and password that the login page hands over as cookies.
+			var email = authenticationInformation.Cookies.FirstOrDefault(x => x.Name == "email")?.Value;
+			var password = authenticationInformation.Cookies.FirstOrDefault(x => x.Name == "password")?.Value;
+			return new AuthenticationResult { UserAccount = await Login(email, password).ConfigureAwait(false) };
+		}
+
+		public void ClearExistingUserAccounts()
+		{
+			CurrentUser = null;
+			_authenticationCookieRepository.ClearWebViewCookies();
+		}
+
+		public void UpdateSsoCookie(System.Net.CookieContainer cookieContainer)
+		{
+			UpdateCookies(cookieContainer.ToList(_appConfig.DomainURL));
 		}
 
 		public Task<bool> IsLoggedIn()
