@@ -138,7 +138,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Bootstrap
                 }
 
                 var appConfig = new AppConfig();
-                if (appConfig.Environment != MobileApps.Utilities.Configuration.Environment.Release)
+                if (appConfig.Environment != MobileApps.Utilities.Configuration.Environment.Prod)
                 {
                     // Web contents debugging is only switched on outside Release builds. The call
                     // is dispatched to the UI thread.

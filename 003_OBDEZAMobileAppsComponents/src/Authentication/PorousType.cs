@@ -3,6 +3,8 @@ namespace OBDEZA.MobileApps.Components.Authentication
     public enum PorousType
     {
         Soft,
-        Hard
+        Hard,
+        None,
+        SoftPorous
     }
 }

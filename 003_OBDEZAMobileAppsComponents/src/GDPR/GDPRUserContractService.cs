@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using OBDEZA.MobileApps.Services.Authentication;
 
 namespace OBDEZA.MobileApps.Components.GDPR
@@ -84,6 +85,13 @@ namespace OBDEZA.MobileApps.Components.GDPR
         /// <summary>
         /// Needs cookies and social media only.
         /// </summary>
+        /// <summary>
+        /// Push and Firebase Analytics follow the analytics rule: cookies plus analytics.
+        /// </summary>
+        public bool AirshipApproved => _gdprService.CookiesAllowed && _gdprService.AnalyticsAllowed;
+
+        public bool FirebaseAnalyticsApproved => _gdprService.CookiesAllowed && _gdprService.AnalyticsAllowed;
+
         public bool SocialMediaEmbedsApproved => _gdprService.CookiesAllowed && _gdprService.SocialMediaAllowed;
 
         public bool DidStoreGdprConsentsOnFirstRun
@@ -113,6 +121,24 @@ namespace OBDEZA.MobileApps.Components.GDPR
         public bool GetLocalUserConsentForPurpose(string purposeId)
         {
             return _gdprConsentsSettings.GetUserConsentForPurpose(purposeId);
+        }
+
+        /// <summary>
+        /// A vendor's consent is stored under its id, beside the purposes.
+        /// </summary>
+        public bool GetLocalUserConsentForVendor(string vendorId)
+        {
+            return _gdprConsentsSettings.GetUserConsentForPurpose(vendorId);
+        }
+
+        public void PopulateDatalayerWithGDPRValues(IDictionary<string, string> dataLayer)
+        {
+            dataLayer["didomicookie"] = CookiesAllowedConsent.ToString().ToLower();
+            dataLayer["didomiadvert"] = AdDeliveryAllowedConsent.ToString().ToLower();
+            dataLayer["didomiadvertpersonalisation"] = AdPersonalisationAllowedConsent.ToString().ToLower();
+            dataLayer["didomianalytics"] = AnalyticsAllowedConsent.ToString().ToLower();
+            dataLayer["didomipersonalisation"] = ContentPersonalisationAllowedConsent.ToString().ToLower();
+            dataLayer["didomisocial"] = SocialMediaAllowedConsent.ToString().ToLower();
         }
     }
 }

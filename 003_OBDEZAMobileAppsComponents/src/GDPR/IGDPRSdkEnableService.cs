@@ -5,5 +5,9 @@ namespace OBDEZA.MobileApps.Components.GDPR
         void EnableFacebook(bool enable);
         void EnableGoogleAnalytics(bool enable);
         void EnableCxense(bool enable);
+
+        void EnableAirship(bool enable);
+
+        void EnableFirebaseAnalytics(bool enable);
     }
 }

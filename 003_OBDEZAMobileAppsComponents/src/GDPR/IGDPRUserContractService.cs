@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace OBDEZA.MobileApps.Components.GDPR
 {
     public interface IGDPRUserContractService
@@ -22,5 +23,16 @@ namespace OBDEZA.MobileApps.Components.GDPR
 
         void CopyValuesToLocalStorage();
         bool GetLocalUserConsentForPurpose(string purposeId);
+
+        bool AirshipApproved { get; }
+
+        bool FirebaseAnalyticsApproved { get; }
+
+        bool GetLocalUserConsentForVendor(string vendorId);
+
+        /// <summary>
+        /// Adds the consent of each purpose to a tracking data layer.
+        /// </summary>
+        void PopulateDatalayerWithGDPRValues(IDictionary<string, string> dataLayer);
     }
 }

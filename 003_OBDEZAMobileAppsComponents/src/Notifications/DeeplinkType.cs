@@ -16,6 +16,8 @@ namespace OBDEZA.MobileApps.Components.Notifications
         Tag,
         Registration,
         Podcast,
-        Dossier
+        Dossier,
+        ChannelHomepage,
+        Search
     }
 }

@@ -25,7 +25,7 @@ namespace OBDEZA.MobileApps.Components.Settings
             {
                 // A missing key yields an empty string; what that parses to is left to the parser.
                 var postponedUpdate = _settingsStorage.Get(SettingsKey, string.Empty);
-                var result = _jsonParser.ParseJson<PostponedUpdate>(postponedUpdate, null);
+                var result = _jsonParser.ParseJson<PostponedUpdate>(postponedUpdate);
                 return result;
             }
 

@@ -18,7 +18,7 @@ namespace OBDEZA.MobileApps.NewsApp.Configs
 
         private string ToTealiumPrefix(IAppConfig appConfig)
         {
-            if (appConfig.Environment == Utilities.Configuration.Environment.Live)
+            if (appConfig.Environment == Utilities.Configuration.Environment.Prod)
             {
                 return "prod";
             }

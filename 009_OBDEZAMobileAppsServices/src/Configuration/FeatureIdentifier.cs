@@ -13,6 +13,12 @@ namespace OBDEZA.MobileApps.Services.Configuration
         EnableUniversalLoginPaywall,
         TripleAPaywallSubscribeButtonHidden,
         EnablePorous,
-        EnableSuperSecretMode
+        EnableSuperSecretMode,
+        CheckForDifferentUserOriginatingFromDeeplink,
+        FFMeteringEnabled,
+        FFMeteringConsentManagerv2,
+        ShowTagsInResults,
+        SubscribeButton,
+        TranslateDeeplinks
     }
 }

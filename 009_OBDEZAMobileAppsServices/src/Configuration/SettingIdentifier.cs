@@ -51,6 +51,36 @@ namespace OBDEZA.MobileApps.Services.Configuration
         SessionTrackerMinSessionsRank3,
         SessionTrackerRank1Name,
         SessionTrackerRank2Name,
-        SessionTrackerRank3Name
+        SessionTrackerRank3Name,
+        AppAdUnitId,
+        ConnectionUrl,
+        ServiceMetering,
+        ServiceMeteringV2,
+        SoftPorousButton,
+        SubscribeButtonUrl,
+        CxAnonymousPaywallURLFreeArticle,
+        CxAnonymousPaywallURLPaidArticle,
+        CxExSubscriberPaywallURLPaidArticle,
+        CxNonSubscriberPaywallURLFreeArticle,
+        CxProspectPaywallURLFreeArticle,
+        CxProspectPaywallURLPaidArticle,
+        CxSubscriberWithoutDigitalPaywallURLFreeArticle,
+        CxSubscriberWithoutDigitalPaywallURLPaidArticle,
+
+        // Other names the code uses for the settings above.
+        FacebookURL = FacebookUrl,
+        AppStoreURL = AppStoreUrl,
+        PrivacyAndConditionsUrl = PrivacyAndConditions,
+        PaywallBaseUrl = PaywallUrl,
+        Porous = PorousType,
+        PrerollUrl = AdvertisePrerollURL,
+        GoogleAdsVideoPreRollUrl = AdvertisePrerollURL,
+        TripleASubscribeURL = TripleAPaywallSubscribeUrl,
+        TrackingMaxDays = SessionTrackerMaxDays,
+        TrackingMinSessionRank2 = SessionTrackerMinSessionsRank2,
+        TrackingMinSessionRank3 = SessionTrackerMinSessionsRank3,
+        TrackingMinSessionRank1Name = SessionTrackerRank1Name,
+        TrackingMinSessionRank2Name = SessionTrackerRank2Name,
+        TrackingMinSessionRank3Name = SessionTrackerRank3Name
     }
 }

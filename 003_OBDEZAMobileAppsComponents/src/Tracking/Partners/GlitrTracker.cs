@@ -53,7 +53,7 @@ namespace OBDEZA.MobileApps.Components.Tracking.Partners
             string attentionTimeServiceUrl;
 
             // Any environment other than Production uses the preview endpoints.
-            if (appConfig.Environment == Environment.Production)
+            if (appConfig.Environment == Environment.Prod)
             {
                 dataLayerUrl = _appConfig.IsTALDAVEX ? _appConfig.ElneroTrackerProductionUrl : _appConfig.MhTrackerProductionUrl;
                 attentionTimeServiceUrl = _appConfig.IsTALDAVEX ? _appConfig.ElneroHeartBeatTrackerProductionUrl : _appConfig.MhHeartBeatTrackerProductionUrl;

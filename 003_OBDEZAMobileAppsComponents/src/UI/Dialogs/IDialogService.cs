@@ -15,6 +15,11 @@ namespace OBDEZA.MobileApps.Components.UI.Dialogs
         /// </summary>
         Task<bool> ShowConfirmationAlert(string title, string message, string acceptButton = "Ok", string cancelButton = "");
 
+        /// <summary>
+        /// The same as ShowConfirmationAlert, under the name the Android screens use.
+        /// </summary>
+        Task<bool> ShowConfirmationAlertAsync(string title, string message, string acceptButton = "Ok", string cancelButton = "");
+
 
         /// <summary>
         /// Shows alert window with custom title, message, and acceptButton title

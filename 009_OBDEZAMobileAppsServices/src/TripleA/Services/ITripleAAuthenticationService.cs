@@ -27,5 +27,7 @@ namespace OBDEZA.MobileApps.Services.TripleA.Services
         Task<UserAccount> AuthenticateExistingUser();
 
         Task<UserAccount> Refresh();
+
+        void UpdateCookies(System.Collections.Generic.IList<System.Net.Cookie> cookies);
     }
 }

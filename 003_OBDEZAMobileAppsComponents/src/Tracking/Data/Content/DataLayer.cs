@@ -147,6 +147,7 @@ namespace OBDEZA.MobileApps.Components.Tracking.Data.Content
         public const string TagOldValues = "tag_oldvalues";
         public const string TagNewValues = "tag_newvalues";
         public const string DeviceAdvertisementIdKey = "device_advertisingid";
+        public const string DeviceVendorIdKey = "device_vendorid";
         public const string PreviousPageTypeKey = "previous_page_type";
         public const string PreviousUrlKey = "previous_url";
         public const string PreviousViewIdKey = "previous_view_id";
@@ -602,6 +603,12 @@ namespace OBDEZA.MobileApps.Components.Tracking.Data.Content
         {
             get => GetData(DeviceAdvertisementIdKey);
             set => SetData(DeviceAdvertisementIdKey, value);
+        }
+
+        public string DeviceVendorId
+        {
+            get => GetData(DeviceVendorIdKey);
+            set => SetData(DeviceVendorIdKey, value);
         }
 
         public string PreviousPageType
