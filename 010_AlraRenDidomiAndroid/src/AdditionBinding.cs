@@ -1,13 +1,9 @@
 using Android.Content;
-using Android.Content.PM;
 using Android.Content.Res;
-using Android.Graphics;
-using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Java.IO;
 using Java.Util;
-using Java.Util.Functions;
 using System;
 using System.Collections.Generic;
 

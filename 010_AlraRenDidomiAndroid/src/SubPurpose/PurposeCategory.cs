@@ -1,7 +1,6 @@
 using System;
 using Android;
 using Android.Runtime;
-using Android.OS;
 using Java.Interop;
 using Java.IO;
 namespace AlraRen.Didomi.Android.SubPurpose {

@@ -410,6 +410,25 @@ namespace Com.Cybetor.Sdk.Audience
 #pragma warning restore 0169
 
 		static IntPtr id_addExtraParameter_Ljava_lang_String_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.audience']/class[@name='BaseEvent']/method[@name='addExtraParameter' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
+		[Register ("addExtraParameter", "(Ljava/lang/String;Ljava/lang/String;)V", "GetAddExtraParameter_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void AddExtraParameter (string p0, string p1)
+		{
+			if (id_addExtraParameter_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_addExtraParameter_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "addExtraParameter", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_addExtraParameter_Ljava_lang_String_Ljava_lang_String_, new JValue (native_p0), new JValue (native_p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addExtraParameter", "(Ljava/lang/String;Ljava/lang/String;)V"), new JValue (native_p0), new JValue (native_p1));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 
 		static Delegate cb_clone;
 #pragma warning disable 0169
@@ -498,6 +517,23 @@ namespace Com.Cybetor.Sdk.Audience
 #pragma warning restore 0169
 
 		static IntPtr id_removeExtraParameter_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.audience']/class[@name='BaseEvent']/method[@name='removeExtraParameter' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("removeExtraParameter", "(Ljava/lang/String;)V", "GetRemoveExtraParameter_Ljava_lang_String_Handler")]
+		public virtual unsafe void RemoveExtraParameter (string p0)
+		{
+			if (id_removeExtraParameter_Ljava_lang_String_ == IntPtr.Zero)
+				id_removeExtraParameter_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "removeExtraParameter", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeExtraParameter_Ljava_lang_String_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeExtraParameter", "(Ljava/lang/String;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 
 		static Delegate cb_sendEvent;
 #pragma warning disable 0169
@@ -555,6 +591,21 @@ namespace Com.Cybetor.Sdk.Audience
 #pragma warning restore 0169
 
 		static IntPtr id_setEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.audience']/class[@name='BaseEvent']/method[@name='setEventType' and count(parameter)=1 and parameter[1][@type='com.cybetor.sdk.audience.BaseEvent.EventType']]"
+		[Register ("setEventType", "(Lcom/cybetor/sdk/audience/BaseEvent$EventType;)V", "GetSetEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_Handler")]
+		public virtual unsafe void SetEventType (global::Com.Cybetor.Sdk.Audience.BaseEvent.EventType p0)
+		{
+			if (id_setEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_ == IntPtr.Zero)
+				id_setEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_ = JNIEnv.GetMethodID (class_ref, "setEventType", "(Lcom/cybetor/sdk/audience/BaseEvent$EventType;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEventType", "(Lcom/cybetor/sdk/audience/BaseEvent$EventType;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.cybetor.sdk.audience']/class[@name='BaseEvent.EventType']"
 		[global::Android.Runtime.Register ("com/cybetor/sdk/audience/BaseEvent$EventType", DoNotGenerateAcw=true)]

@@ -313,7 +313,7 @@ namespace Com.Cybetor.Sdk.Audience
 					SetHandle (
 							JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", new JValue (p0)),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, id_ctor_Landroid_content_Context_, new JValue (p0));
+					JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", new JValue (p0));
 					return;
 				}
 

@@ -114,7 +114,7 @@ namespace Com.Cybetor.Sdk.Stream {
 		static IntPtr id_getCurrentDomain;
 		static IntPtr id_setCurrentDomain_Ljava_lang_String_;
 		/// <summary>
-		/// Read-only here; a null Java string comes back as null.
+		/// A null Java string comes back as null.
 		/// </summary>
 		public unsafe virtual string CurrentDomain {
 			[Register ("getCurrentDomain", "()Ljava/lang/String;", "GetGetCurrentDomainHandler")]
@@ -131,6 +131,21 @@ namespace Com.Cybetor.Sdk.Stream {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCurrentDomain", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setCurrentDomain", "(Ljava/lang/String;)V", "GetSetCurrentDomain_Ljava_lang_String_Handler")]
+			set {
+				if (id_setCurrentDomain_Ljava_lang_String_ == IntPtr.Zero)
+					id_setCurrentDomain_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCurrentDomain", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setCurrentDomain_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCurrentDomain", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -180,6 +195,21 @@ namespace Com.Cybetor.Sdk.Stream {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getResolution", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setResolution", "(Ljava/lang/String;)V", "GetSetResolution_Ljava_lang_String_Handler")]
+			set {
+				if (id_setResolution_Ljava_lang_String_ == IntPtr.Zero)
+					id_setResolution_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setResolution", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setResolution_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setResolution", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -236,6 +266,19 @@ namespace Com.Cybetor.Sdk.Stream {
 						return global::Java.Lang.Object.GetObject<global::Java.Lang.Integer> (JNIEnv.CallObjectMethod  (Handle, id_getVolume), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::Java.Lang.Integer> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getVolume", "()Ljava/lang/Integer;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setVolume", "(Ljava/lang/Integer;)V", "GetSetVolume_Ljava_lang_Integer_Handler")]
+			set {
+				if (id_setVolume_Ljava_lang_Integer_ == IntPtr.Zero)
+					id_setVolume_Ljava_lang_Integer_ = JNIEnv.GetMethodID (class_ref, "setVolume", "(Ljava/lang/Integer;)V");
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setVolume_Ljava_lang_Integer_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVolume", "(Ljava/lang/Integer;)V"), new JValue (value));
 				} finally {
 				}
 			}

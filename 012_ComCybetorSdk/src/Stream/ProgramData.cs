@@ -142,6 +142,21 @@ namespace Com.Cybetor.Sdk.Stream {
 				} finally {
 				}
 			}
+			[Register ("setExternalPremiereDate", "(Ljava/lang/String;)V", "GetSetExternalPremiereDate_Ljava_lang_String_Handler")]
+			set {
+				if (id_setExternalPremiereDate_Ljava_lang_String_ == IntPtr.Zero)
+					id_setExternalPremiereDate_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setExternalPremiereDate", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setExternalPremiereDate_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setExternalPremiereDate", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getPremiereDate;
@@ -195,6 +210,21 @@ namespace Com.Cybetor.Sdk.Stream {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPremiereDate", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setPremiereDate", "(Ljava/lang/String;)V", "GetSetPremiereDate_Ljava_lang_String_Handler")]
+			set {
+				if (id_setPremiereDate_Ljava_lang_String_ == IntPtr.Zero)
+					id_setPremiereDate_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setPremiereDate", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setPremiereDate_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPremiereDate", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -251,6 +281,21 @@ namespace Com.Cybetor.Sdk.Stream {
 				} finally {
 				}
 			}
+			[Register ("setSeries", "(Ljava/lang/String;)V", "GetSetSeries_Ljava_lang_String_Handler")]
+			set {
+				if (id_setSeries_Ljava_lang_String_ == IntPtr.Zero)
+					id_setSeries_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setSeries", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setSeries_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSeries", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getTypology;
@@ -303,6 +348,21 @@ namespace Com.Cybetor.Sdk.Stream {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTypology", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setTypology", "(Ljava/lang/String;)V", "GetSetTypology_Ljava_lang_String_Handler")]
+			set {
+				if (id_setTypology_Ljava_lang_String_ == IntPtr.Zero)
+					id_setTypology_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setTypology", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setTypology_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTypology", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -363,6 +423,21 @@ namespace Com.Cybetor.Sdk.Stream {
 #pragma warning restore 0169
 
 		static IntPtr id_setProgramType_Lcom_cybetor_sdk_stream_ProgramData_ProgramType_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.stream']/class[@name='ProgramData']/method[@name='setProgramType' and count(parameter)=1 and parameter[1][@type='com.cybetor.sdk.stream.ProgramData.ProgramType']]"
+		[Register ("setProgramType", "(Lcom/cybetor/sdk/stream/ProgramData$ProgramType;)V", "GetSetProgramType_Lcom_cybetor_sdk_stream_ProgramData_ProgramType_Handler")]
+		public virtual unsafe void SetProgramType (global::Com.Cybetor.Sdk.Stream.ProgramData.ProgramType p0)
+		{
+			if (id_setProgramType_Lcom_cybetor_sdk_stream_ProgramData_ProgramType_ == IntPtr.Zero)
+				id_setProgramType_Lcom_cybetor_sdk_stream_ProgramData_ProgramType_ = JNIEnv.GetMethodID (class_ref, "setProgramType", "(Lcom/cybetor/sdk/stream/ProgramData$ProgramType;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setProgramType_Lcom_cybetor_sdk_stream_ProgramData_ProgramType_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProgramType", "(Lcom/cybetor/sdk/stream/ProgramData$ProgramType;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.cybetor.sdk.stream']/class[@name='ProgramData.ProgramType']"
 		[global::Android.Runtime.Register ("com/cybetor/sdk/stream/ProgramData$ProgramType", DoNotGenerateAcw=true)]

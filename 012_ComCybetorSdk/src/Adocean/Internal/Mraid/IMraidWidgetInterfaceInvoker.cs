@@ -128,6 +128,15 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid
 			__this.OpenUrl (p0);
 		}
 
+		public unsafe void OpenUrl (string p0)
+		{
+			if (id_openUrl_Ljava_lang_String_ == IntPtr.Zero)
+				id_openUrl_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "openUrl", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_openUrl_Ljava_lang_String_, new JValue (native_p0));
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
 		static Delegate GetSetOrientationProperties_Lcom_cybetor_sdk_adocean_internal_mraid_MraidController_OrientationProperties_Handler ()
 		{
 			if (cb_setOrientationProperties_Lcom_cybetor_sdk_adocean_internal_mraid_MraidController_OrientationProperties_ == null)
@@ -144,6 +153,13 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid
 			__this.SetOrientationProperties (p0);
 		}
 
+		public unsafe void SetOrientationProperties (global::Com.Cybetor.Sdk.Adocean.Internal.Mraid.MraidController.OrientationProperties p0)
+		{
+			if (id_setOrientationProperties_Lcom_cybetor_sdk_adocean_internal_mraid_MraidController_OrientationProperties_ == IntPtr.Zero)
+				id_setOrientationProperties_Lcom_cybetor_sdk_adocean_internal_mraid_MraidController_OrientationProperties_ = JNIEnv.GetMethodID (class_ref, "setOrientationProperties", "(Lcom/cybetor/sdk/adocean/internal/mraid/MraidController$OrientationProperties;)V");
+			JNIEnv.CallVoidMethod  (Handle, id_setOrientationProperties_Lcom_cybetor_sdk_adocean_internal_mraid_MraidController_OrientationProperties_, new JValue (p0));
+		}
+
 		static Delegate GetUseCustomClose_ZHandler ()
 		{
 			if (cb_useCustomClose_Z == null)
@@ -158,6 +174,13 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid
 		{
 			global::Com.Cybetor.Sdk.Adocean.Internal.Mraid.IMraidWidgetInterface __this = global::Java.Lang.Object.GetObject<global::Com.Cybetor.Sdk.Adocean.Internal.Mraid.IMraidWidgetInterface> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.UseCustomClose (p0);
+		}
+
+		public unsafe void UseCustomClose (bool p0)
+		{
+			if (id_useCustomClose_Z == IntPtr.Zero)
+				id_useCustomClose_Z = JNIEnv.GetMethodID (class_ref, "useCustomClose", "(Z)V");
+			JNIEnv.CallVoidMethod  (Handle, id_useCustomClose_Z, new JValue (p0));
 		}
 
 	}

@@ -233,6 +233,23 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid {
 #pragma warning restore 0169
 
 		static IntPtr id_expand_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.adocean.internal.mraid']/class[@name='MraidController']/method[@name='expand' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("expand", "(Ljava/lang/String;)V", "GetExpand_Ljava_lang_String_Handler")]
+		public virtual unsafe void Expand (string p0)
+		{
+			if (id_expand_Ljava_lang_String_ == IntPtr.Zero)
+				id_expand_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "expand", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_expand_Ljava_lang_String_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "expand", "(Ljava/lang/String;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 
 		static Delegate cb_getOrientationProperties;
 #pragma warning disable 0169
@@ -422,6 +439,23 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid {
 #pragma warning restore 0169
 
 		static IntPtr id_open_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.adocean.internal.mraid']/class[@name='MraidController']/method[@name='open' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("open", "(Ljava/lang/String;)V", "GetOpen_Ljava_lang_String_Handler")]
+		public virtual unsafe void Open (string p0)
+		{
+			if (id_open_Ljava_lang_String_ == IntPtr.Zero)
+				id_open_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "open", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_open_Ljava_lang_String_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "open", "(Ljava/lang/String;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 
 		static Delegate cb_setIsAdVisible_Z;
 #pragma warning disable 0169
@@ -443,6 +477,21 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid {
 #pragma warning restore 0169
 
 		static IntPtr id_setIsAdVisible_Z;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.adocean.internal.mraid']/class[@name='MraidController']/method[@name='setIsAdVisible' and count(parameter)=1 and parameter[1][@type='boolean']]"
+		[Register ("setIsAdVisible", "(Z)V", "GetSetIsAdVisible_ZHandler")]
+		public virtual unsafe void SetIsAdVisible (bool p0)
+		{
+			if (id_setIsAdVisible_Z == IntPtr.Zero)
+				id_setIsAdVisible_Z = JNIEnv.GetMethodID (class_ref, "setIsAdVisible", "(Z)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setIsAdVisible_Z, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIsAdVisible", "(Z)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		static Delegate cb_setJsInterface_Lcom_cybetor_sdk_adocean_internal_mraid_MraidWebviewInterface_;
 #pragma warning disable 0169
@@ -464,6 +513,21 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid {
 #pragma warning restore 0169
 
 		static IntPtr id_setJsInterface_Lcom_cybetor_sdk_adocean_internal_mraid_MraidWebviewInterface_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.adocean.internal.mraid']/class[@name='MraidController']/method[@name='setJsInterface' and count(parameter)=1 and parameter[1][@type='com.cybetor.sdk.adocean.internal.mraid.MraidWebviewInterface']]"
+		[Register ("setJsInterface", "(Lcom/cybetor/sdk/adocean/internal/mraid/MraidWebviewInterface;)V", "GetSetJsInterface_Lcom_cybetor_sdk_adocean_internal_mraid_MraidWebviewInterface_Handler")]
+		public virtual unsafe void SetJsInterface (global::Com.Cybetor.Sdk.Adocean.Internal.Mraid.IMraidWebviewInterface p0)
+		{
+			if (id_setJsInterface_Lcom_cybetor_sdk_adocean_internal_mraid_MraidWebviewInterface_ == IntPtr.Zero)
+				id_setJsInterface_Lcom_cybetor_sdk_adocean_internal_mraid_MraidWebviewInterface_ = JNIEnv.GetMethodID (class_ref, "setJsInterface", "(Lcom/cybetor/sdk/adocean/internal/mraid/MraidWebviewInterface;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setJsInterface_Lcom_cybetor_sdk_adocean_internal_mraid_MraidWebviewInterface_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setJsInterface", "(Lcom/cybetor/sdk/adocean/internal/mraid/MraidWebviewInterface;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		static Delegate cb_setOrientationProperties_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -483,6 +547,23 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid {
 #pragma warning restore 0169
 
 		static IntPtr id_setOrientationProperties_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.adocean.internal.mraid']/class[@name='MraidController']/method[@name='setOrientationProperties' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("setOrientationProperties", "(Ljava/lang/String;)V", "GetSetOrientationProperties_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetOrientationProperties (string p0)
+		{
+			if (id_setOrientationProperties_Ljava_lang_String_ == IntPtr.Zero)
+				id_setOrientationProperties_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOrientationProperties", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setOrientationProperties_Ljava_lang_String_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOrientationProperties", "(Ljava/lang/String;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 
 		static Delegate cb_useCustomClose_Z;
 #pragma warning disable 0169
@@ -501,6 +582,21 @@ namespace Com.Cybetor.Sdk.Adocean.Internal.Mraid {
 #pragma warning restore 0169
 
 		static IntPtr id_useCustomClose_Z;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.adocean.internal.mraid']/class[@name='MraidController']/method[@name='useCustomClose' and count(parameter)=1 and parameter[1][@type='boolean']]"
+		[Register ("useCustomClose", "(Z)V", "GetUseCustomClose_ZHandler")]
+		public virtual unsafe void UseCustomClose (bool p0)
+		{
+			if (id_useCustomClose_Z == IntPtr.Zero)
+				id_useCustomClose_Z = JNIEnv.GetMethodID (class_ref, "useCustomClose", "(Z)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_useCustomClose_Z, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "useCustomClose", "(Z)V"), new JValue (p0));
+			} finally {
+			}
+		}
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.cybetor.sdk.adocean.internal.mraid']/class[@name='MraidController.OrientationProperties']"
 		[global::Android.Runtime.Register ("com/cybetor/sdk/adocean/internal/mraid/MraidController$OrientationProperties", DoNotGenerateAcw=true)]
 		public partial class OrientationProperties : global::Java.Lang.Object {
