@@ -1,0 +1,32 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace AlraRen.Tealium.Android.Attribute
+{
+	/// <summary>
+	/// A badge the visitor holds.
+	/// </summary>
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.tealium.collect.attribute']/class[@name='BadgeAttribute']"
+	[global::Android.Runtime.Register ("com/tealium/collect/attribute/BadgeAttribute", DoNotGenerateAcw=true)]
+	public partial class BadgeAttribute : global::Java.Lang.Object
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/tealium/collect/attribute/BadgeAttribute", typeof (BadgeAttribute));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected BadgeAttribute (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
