@@ -3,8 +3,12 @@ using Android.Runtime;
 
 namespace AlraRen.Didomi.Android.Config
 {
+	/// <summary>
+	/// Members are getters only; the collections are converted from Java collections whenever they
+	/// are read.
+	/// </summary>
 	// Metadata.xml XPath interface reference: path="/api/package[@name='io.didomi.sdk.config']/interface[@name='SDKConfiguration']"
-	[Register ("io/didomi/sdk/config/SDKConfiguration", DoNotGenerateAcw=true)]
+	[Register ("io/didomi/sdk/config/SDKConfiguration", "", "AlraRen.Didomi.Android.Config.ISDKConfigurationInvoker")]
 	public partial interface ISDKConfiguration : IJavaObject
 	{
 
@@ -16,6 +20,8 @@ namespace AlraRen.Didomi.Android.Config
 		[Register ("getGdprCountryCodes", "()Ljava/util/Collection;", "GetGetGdprCountryCodesHandler:AlraRen.Didomi.Android.Config.ISDKConfigurationInvoker, AlraRen.Didomi.Android")]
 		global::System.Collections.Generic.ICollection<string> GdprCountryCodes { get; }
 
+		// The nested Java class Languages is written with a $ in the descriptor, which is how
+		// JNI names inner classes.
 		[Register ("getLanguages", "()Lio/didomi/sdk/config/SDKConfiguration$Languages;", "GetGetLanguagesHandler:AlraRen.Didomi.Android.Config.ISDKConfigurationInvoker, AlraRen.Didomi.Android")]
 		SDKConfigurationLanguages Languages { get; }
 

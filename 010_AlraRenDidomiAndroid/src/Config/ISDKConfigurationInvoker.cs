@@ -145,16 +145,16 @@ namespace AlraRen.Didomi.Android.Config
 		static IntPtr n_GetPurposes (IntPtr jnienv, IntPtr native__this)
 		{
 			global::AlraRen.Didomi.Android.Config.ISDKConfiguration __this = global::Java.Lang.Object.GetObject<global::AlraRen.Didomi.Android.Config.ISDKConfiguration> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return global::Android.Runtime.JavaCollection<AlraRen.Didomi.Android.Config.Purpose>.ToLocalJniHandle (__this.Purposes);
+			return global::Android.Runtime.JavaCollection<AlraRen.Didomi.Android.Purpose>.ToLocalJniHandle (__this.Purposes);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_getPurposes;
-		public global::System.Collections.Generic.ICollection<AlraRen.Didomi.Android.Config.Purpose> Purposes {
+		public global::System.Collections.Generic.ICollection<AlraRen.Didomi.Android.Purpose> Purposes {
 			get {
 				if (id_getPurposes == IntPtr.Zero)
 					id_getPurposes = JNIEnv.GetMethodID (class_ref, "getPurposes", "()Ljava/util/Collection;");
-				return global::Android.Runtime.JavaCollection<AlraRen.Didomi.Android.Config.Purpose>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getPurposes), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaCollection<AlraRen.Didomi.Android.Purpose>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getPurposes), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -170,16 +170,16 @@ namespace AlraRen.Didomi.Android.Config
 		static IntPtr n_GetVendors (IntPtr jnienv, IntPtr native__this)
 		{
 			global::AlraRen.Didomi.Android.Config.ISDKConfiguration __this = global::Java.Lang.Object.GetObject<global::AlraRen.Didomi.Android.Config.ISDKConfiguration> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return global::Android.Runtime.JavaCollection<global::AlraRen.Didomi.Android.Config.IVendor>.ToLocalJniHandle (__this.Vendors);
+			return global::Android.Runtime.JavaCollection<global::AlraRen.Didomi.Android.IVendor>.ToLocalJniHandle (__this.Vendors);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_getVendors;
-		public global::System.Collections.Generic.ICollection<global::AlraRen.Didomi.Android.Config.IVendor> Vendors {
+		public global::System.Collections.Generic.ICollection<global::AlraRen.Didomi.Android.IVendor> Vendors {
 			get {
 				if (id_getVendors == IntPtr.Zero)
 					id_getVendors = JNIEnv.GetMethodID (class_ref, "getVendors", "()Ljava/util/Collection;");
-				return global::Android.Runtime.JavaCollection<AlraRen.Didomi.Android.Config.IVendor>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getVendors), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaCollection<AlraRen.Didomi.Android.IVendor>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getVendors), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -7,7 +7,7 @@ using Java.Interop;
 namespace AlraRen.Didomi.Android.Config {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='io.didomi.sdk.config']/interface[@name='IABConfiguration']"
 	[global::Android.Runtime.Register ("io/didomi/sdk/config/IABConfiguration", DoNotGenerateAcw=true)]
-	public partial interface IABConfiguration : global::Java.Interop.IJavaPeerable {
+	public partial interface IABConfiguration : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.didomi.sdk.config']/interface[@name='IABConfiguration']/method[@name='getFeatures' and count(parameter)=0]"
 		global::System.Collections.Generic.IDictionary<string, global::IO.Didomi.Sdk.Models.Feature>? Features {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 using Android.Runtime;
+using Java.Interop;
 
 
 namespace IO.Didomi.Sdk.Publisherrestrictions {

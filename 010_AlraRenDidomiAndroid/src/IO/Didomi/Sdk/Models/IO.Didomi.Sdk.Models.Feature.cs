@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace IO.Didomi.Sdk.Models {
+
+	/// <summary>
+	/// A feature of the IAB vendor list.
+	/// </summary>
+	// Metadata.xml XPath class reference: path="/api/package[@name='io.didomi.sdk.models']/class[@name='Feature']"
+	[global::Android.Runtime.Register ("io/didomi/sdk/models/Feature", DoNotGenerateAcw=true)]
+	public partial class Feature : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("io/didomi/sdk/models/Feature", typeof (Feature));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected Feature (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
