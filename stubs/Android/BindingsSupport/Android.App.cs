@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.App, as far as the Java bindings (010-015) name it: types with their
-// peer constructor only. The Android platform part of the stand-in fills these out.
+// Stand-in for Mono.Android's Android.App types, as far as the Java bindings (010-015) name them: each
+// with its peer constructor only. The Android platform part of the stand-in fills them out.
 using System;
 using Android.Runtime;
 

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.Content, as far as the Java bindings (010-015) name it: types with their
-// peer constructor only. The Android platform part of the stand-in fills these out.
+// Stand-in for Mono.Android's Android.Content types, as far as the Java bindings (010-015) name them: each
+// with its peer constructor only. The Android platform part of the stand-in fills them out.
 using System;
 using Android.Runtime;
 
@@ -27,24 +27,5 @@ namespace Android.Content
 
     public partial interface ISharedPreferencesEditor : IJavaObject
     {
-    }
-}
-
-namespace Android.Content.Res
-{
-    public partial class AssetManager : Java.Lang.Object
-    {
-        internal AssetManager(IntPtr javaReference, JniHandleOwnership transfer)
-            : base(javaReference, transfer)
-        {
-        }
-    }
-
-    public partial class Resources : Java.Lang.Object
-    {
-        protected Resources(IntPtr javaReference, JniHandleOwnership transfer)
-            : base(javaReference, transfer)
-        {
-        }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.Views, Android.Widget, Android.Webkit and Android.Util, as far as the Java bindings (010-015) name it: types with their
-// peer constructor only. The Android platform part of the stand-in fills these out.
+// Stand-in for Mono.Android's Android.Views types, as far as the Java bindings (010-015) name them: each
+// with its peer constructor only. The Android platform part of the stand-in fills them out.
 using System;
 using Android.Runtime;
 
@@ -27,42 +27,5 @@ namespace Android.Views
             : base(javaReference, transfer)
         {
         }
-    }
-}
-
-namespace Android.Widget
-{
-    public partial class FrameLayout : Android.Views.ViewGroup
-    {
-        protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer)
-            : base(javaReference, transfer)
-        {
-        }
-    }
-
-    public partial class AbsoluteLayout : Android.Views.ViewGroup
-    {
-        protected AbsoluteLayout(IntPtr javaReference, JniHandleOwnership transfer)
-            : base(javaReference, transfer)
-        {
-        }
-    }
-}
-
-namespace Android.Webkit
-{
-    public partial class WebView : Android.Widget.AbsoluteLayout
-    {
-        protected WebView(IntPtr javaReference, JniHandleOwnership transfer)
-            : base(javaReference, transfer)
-        {
-        }
-    }
-}
-
-namespace Android.Util
-{
-    public partial interface IAttributeSet : IJavaObject
-    {
     }
 }

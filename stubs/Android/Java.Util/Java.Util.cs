@@ -40,10 +40,3 @@ namespace Java.Util
         public abstract Java.Lang.Object Get(int location);
     }
 }
-
-namespace Java.Util.Concurrent
-{
-    public partial interface IExecutor : IJavaObject
-    {
-    }
-}

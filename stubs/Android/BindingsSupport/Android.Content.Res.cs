@@ -1,0 +1,23 @@
+// Stand-in for Mono.Android's Android.Content.Res types, as far as the Java bindings (010-015) name them: each
+// with its peer constructor only. The Android platform part of the stand-in fills them out.
+using System;
+using Android.Runtime;
+
+namespace Android.Content.Res
+{
+    public partial class AssetManager : Java.Lang.Object
+    {
+        internal AssetManager(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
+
+    public partial class Resources : Java.Lang.Object
+    {
+        protected Resources(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
+}

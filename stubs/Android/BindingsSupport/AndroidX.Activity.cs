@@ -1,0 +1,15 @@
+// Stand-in for the AndroidX packages' AndroidX.Activity types, as far as the Java bindings (010-015) name them: each
+// with its peer constructor only. The Android platform part of the stand-in fills them out.
+using System;
+using Android.Runtime;
+
+namespace AndroidX.Activity
+{
+    public partial class ComponentActivity : AndroidX.Core.App.ComponentActivity
+    {
+        protected ComponentActivity(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
+}
