@@ -1,0 +1,44 @@
+// Stands in for the Android platform: Android.Content.PM (package manager, permissions).
+using System;
+using System.Collections.Generic;
+
+namespace Android.Content.PM
+{
+    public enum Permission
+    {
+        Denied = -1,
+        Granted = 0,
+    }
+
+    public enum ScreenOrientation
+    {
+        Unspecified = -1,
+        Landscape = 0,
+        Portrait = 1,
+    }
+
+    [Flags]
+    public enum PackageInfoFlags
+    {
+        MatchDefaultOnly = 0x00010000,
+    }
+
+    /// <summary>Knows no other installed apps: queries for activities find none.</summary>
+    public partial class PackageManager : Java.Lang.Object
+    {
+        internal static readonly PackageManager Instance = new PackageManager();
+
+        public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) => new List<ResolveInfo>();
+    }
+
+    public partial class ResolveInfo : Java.Lang.Object
+    {
+        public ActivityInfo ActivityInfo { get; set; }
+    }
+
+    public partial class ActivityInfo : Java.Lang.Object
+    {
+        public string Name { get; set; }
+        public string PackageName { get; set; }
+    }
+}
