@@ -89,6 +89,18 @@ namespace Android.Views
         void RequestDisallowInterceptTouchEvent(bool disallowIntercept);
     }
 
+    public partial interface IMenu
+    {
+        IMenuItem Add(int groupId, int itemId, int order, Java.Lang.ICharSequence title);
+
+        void Clear();
+    }
+
+    public partial interface IMenuItem
+    {
+        IMenuItem SetIcon(Drawable icon);
+    }
+
     public partial interface IViewManager
     {
         void AddView(View view, ViewGroup.LayoutParams @params);
