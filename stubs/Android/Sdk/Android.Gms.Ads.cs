@@ -223,7 +223,7 @@ namespace Google.Ads.Identifier
     /// <summary>There are no Google Play services, so the advertising id cannot be read.</summary>
     public partial class AdvertisingIdClient : Java.Lang.Object
     {
-        public static Info GetAdvertisingIdInfo(Context context) => throw new Android.Gms.Common.GooglePlayServicesNotAvailableException(1);
+        public static Info GetAdvertisingIdInfo(Context context) => throw new global::Android.Gms.Common.GooglePlayServicesNotAvailableException(1);
 
         public partial class Info : Java.Lang.Object
         {
