@@ -212,7 +212,7 @@ namespace AndroidX.RecyclerView.Widget
             {
             }
 
-            public View ItemView { get; }
+            public View ItemView { get; set; }
 
             public int AdapterPosition { get; internal set; } = NoPosition;
 

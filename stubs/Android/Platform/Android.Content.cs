@@ -326,6 +326,14 @@ namespace Android.Content
         public abstract void OnReceive(Context context, Intent intent);
     }
 
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+    public sealed partial class BroadcastReceiverAttribute : Attribute
+    {
+        public string Name { get; set; }
+        public string Label { get; set; }
+        public bool Exported { get; set; }
+    }
+
     public partial interface IDialogInterface
     {
         void Dismiss();

@@ -265,9 +265,20 @@ namespace Android.Views
 
         public int MeasuredHeight { get; private set; }
 
-        public int ScrollX { get; private set; }
+        private int _scrollX;
+        private int _scrollY;
 
-        public int ScrollY { get; private set; }
+        public int ScrollX
+        {
+            get => _scrollX;
+            set => ScrollTo(value, _scrollY);
+        }
+
+        public int ScrollY
+        {
+            get => _scrollY;
+            set => ScrollTo(_scrollX, value);
+        }
 
         public IBinder WindowToken => IsAttachedToWindow ? WindowTokenInstance : null;
 
@@ -419,12 +430,12 @@ namespace Android.Views
 
         public void ScrollTo(int x, int y)
         {
-            if (x == ScrollX && y == ScrollY)
+            if (x == _scrollX && y == _scrollY)
                 return;
-            var oldX = ScrollX;
-            var oldY = ScrollY;
-            ScrollX = x;
-            ScrollY = y;
+            var oldX = _scrollX;
+            var oldY = _scrollY;
+            _scrollX = x;
+            _scrollY = y;
             OnScrollChanged(x, y, oldX, oldY);
         }
 
@@ -560,6 +571,8 @@ namespace Android.Views
             child.Parent = null;
             child.DispatchDetachedFromWindow();
         }
+
+        public void RemoveAllViewsInLayout() => RemoveAllViews();
 
         public virtual void RemoveAllViews()
         {

@@ -18,6 +18,8 @@ namespace Xamarin.Facebook.AppLinks
 {
     public partial class AppLinkData : Java.Lang.Object
     {
+        public Android.Net.Uri TargetUri { get; }
+
         /// <summary>No app link was installed with the app: the handler is told there is none.</summary>
         public static void FetchDeferredAppLinkData(Context context, ICompletionHandler completionHandler)
             => completionHandler.OnDeferredAppLinkDataFetched(null);
