@@ -35,10 +35,6 @@ namespace AndroidX.Fragment.App
 
         public View View { get; internal set; }
 
-        public bool IsAdded => FragmentManager != null;
-
-        public bool IsResumed => State == FragmentManager.Resumed;
-
         public bool RetainInstance { get; set; }
 
         public virtual bool UserVisibleHint { get; set; } = true;

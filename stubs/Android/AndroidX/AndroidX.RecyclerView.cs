@@ -69,8 +69,6 @@ namespace AndroidX.RecyclerView.Widget
 
         public void AddOnScrollListener(OnScrollListener listener) => _scrollListeners.Add(listener);
 
-        public void RemoveOnScrollListener(OnScrollListener listener) => _scrollListeners.Remove(listener);
-
         /// <summary>All items are laid out already; the scroll listeners hear of no move.</summary>
         public void SmoothScrollToPosition(int position)
         {

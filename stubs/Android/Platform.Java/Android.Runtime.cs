@@ -32,13 +32,6 @@ namespace Android.Runtime
         }
     }
 
-    public static partial class Extensions
-    {
-        /// <summary>Casts a peer to the wanted type; peers here are plain managed objects.</summary>
-        public static TResult JavaCast<TResult>(this IJavaObject instance) where TResult : class, IJavaObject
-            => instance as TResult;
-    }
-
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
     public sealed partial class PreserveAttribute : Attribute
     {

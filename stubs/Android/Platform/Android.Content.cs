@@ -172,7 +172,7 @@ namespace Android.Content
         public static Intent CreateChooser(Intent target, string title)
         {
             var chooser = new Intent(ActionChooser);
-            chooser.PutExtra(ExtraIntent, target);
+            chooser.Put(ExtraIntent, target);
             chooser.PutExtra(ExtraTitle, title);
             return chooser;
         }
@@ -219,21 +219,9 @@ namespace Android.Content
             return this;
         }
 
-        public Intent SetPackage(string packageName)
-        {
-            Package = packageName;
-            return this;
-        }
-
-        public string Package { get; private set; }
-
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, bool value) => Put(name, value);
         public Intent PutExtra(string name, int value) => Put(name, value);
-        public Intent PutExtra(string name, long value) => Put(name, value);
-        public Intent PutExtra(string name, double value) => Put(name, value);
-        public Intent PutExtra(string name, IParcelable value) => Put(name, value);
-        public Intent PutExtra(string name, Bundle value) => Put(name, value);
 
         public Intent PutExtras(Bundle extras)
         {
@@ -247,19 +235,11 @@ namespace Android.Content
             return this;
         }
 
-        public bool HasExtra(string name) => Extras.ContainsKey(name);
-
         public string GetStringExtra(string name) => Extras.GetString(name);
 
         public bool GetBooleanExtra(string name, bool defaultValue) => Extras.GetBoolean(name, defaultValue);
 
         public int GetIntExtra(string name, int defaultValue) => Extras.GetInt(name, defaultValue);
-
-        public long GetLongExtra(string name, long defaultValue) => Extras.GetLong(name, defaultValue);
-
-        public Bundle GetBundleExtra(string name) => Extras.Get(name) as Bundle;
-
-        public void RemoveExtra(string name) => Extras.Remove(name);
 
         public string ToUri(IntentUriType flags)
         {

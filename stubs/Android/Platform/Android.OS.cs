@@ -30,15 +30,9 @@ namespace Android.OS
             PutAll(other);
         }
 
-        public int Size() => _values.Count;
-
-        public ICollection<string> KeySet() => _values.Keys;
-
         public bool ContainsKey(string key) => _values.ContainsKey(key);
 
         public object Get(string key) => _values.TryGetValue(key, out var value) ? value : null;
-
-        public void Remove(string key) => _values.Remove(key);
 
         public void PutAll(Bundle bundle)
         {
@@ -51,9 +45,6 @@ namespace Android.OS
         public void PutString(string key, string value) => _values[key] = value;
         public void PutBoolean(string key, bool value) => _values[key] = value;
         public void PutInt(string key, int value) => _values[key] = value;
-        public void PutLong(string key, long value) => _values[key] = value;
-        public void PutDouble(string key, double value) => _values[key] = value;
-        public void PutBundle(string key, Bundle value) => _values[key] = value;
 
         public string GetString(string key) => Get<string>(key, null);
         public string GetString(string key, string defaultValue) => Get(key, defaultValue);
@@ -61,10 +52,6 @@ namespace Android.OS
         public bool GetBoolean(string key, bool defaultValue) => Get(key, defaultValue);
         public int GetInt(string key) => Get(key, 0);
         public int GetInt(string key, int defaultValue) => Get(key, defaultValue);
-        public long GetLong(string key) => Get(key, 0L);
-        public long GetLong(string key, long defaultValue) => Get(key, defaultValue);
-        public double GetDouble(string key) => Get(key, 0d);
-        public Bundle GetBundle(string key) => Get<Bundle>(key, null);
 
         internal void PutValue(string key, object value) => _values[key] = value;
 
@@ -79,8 +66,6 @@ namespace Android.OS
         }
 
         public static Looper MainLooper { get; } = new Looper();
-
-        public static Looper MyLooper() => MainLooper;
     }
 
     /// <summary>Runs what is posted at once, on the calling thread: the host has one UI thread, the caller's.</summary>
@@ -100,20 +85,8 @@ namespace Android.OS
             return true;
         }
 
-        public bool Post(Java.Lang.IRunnable runnable)
-        {
-            runnable.Run();
-            return true;
-        }
-
         /// <summary>The delay is not waited for; the action runs now.</summary>
         public bool PostDelayed(Action action, long delayMillis) => Post(action);
-
-        public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis) => Post(runnable);
-
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token)
-        {
-        }
     }
 
     public enum BuildVersionCodes

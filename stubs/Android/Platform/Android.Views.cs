@@ -352,15 +352,6 @@ namespace Android.Views
             return true;
         }
 
-        public void ClearFocus()
-        {
-            if (HasFocus)
-            {
-                HasFocus = false;
-                OnFocusChanged(false, FocusSearchDirection.Down, null);
-            }
-        }
-
         protected virtual void OnFocusChanged(bool gainFocus, FocusSearchDirection direction, Rect previouslyFocusedRect)
             => FocusChange?.Invoke(this, new FocusChangeEventArgs(gainFocus));
 

@@ -336,8 +336,6 @@ namespace Android.Widget
             Drawable = drawable;
         }
 
-        public void SetImageBitmap(Bitmap bm) => SetImageDrawable(new BitmapDrawable(Resources, bm));
-
         public ScaleType GetScaleType() => _scaleType;
 
         public void SetScaleType(ScaleType scaleType) => _scaleType = scaleType;
