@@ -312,6 +312,7 @@ namespace AndroidX.Fragment.App
     public abstract partial class FragmentStatePagerAdapter : AndroidX.ViewPager.Widget.PagerAdapter
     {
         private readonly FragmentManager _fragmentManager;
+        private readonly List<Action> _pending = new List<Action>();
         private Fragment _currentPrimaryItem;
 
         protected FragmentStatePagerAdapter(FragmentManager fm)
@@ -329,7 +330,7 @@ namespace AndroidX.Fragment.App
         {
             var fragment = GetItem(position);
             fragment.UserVisibleHint = false;
-            _fragmentManager.Add(fragment, container);
+            _pending.Add(() => _fragmentManager.Add(fragment, container));
             return fragment;
         }
 
@@ -338,7 +339,16 @@ namespace AndroidX.Fragment.App
             var fragment = (Fragment)@object;
             if (fragment == _currentPrimaryItem)
                 _currentPrimaryItem = null;
-            _fragmentManager.Remove(fragment);
+            _pending.Add(() => _fragmentManager.Remove(fragment));
+        }
+
+        /// <summary>Adds and removes the pages' fragments, as the platform commits its transaction here.</summary>
+        public override void FinishUpdate(ViewGroup container)
+        {
+            var pending = _pending.ToArray();
+            _pending.Clear();
+            foreach (var action in pending)
+                action();
         }
 
         public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)

@@ -24,6 +24,14 @@ namespace AndroidX.ViewPager.Widget
         {
         }
 
+        public virtual void StartUpdate(ViewGroup container)
+        {
+        }
+
+        public virtual void FinishUpdate(ViewGroup container)
+        {
+        }
+
         public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
 
         public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
@@ -149,6 +157,7 @@ namespace AndroidX.ViewPager.Widget
             if (count == 0)
                 return;
             _currentItem = Math.Clamp(_currentItem, 0, count - 1);
+            _adapter.StartUpdate(this);
             var first = Math.Max(0, _currentItem - OffscreenPageLimit);
             var last = Math.Min(count - 1, _currentItem + OffscreenPageLimit);
             foreach (var item in new List<KeyValuePair<int, Java.Lang.Object>>(_items))
@@ -165,6 +174,7 @@ namespace AndroidX.ViewPager.Widget
                     _items[position] = _adapter.InstantiateItem(this, position);
             }
             _adapter.SetPrimaryItem(this, _currentItem, _items[_currentItem]);
+            _adapter.FinishUpdate(this);
         }
 
         public partial interface IOnPageChangeListener

@@ -1,6 +1,8 @@
 // Stands in for the Android platform: Android.Content.Res (resources, assets, colour lists).
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Android.Graphics;
 using Android.Util;
 
@@ -24,8 +26,36 @@ namespace Android.Content.Res
 
         public string GetString(int id) => string.Empty;
 
-        /// <summary>No resource is found by name.</summary>
-        public int GetIdentifier(string name, string defType, string defPackage) => 0;
+        /// <summary>
+        /// Finds a resource id by name in the app's Resource class (the one in the application's
+        /// assembly), as aapt's R would; 0 when there is none.
+        /// </summary>
+        public int GetIdentifier(string name, string defType, string defPackage)
+        {
+            var assembly = Android.App.Application.Current?.GetType().Assembly;
+            if (assembly == null || !ResourceClasses.TryGetValue(defType ?? string.Empty, out var nested))
+                return 0;
+            foreach (var type in assembly.GetTypes())
+            {
+                if (type.Name != nested || type.DeclaringType?.Name != "Resource")
+                    continue;
+                var field = type.GetField(name, BindingFlags.Public | BindingFlags.Static);
+                if (field?.GetValue(null) is int id)
+                    return id;
+            }
+            return 0;
+        }
+
+        private static readonly Dictionary<string, string> ResourceClasses = new Dictionary<string, string>
+        {
+            ["id"] = "Id",
+            ["drawable"] = "Drawable",
+            ["layout"] = "Layout",
+            ["dimen"] = "Dimension",
+            ["color"] = "Color",
+            ["string"] = "String",
+            ["mipmap"] = "Mipmap",
+        };
 
         public partial class Theme : Java.Lang.Object
         {
