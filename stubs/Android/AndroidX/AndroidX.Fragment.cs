@@ -17,9 +17,6 @@ namespace AndroidX.Fragment.App
         {
         }
 
-        protected Fragment(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
 
         public Bundle Arguments { get; set; }
 
@@ -232,7 +229,7 @@ namespace AndroidX.Fragment.App
     }
 
     /// <summary>An activity whose fragments follow its lifecycle and receive the results they asked for.</summary>
-    public partial class FragmentActivity : Android.App.Activity
+    public partial class FragmentActivity
     {
         private readonly Dictionary<int, Fragment> _pendingResults = new Dictionary<int, Fragment>();
         private FragmentManager _fragmentManager;
@@ -241,9 +238,6 @@ namespace AndroidX.Fragment.App
         {
         }
 
-        protected FragmentActivity(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
 
         public FragmentManager SupportFragmentManager => _fragmentManager ??= new FragmentManager(this);
 
@@ -375,9 +369,6 @@ namespace AndroidX.AppCompat.App
         {
         }
 
-        protected AppCompatActivity(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
 
         public ActionBar SupportActionBar { get; private set; }
 

@@ -7,6 +7,10 @@ namespace Android.Content.Res
 {
     public partial class AssetManager : Java.Lang.Object
     {
+        internal AssetManager()
+        {
+        }
+
         internal AssetManager(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
@@ -15,6 +19,10 @@ namespace Android.Content.Res
 
     public partial class Resources : Java.Lang.Object
     {
+        internal Resources()
+        {
+        }
+
         protected Resources(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {

@@ -7,6 +7,10 @@ namespace AndroidX.Activity
 {
     public partial class ComponentActivity : AndroidX.Core.App.ComponentActivity
     {
+        public ComponentActivity()
+        {
+        }
+
         protected ComponentActivity(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {

@@ -7,6 +7,10 @@ namespace AndroidX.Core.App
 {
     public partial class ComponentActivity : Android.App.Activity
     {
+        public ComponentActivity()
+        {
+        }
+
         protected ComponentActivity(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {

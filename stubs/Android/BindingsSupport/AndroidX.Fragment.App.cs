@@ -29,7 +29,7 @@ namespace AndroidX.Fragment.App
         }
     }
 
-    public abstract partial class FragmentManager : Java.Lang.Object
+    public partial class FragmentManager : Java.Lang.Object
     {
         protected FragmentManager(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)

@@ -23,10 +23,6 @@ namespace Android.Runtime
     /// <summary>There is no JVM: class and field lookups find nothing and field writes go nowhere.</summary>
     public static partial class JNIEnv
     {
-        public static IntPtr FindClass(string classname) => IntPtr.Zero;
-
-        public static IntPtr GetFieldID(IntPtr jclass, string name, string sig) => IntPtr.Zero;
-
         public static void SetField(IntPtr jobject, IntPtr jfieldID, int value)
         {
         }
@@ -37,18 +33,6 @@ namespace Android.Runtime
     {
         public bool AllMembers;
         public bool Conditional;
-    }
-
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
-    public sealed partial class RegisterAttribute : Attribute
-    {
-        public RegisterAttribute(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; }
-        public bool DoNotGenerateAcw { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue, AllowMultiple = false)]

@@ -27,23 +27,6 @@ namespace Java.Lang
         public override string ToString() => _value;
     }
 
-    public sealed partial class Boolean : Object
-    {
-        public static readonly Boolean False = new Boolean(false);
-        public static readonly Boolean True = new Boolean(true);
-
-        private readonly bool _value;
-
-        public Boolean(bool value)
-        {
-            _value = value;
-        }
-
-        public bool BooleanValue() => _value;
-
-        public override string ToString() => _value ? "true" : "false";
-    }
-
     /// <summary>A Java class known by name; there is no Java runtime to look classes up in.</summary>
     public sealed partial class Class : Object
     {

@@ -132,9 +132,6 @@ namespace Android.App
         {
         }
 
-        protected Activity(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
 
         /// <summary>The intent this activity was started with.</summary>
         public virtual Intent Intent { get; set; }
@@ -243,9 +240,6 @@ namespace Android.App
         {
         }
 
-        protected Application(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
 
         /// <summary>The process's application context, set by the host when it creates the application.</summary>
         public static Context Context => Current;

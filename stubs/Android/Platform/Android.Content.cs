@@ -30,9 +30,6 @@ namespace Android.Content
         {
         }
 
-        protected Context(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
 
         public virtual Context ApplicationContext => Application.Context ?? this;
 
@@ -84,9 +81,6 @@ namespace Android.Content
         {
         }
 
-        protected ContextWrapper(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
 
         public Context BaseContext { get; private set; }
     }

@@ -77,9 +77,6 @@ namespace Android.Views
         {
         }
 
-        protected ContextThemeWrapper(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
     }
 
     public partial interface IViewParent
@@ -157,9 +154,6 @@ namespace Android.Views
         {
         }
 
-        protected View(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
 
         public const int NoId = -1;
 
@@ -511,9 +505,6 @@ namespace Android.Views
         {
         }
 
-        protected ViewGroup(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
 
         public int ChildCount => _children.Count;
 

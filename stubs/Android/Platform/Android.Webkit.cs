@@ -72,9 +72,6 @@ namespace Android.Webkit
         {
         }
 
-        protected WebView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
 
         public WebSettings Settings { get; } = new WebSettings();
 

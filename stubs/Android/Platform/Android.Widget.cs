@@ -416,9 +416,6 @@ namespace Android.Widget
         {
         }
 
-        protected FrameLayout(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
 
         protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
@@ -561,9 +558,6 @@ namespace Android.Widget
         {
         }
 
-        protected AbsoluteLayout(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
     }
 
     /// <summary>Scrolls by keeping the scroll position; there is no content to measure.</summary>
