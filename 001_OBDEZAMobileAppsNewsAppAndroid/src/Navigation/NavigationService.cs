@@ -58,25 +58,25 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
         /// </summary>
         public static readonly Dictionary<NavigationPage, Type> PageSetup = new Dictionary<NavigationPage, Type>
         {
-            { NavigationPage.Home              , typeof(ChannelHomepageActivity)     },
+            { NavigationPage.ChannelHome              , typeof(ChannelHomepageActivity)     },
             { NavigationPage.Tag               , typeof(TagOverviewPageActivity)     },
             { NavigationPage.Search            , typeof(SearchActivity)              },
             { NavigationPage.Section           , typeof(SectionOverviewPageActivity) },
-            { NavigationPage.Extra             , typeof(ExtraOverviewPageActivity)   },
-            { NavigationPage.Article           , typeof(ArticleDetailPagerActivity)  },
+            { NavigationPage.ExtraPage             , typeof(ExtraOverviewPageActivity)   },
+            { NavigationPage.ArticleDetail           , typeof(ArticleDetailPagerActivity)  },
             { NavigationPage.Settings          , typeof(SettingsActivity)            },
             { NavigationPage.Menu              , null                                },
             { NavigationPage.LinkHandler       , typeof(LinkHandlerActivity)         },
-            { NavigationPage.ArticleLoader     , typeof(LinkHandlerActivity)         },
+            { NavigationPage.SingleArticle     , typeof(LinkHandlerActivity)         },
             { NavigationPage.ImagePager        , typeof(ImagePagerActivity)          },
             { NavigationPage.Video             , typeof(VideoActivity)               },
-            { NavigationPage.SelectRegion      , null                                },
+            { NavigationPage.RegionSelection      , null                                },
             { NavigationPage.MyRegion          , null                                },
-            { NavigationPage.MyEdition         , null                                },
+            { NavigationPage.Edition         , null                                },
             { NavigationPage.Briefing          , typeof(BriefingActivity)            },
-            { NavigationPage.PersonalisedOnboard,typeof(PersonalisedParticlesOnboardingActivity)},
-            { NavigationPage.PersonalisedConfig,typeof(PersonalisedParticlesConfigActivity)},
-            { NavigationPage.PaywallInfo       , typeof(SoftPorousActivity)          },
+            { NavigationPage.PersonalisedOnBoarding,typeof(PersonalisedParticlesOnboardingActivity)},
+            { NavigationPage.PersonalisedConfiguration,typeof(PersonalisedParticlesConfigActivity)},
+            { NavigationPage.SoftPorous       , typeof(SoftPorousActivity)          },
             { NavigationPage.Login             , typeof(LoginActivity)               }
         };
 
@@ -156,7 +156,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
 
         public void ArticleDetailPagerControllerNavigateTo(ArticleDetailPagerController controller)
         {
-            var intent = new Intent(ActivityStartContext, GetTypeForPage(NavigationPage.Article));
+            var intent = new Intent(ActivityStartContext, GetTypeForPage(NavigationPage.ArticleDetail));
             intent.PutExtra("com.valnerio.showarticlecount", controller.ShowArticleNumbering);
 
             NavigateTo(intent);
@@ -201,7 +201,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
 
             var intent = new Intent(ActivityStartContext, GetTypeForPage(page));
 
-            if (page == NavigationPage.Home)
+            if (page == NavigationPage.ChannelHome)
                 intent.AddFlags(ActivityFlags.ClearTop);
 
             // This calls GetKeyForPage, which hands any pending navigation action to the store
@@ -232,25 +232,25 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                 case (NavigationPage.Menu):
                     NavigateTo(parameter);
                     break;
-                case NavigationPage.SelectRegion:
+                case NavigationPage.RegionSelection:
                     NavigateToRegion(true);
                     break;
                 case NavigationPage.MyRegion:
                     NavigateToRegion(false);
                     break;
-                case NavigationPage.MyEdition:
+                case NavigationPage.Edition:
                     NavigateToEdition(false);
                     break;
-                case NavigationPage.SelectEdition:
+                case NavigationPage.EditionSelection:
                     NavigateToEdition(true);
                     break;
-                case NavigationPage.MySelection:
+                case NavigationPage.MyNews:
                     NavigateToMyNews(false);
                     break;
-                case NavigationPage.MyMySelection:
+                case NavigationPage.MyNewsEdit:
                     NavigateToMyNews(true);
                     break;
-                case NavigationPage.Extra:
+                case NavigationPage.ExtraPage:
                     // Extra pages are passed on as the parser's result, not as the raw parameter.
                     var extraPageUrl = _extraPageUrlParser.ParseUrl(parameter);
                     NavigateTo(GetNavigationIntent(page, extraPageUrl), requestCode: requestCode, enterAnim: enterAnim, exitAnim: exitAnim);
@@ -287,7 +287,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
         public void NavigateToEdition(EditionViewModel edition)
         {
             EditionController.CurrentEdition = edition;
-            NavigateTo(NavigationPage.MyEdition);
+            NavigateTo(NavigationPage.Edition);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             }
             else if (menuItem.ExtraPageId.HasValue && !menuItem.ExtraPageId.Value.Equals(Guid.Empty))
             {
-                intent = GetNavigationIntent(NavigationPage.Extra, menuItem.Url);
+                intent = GetNavigationIntent(NavigationPage.ExtraPage, menuItem.Url);
             }
 
             // The morning briefing flag is only attached when a section or extra intent was built.
@@ -443,7 +443,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                             NavigateTo(NavigationPage.Section, hyperlinkTypeInformation.ApiRelativeUrl);
                             break;
                         case HyperlinkTypeEnum.Extra:
-                            NavigateTo(NavigationPage.Extra, target);
+                            NavigateTo(NavigationPage.ExtraPage, target);
                             break;
                         case HyperlinkTypeEnum.Tag:
                             NavigateToTag(new TagViewModel { LoadMoreUrl = hyperlinkTypeInformation.ApiRelativeUrl });
@@ -555,7 +555,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             {
                 if (ActivityStartContext is BaseMenuActivity baseMenuActivity)
                     baseMenuActivity.CloseDrawers();
-                NavigateTo(NavigationPage.Home, channelIndex);
+                NavigateTo(NavigationPage.ChannelHome, channelIndex);
                 return;
             }
 
@@ -807,7 +807,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             }
             else
             {
-                var intent = GetNavigationIntent(NavigationPage.Home, 0);
+                var intent = GetNavigationIntent(NavigationPage.ChannelHome, 0);
 
                 /*
                  * If a users starts the app from a social share link, a new start page will be added to the task (stack of pages)
@@ -941,7 +941,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
         public void NavigateToSingleArticle(ArticleDetailViewModel article)
         {
             // The view model travels serialized as JSON in the intent extra.
-            NavigateTo(NavigationPage.ArticleLoader, JsonParser.SerializeObject(article));
+            NavigateTo(NavigationPage.SingleArticle, JsonParser.SerializeObject(article));
         }
 
         public void NavigateToSingleArticle(string articleId, bool fromDeepLink = false)
@@ -1086,7 +1086,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
 
         public void OpenExtraPage(string url, bool showHeader = true)
         {
-            NavigateTo(NavigationPage.Extra, url);
+            NavigateTo(NavigationPage.ExtraPage, url);
         }
 
         public void OpenLiveSportsPage(string url)

@@ -450,7 +450,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
                     if (!result) return;
                     _eventTracker.Track(_dataLayerFactory.CreateMenuLogoutEvent()).Forget();
                     await _authController.Logout();
-                    _navigationService.NavigateTo(NavigationPage.Home);
+                    _navigationService.NavigateTo(NavigationPage.ChannelHome);
                     _navigationService.LoginHasChanged = true;
                     this.Publish<RefreshChannelEventArgs>();
                     return;

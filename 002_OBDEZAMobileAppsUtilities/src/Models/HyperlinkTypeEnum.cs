@@ -15,6 +15,21 @@ namespace OBDEZA.MobileApps.Utilities.Models
         Menu,
         Personalised,
         InteractivePage,
-        SsoLink
+        SsoLink,
+        Undefined,
+        NativeUrlShare,
+        Search,
+        SectionWithoutHeader,
+
+        // Other names the code uses for the values above.
+        Default = Undefined,
+        Interactive = InteractivePage,
+        Extra = ExtraPage,
+        Home = ChannelHomepage,
+        Homepage = ChannelHomepage,
+        Article = ArticleDetail,
+        MorningBriefing = Briefing,
+        ExternalLink = External,
+        OpenMenuFlyout = Menu
     }
 }

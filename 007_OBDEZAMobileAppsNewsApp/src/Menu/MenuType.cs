@@ -8,6 +8,11 @@ namespace OBDEZA.MobileApps.NewsApp.Menu
         Channel,
         Main,
         Sub,
-        Bottom
+        Bottom,
+
+        // Other names the code uses for the values above.
+        Section = Main,
+        SubSection = Sub,
+        BottomMenu = Bottom
     }
 }

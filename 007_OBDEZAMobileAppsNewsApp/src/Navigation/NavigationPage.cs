@@ -34,6 +34,13 @@ namespace OBDEZA.MobileApps.NewsApp.Navigation
         /// </summary>
         SoftPorous,
         InteractivePage,
-        HardConsentWall
+        HardConsentWall,
+        ArticleOfferDetail,
+        ChangeCity,
+        EditionListScreen,
+        LinkHandler,
+        Menu,
+        MyRegion,
+        NotificationsSettings
     }
 }

@@ -9,6 +9,17 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking
         FirstArticleReadTime,
         PushMessageReadTime,
         AppStartupTime,
-        BootstrapLoadTime
+        BootstrapLoadTime,
+        AppStart,
+        Startup,
+        ArticleOpen,
+        OpenArticle,
+        HomepageTileTap,
+        FromPushNotification,
+        ArticleDetailFragment,
+        ArticleDetailFragmentDataLoaded,
+        ArticleDetailLoadingTime,
+        ArticleDetailLoadingBodyTime,
+        SearchFluidIntoPage
     }
 }

@@ -9,6 +9,14 @@ namespace OBDEZA.MobileApps.NewsApp.ViewModels
         HorizontalImageTopSlider,
         Vertical,
         Tiled,
-        HorizontalImageTopFullWidthSlider
+        HorizontalImageTopFullWidthSlider,
+        Video,
+
+        // Other names the code uses for the values above.
+        HorizontalScroll = HorizontalImageBehindSlider,
+        Horizontal = HorizontalImageBehindSlider,
+        ImageBehind = HorizontalImageBehindSlider,
+        HorizontalScrollImageBehind = HorizontalImageTopSlider,
+        HorizontalScrollFullWidth = HorizontalImageTopFullWidthSlider
     }
 }

@@ -8,5 +8,22 @@ namespace OBDEZA.MobileApps.NewsApp.ViewModels
         ShowTeaserLabelAndCategory,
         ShowLabel,
         NoLabels,
+        AllLabels,
+        CookiePaidForArticle,
+        PaidForArticle,
+        UsingHighlightedTitle,
+        UsingOfferTitle,
+        MultipleLabelsDebug,
+        TopOnly,
+        RemoveFromView,
+        KeepWithTitle,
+        IfSpecialOrSponsoredOrColumnist,
+
+        // Other names the code uses for the values above.
+        TeaserCategory = ShowTeaserLabelAndCategory,
+        Teaser = ShowTeaserLabelAndCategory,
+        Label = ShowLabel,
+        Article = ShowLabel,
+        Hidden = NoLabels
     }
 }

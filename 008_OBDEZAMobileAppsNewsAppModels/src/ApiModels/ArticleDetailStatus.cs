@@ -9,6 +9,22 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
         Unlocked,
         UnlockedSoft,
         LockedPorous,
-        LockedLogin
+        LockedLogin,
+        New,
+        HasUpdate,
+
+        // Other names the code uses for the values above.
+        Regular = Unlocked,
+        Full = Unlocked,
+        DetailFull = Unlocked,
+        Free = Unlocked,
+        FreeArticle = UnlockedSoft,
+        FullWithHeader = UnlockedSoft,
+        DetailPartialHasFullImage = UnlockedSoft,
+        Plus = UnlockedSoft,
+        PorousArticle = LockedPorous,
+        Available = LockedPorous,
+        TrailWall = LockedLogin,
+        Translated = LockedLogin
     }
 }

@@ -7,6 +7,10 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
 	{
 		Horizontal = 'B',
 		Vertical = 'C',
-		Tiled = 'D'
+		Tiled = 'D',
+
+		// Other names the code uses for the values above.
+		HorizontalImageTopSlider = Horizontal,
+		VerticalDotted = Tiled
 	};
 }

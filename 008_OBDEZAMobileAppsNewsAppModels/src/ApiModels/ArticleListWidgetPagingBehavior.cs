@@ -8,6 +8,10 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
 	{
 		None,
 		Manual,
-		InfiniteScrolling
+		InfiniteScrolling,
+
+		// Other names the code uses for the values above.
+		LoadMore = Manual,
+		InfiniteScroll = InfiniteScrolling
 	};
 }

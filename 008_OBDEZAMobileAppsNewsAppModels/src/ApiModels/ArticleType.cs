@@ -10,6 +10,10 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
         Video,
         Photo,
         Message,
-        Podcast
+        Podcast,
+
+        // Other names the code uses for the values above.
+        Galery = Photo,
+        Audio = Podcast
     }
 }

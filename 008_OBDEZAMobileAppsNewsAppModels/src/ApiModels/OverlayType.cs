@@ -7,6 +7,11 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
 	{
 		Video,
 		Photo,
-		None
+		None,
+
+		// Other names the code uses for the values above.
+		Gallery = Photo,
+		Image = Photo,
+		MultiImage = Photo
 	}
 }

@@ -8,6 +8,9 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
 	{
 		Fixed,
 		Freestyle,
-		Template
+		Template,
+		Standard,
+		BrooklynArticle,
+		BrooklynPremium
 	}
 }

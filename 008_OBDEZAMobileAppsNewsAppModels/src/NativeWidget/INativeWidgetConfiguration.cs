@@ -17,7 +17,10 @@ namespace OBDEZA.MobileApps.NewsApp.Models.NativeWidget
     public enum NativeWidgetFeedType
     {
         Trending,
-        Highlights
+        Highlights,
+
+        // Other names the code uses for the values above.
+        MostRead = Trending
     }
     
     /// <summary>

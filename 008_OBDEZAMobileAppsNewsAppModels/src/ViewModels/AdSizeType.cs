@@ -8,6 +8,7 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ViewModels
     public enum AdSizeType
     {
         Fluid,
-        FixedSize
+        FixedSize,
+        Native
     }
 }

@@ -12,6 +12,15 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ViewModels
         FullImage,
         NoImage,
         Top,
-        Alternating
+        Alternating,
+
+        // Other names the code uses for the values above.
+        Left = LeftImageAlign,
+        Right = RightImageAlign,
+        Full = FullImage,
+        ImageTextOverlayed = FullImage,
+        TeaserText = NoImage,
+        Text = NoImage,
+        Vertical = NoImage
     }
 }

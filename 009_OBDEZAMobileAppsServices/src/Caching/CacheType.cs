@@ -6,6 +6,9 @@ namespace OBDEZA.MobileApps.Services.Caching
     public enum CacheType
     {
         InMemory,
-        Persistent
+        Persistent,
+
+        // Other names the code uses for the values above.
+        Memory = InMemory
     }
 }

@@ -7,6 +7,7 @@ namespace OBDEZA.MobileApps.Services.Models
     {
         Success,
         Error,
-        Timeout
+        Timeout,
+        Cancelled
     }
 }

@@ -8,6 +8,9 @@ namespace OBDEZA.MobileApps.Services.Models
 		None,
 		Forced,
 		Advised,
-		Suggested
+		Suggested,
+
+		// Other names the code uses for the values above.
+		ForcedUpdate = Forced
 	}
 }

@@ -129,7 +129,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 
         protected override void CtaClicked(object sender, EventArgs e)
         {
-            _navigationService.NavigateTo(NavigationPage.Cities);
+            _navigationService.NavigateTo(NavigationPage.City);
         }
 
         private void CitiesPageOverviewFragmentDataLoaded(object sender, DataLoadedEventArgs<Screens.ViewModels.PageOverview.PageOverviewViewModel> e)

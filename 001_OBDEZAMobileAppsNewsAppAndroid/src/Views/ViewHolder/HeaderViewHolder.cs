@@ -156,7 +156,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
             {
                 data = _jsonParser.SerializeObject(pawvm);
                 _eventTracker.Track(_dataLayerFactory.CreatePersonalisedWidgetConfigOpen(pawvm.EventCategory, pawvm.CampaignCode));
-                _navigationService.NavigateTo(NavigationPage.PersonalisedWidgetConfig, data, (int)NavigationFlag.SectionsRequest);
+                _navigationService.NavigateTo(NavigationPage.PersonalisedConfiguration, data, (int)NavigationFlag.SectionsRequest);
             }
         }
 

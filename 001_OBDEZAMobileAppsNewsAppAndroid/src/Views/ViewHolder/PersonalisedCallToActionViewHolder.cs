@@ -158,7 +158,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
             // navigation parameter.
             var serializedWidget = _jsonParser.SerializeObject(_widget);
             _eventTracker.Track(_dataLayerFactory.CreatePersonalisedWidgetOnboardingOpen(_widget.EventCategory, _widget.CampaignCode));
-            _navigationService.NavigateTo(NavigationPage.PersonalisedOnboarding, serializedWidget, 101);
+            _navigationService.NavigateTo(NavigationPage.PersonalisedOnBoarding, serializedWidget, 101);
         }
 
         #endregion

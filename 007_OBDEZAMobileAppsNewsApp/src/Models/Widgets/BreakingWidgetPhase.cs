@@ -7,6 +7,9 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Widgets
     {
 		Announcement = 1,
 		Facts = 2,
-		RelatedInfo = 3
+		RelatedInfo = 3,
+
+		// Other names the code uses for the values above.
+		LastLiveBlog = Announcement
     }
 }

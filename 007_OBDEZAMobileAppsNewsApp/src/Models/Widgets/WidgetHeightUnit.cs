@@ -7,6 +7,12 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Widgets
 	{
 		Fixed,
 		Ratio,
-        FullScreen
+        FullScreen,
+        Percentage,
+
+        // Other names the code uses for the values above.
+        Fill = FullScreen,
+        FillParent = FullScreen,
+        Full = FullScreen
 	}
 }

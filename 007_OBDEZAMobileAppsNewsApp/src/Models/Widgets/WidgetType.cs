@@ -21,7 +21,28 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Widgets
         ReadLater = 150,
         Particles = 151,
         Profile = 152,
-        Rss = 158
+        Rss = 158,
 
+        // Other names the code uses for the values above.
+        ArticleListWidget = ArticleList,
+        EditorialBehindSlider = ArticleList,
+        BannerWidget = Banner,
+        Belgacom20Widget = Bel20,
+        BreakingWidget = Breaking,
+        CustomWidgetUrl = Html,
+        UrlWidget = Url,
+        LiveSportsWidget = LiveSportsAnnouncement,
+        MessageContentRenderer = MessagentContentRenderer,
+        ParticlesWidget = Particles,
+        EditorialAnglesBehindSlider = Particles,
+        ParticleBannerSlider = Particles,
+        PersonalisedArticleListWidget = Personalised,
+        PersonalisedBehindSlider = Personalised,
+        PersonalisationStories = Personalised,
+        PersonaliseWidget = Personalised,
+        ProfileWidget = Profile,
+        ReadLaterWidget = ReadLater,
+        ReadLaterBehindSlider = ReadLater,
+        RssWidget = Rss
     }
 }

@@ -12,7 +12,14 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configuration.ArticleTeaser
         RightTopCorner,
         RightBottomCorner,
         LeftBottomCorner,
-        NoImage
+        NoImage,
+
+        // Other names the code uses for the values above.
+        TopLeft = LeftTopCorner,
+        TopRight = RightTopCorner,
+        BottomRight = RightBottomCorner,
+        BottomLeft = LeftBottomCorner,
+        None = NoImage
     }
 
 
