@@ -58,25 +58,25 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
         /// </summary>
         public static readonly Dictionary<NavigationPage, Type> PageSetup = new Dictionary<NavigationPage, Type>
         {
-            { NavigationPage.ChannelHome              , typeof(ChannelHomepageActivity)     },
+            { NavigationPage.ChannelHome       , typeof(ChannelHomepageActivity)     },
             { NavigationPage.Tag               , typeof(TagOverviewPageActivity)     },
             { NavigationPage.Search            , typeof(SearchActivity)              },
             { NavigationPage.Section           , typeof(SectionOverviewPageActivity) },
-            { NavigationPage.ExtraPage             , typeof(ExtraOverviewPageActivity)   },
-            { NavigationPage.ArticleDetail           , typeof(ArticleDetailPagerActivity)  },
+            { NavigationPage.ExtraPage         , typeof(ExtraOverviewPageActivity)   },
+            { NavigationPage.ArticleDetail     , typeof(ArticleDetailPagerActivity)  },
             { NavigationPage.Settings          , typeof(SettingsActivity)            },
             { NavigationPage.Menu              , null                                },
             { NavigationPage.LinkHandler       , typeof(LinkHandlerActivity)         },
             { NavigationPage.SingleArticle     , typeof(LinkHandlerActivity)         },
             { NavigationPage.ImagePager        , typeof(ImagePagerActivity)          },
             { NavigationPage.Video             , typeof(VideoActivity)               },
-            { NavigationPage.RegionSelection      , null                                },
+            { NavigationPage.RegionSelection   , null                                },
             { NavigationPage.MyRegion          , null                                },
-            { NavigationPage.Edition         , null                                },
+            { NavigationPage.Edition           , null                                },
             { NavigationPage.Briefing          , typeof(BriefingActivity)            },
             { NavigationPage.PersonalisedOnBoarding,typeof(PersonalisedParticlesOnboardingActivity)},
             { NavigationPage.PersonalisedConfiguration,typeof(PersonalisedParticlesConfigActivity)},
-            { NavigationPage.SoftPorous       , typeof(SoftPorousActivity)          },
+            { NavigationPage.SoftPorous        , typeof(SoftPorousActivity)          },
             { NavigationPage.Login             , typeof(LoginActivity)               }
         };
 
