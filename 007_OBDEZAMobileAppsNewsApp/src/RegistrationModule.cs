@@ -57,6 +57,7 @@ using OBDEZA.MobileApps.Services.Caching;
 using OBDEZA.MobileApps.NewsApp.Polls;
 using OBDEZA.MobileApps.Utilities.Interfaces;
 using OBDEZA.MobileApps.Components.Authentication;
+using OBDEZA.MobileApps.Components.Bridges;
 using OBDEZA.MobileApps.Components.IDFA;
 using Acr.UserDialogs;
 using OBDEZA.MobileApps.Services.TripleA.Clients;

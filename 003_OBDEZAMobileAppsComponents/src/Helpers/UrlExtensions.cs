@@ -14,6 +14,14 @@ namespace OBDEZA.MobileApps.Components.Helpers
             return Path.GetFileName(link.AbsolutePath);
         }
 
+        /// <summary>
+        /// Sets the query parameter key to value, replacing an existing one of that name.
+        /// </summary>
+        public static Uri AddQueryToUrl(this Uri link, string key, string value)
+        {
+            return new QueryStringBuilder(link.ToString()).Remove(key).Append(key, value).Uri;
+        }
+
         public static string GetFileExtensionFromUrl(this Uri link)
         {
             return Path.GetExtension(link.AbsolutePath);

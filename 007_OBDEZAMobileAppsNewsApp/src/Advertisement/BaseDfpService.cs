@@ -1,6 +1,5 @@
 using OBDEZA.MobileApps.Components.Permissions;
 using OBDEZA.MobileApps.Components.IDFA;
-using OBDEZA.MobileApps.Models;
 using OBDEZA.MobileApps.NewsApp.Cxense.Interface;
 using OBDEZA.MobileApps.NewsApp.Models.Configs;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;

@@ -14,10 +14,10 @@ namespace OBDEZA.MobileApps.NewsApp.Config
         /// </summary>
         protected override void RefreshFromSettings()
         {
-            RefreshSetting(nameof(BaseUrl));
-            RefreshSetting(nameof(ProfileName));
-            RefreshSetting(nameof(EnvironmentName));
-            RefreshSetting(nameof(AccountName));
+            RefreshSetting(nameof(TealiumConfig.BaseUrl));
+            RefreshSetting(nameof(TealiumConfig.ProfileName));
+            RefreshSetting(nameof(TealiumConfig.EnvironmentName));
+            RefreshSetting(nameof(TealiumConfig.AccountName));
         }
     }
 }

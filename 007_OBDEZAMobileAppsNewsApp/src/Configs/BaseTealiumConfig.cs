@@ -16,6 +16,14 @@ namespace OBDEZA.MobileApps.NewsApp.Configs
             SetValue("EnvironmentName", ToTealiumPrefix(config));
         }
 
+        public string AccountName => Data[nameof(AccountName)];
+
+        public string EnvironmentName => Data[nameof(EnvironmentName)];
+
+        public string ProfileName => Data[nameof(ProfileName)];
+
+        public string BaseUrl => Data[nameof(BaseUrl)];
+
         private string ToTealiumPrefix(IAppConfig appConfig)
         {
             if (appConfig.Environment == Utilities.Configuration.Environment.Prod)

@@ -14,5 +14,9 @@ namespace OBDEZA.MobileApps.NewsApp.Configs
             SetValue("AppIdentifier", "YOUR_CYBETOR_APP_IDENTIFIER");
             SetValue("Section", "/ds-live");
         }
+
+        public string AppIdentifier => Data[nameof(AppIdentifier)];
+
+        public string Section => Data[nameof(Section)];
     }
 }

@@ -15,5 +15,13 @@ namespace OBDEZA.MobileApps.NewsApp.Configs
             SetValue("Domain", string.Empty);
             SetValue("MediaBrand", string.Empty);
         }
+
+        public string C2Value => Data[nameof(C2Value)];
+
+        public string Secret => Data[nameof(Secret)];
+
+        public string Domain => Data[nameof(Domain)];
+
+        public string MediaBrand => Data[nameof(MediaBrand)];
     }
 }

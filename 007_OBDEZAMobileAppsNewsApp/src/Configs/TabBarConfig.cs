@@ -13,7 +13,7 @@ namespace OBDEZA.MobileApps.NewsApp.Configs
 
         public static Color TabTextColorUnselected => Colors.GreyDark;
 
-        public static Color TabTextColorSelected => Colors.Secondary;
+        public static Color TabTextColorSelected => Colors.Lochmara;
 
         public static Color TabHighlightedDefaultColor => Colors.GreyUltraLightest;
 

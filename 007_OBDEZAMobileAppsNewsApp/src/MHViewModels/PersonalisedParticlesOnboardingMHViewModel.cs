@@ -14,7 +14,6 @@ using OBDEZA.MobileApps.NewsApp.Tracking;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.Services.Configuration;
 using OBDEZA.MobileApps.Utilities;
-using OBDEZA.MobileApps.Utilities.Extensions;
 using OBDEZA.MobileApps.Utilities.Models;
 using System;
 using System.Collections.Generic;

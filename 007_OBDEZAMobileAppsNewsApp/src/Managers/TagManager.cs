@@ -182,7 +182,7 @@ namespace OBDEZA.MobileApps.NewsApp.Managers
 			// enabled; afterwards the local tags are cleared.
 			if (_myNewsSelectionSettings.Tags.Count > 0 && _tagOverviewLayoutConfiguration.EnableAddToMySelectionButton)
 			{
-				var localTags = _myNewsSelectionSettings.Tags.Select(x => new Theme { Id = x.Id, Type = SelectionType.PersonalisedTag.ToString(), Name = x.Name }).ToList();
+				var localTags = _myNewsSelectionSettings.Tags.Select(x => new Theme { Id = x.Id, Type = "PersonalisedTag", Name = x.Name }).ToList();
 				await _personalisedService.SaveMultipleSelectedThemes(Guid.Empty, Guid.Empty, localTags).ConfigureAwait(false);
 				_myNewsSelectionSettings.Tags = new List<TagViewModel>();
 			}

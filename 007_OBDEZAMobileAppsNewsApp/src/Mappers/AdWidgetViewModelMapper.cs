@@ -1,6 +1,5 @@
 using System.Linq;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
-using OBDEZA.MobileApps.NewsApp.Helpers.Extensions;
 using Models = OBDEZA.MobileApps.NewsApp.Models;
 using OBDEZA.MobileApps.NewsApp.Models.Widgets;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;

@@ -2,7 +2,6 @@ using System.Linq;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
-using OBDEZA.MobileApps.NewsApp.Helpers.Extensions;
 using OBDEZA.MobileApps.NewsApp.Widgets;
 using OBDEZA.MobileApps.NewsApp.Models.Widgets;
 using OBDEZA.MobileApps.Utilities.Configuration;

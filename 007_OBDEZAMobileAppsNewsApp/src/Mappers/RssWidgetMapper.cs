@@ -34,7 +34,7 @@ namespace OBDEZA.MobileApps.NewsApp.Mappers
         /// <summary>
         /// Copies one feed item field by field into the screen-side RssItem type of the same name.
         /// </summary>
-        private Screens.ViewModels.RssItem MapItem(Widgets.RssItem item)
+        private Screens.ViewModels.RssItem MapItem(NewsApp.Widgets.RssItem item)
         {
             return new Screens.ViewModels.RssItem
             {

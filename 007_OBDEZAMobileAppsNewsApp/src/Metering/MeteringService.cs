@@ -52,7 +52,7 @@ namespace OBDEZA.MobileApps.NewsApp.Metering
                 ArticleId = article.ArticleId,
                 Brand = _appConfig.MeteringServiceBrandName,
                 PayingState = article.PayingState
-            }, whiteLabelUrl: true, needsAuthentication: false, new Dictionary<string, string>()
+            }, authenticated: false, httpRequestHeaders: new Dictionary<string, string>()
             {
                 { API_VERSION_HEADER_KEY, API_VERSION_HEADER_VALUE }
             }).ConfigureAwait(false);

@@ -53,7 +53,7 @@ namespace OBDEZA.MobileApps.NewsApp.Metering
                 ArticleId = article.ArticleId,
                 Brand = _appConfig.MeteringServiceBrandName,
                 IsConfirmed = ConfirmUnlock
-            }, whiteLabelUrl: true, needsAuthentication: false, new Dictionary<string, string>()
+            }, authenticated: false, httpRequestHeaders: new Dictionary<string, string>()
             {
                 { API_VERSION_HEADER_KEY, API_VERSION_HEADER_VALUE }
             }).ConfigureAwait(false);

@@ -7,7 +7,6 @@ using OBDEZA.MobileApps.Services.Authentication;
 using OBDEZA.MobileApps.Utilities.Configuration;
 using OBDEZA.MobileApps.Services.Parsers;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
-using OBDEZA.MobileApps.Utilities.Extensions;
 using OBDEZA.MobileApps.Utilities.Helpers;
 using OBDEZA.MobileApps.NewsApp.Models.Configs;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;

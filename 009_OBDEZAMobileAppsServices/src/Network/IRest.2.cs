@@ -12,6 +12,6 @@ namespace OBDEZA.MobileApps.Services.Network
 
         Task<TModel> Post<TInputModel>(string requestUrl, TInputModel model, bool authenticated = false, bool retry = false, Dictionary<string, string> httpRequestHeaders = null);
 
-        Task<TModel> Delete<TInputModel>(string requestUrl, TInputModel model, bool authenticated);
+        Task<TModel> Delete<TInputModel>(string requestUrl, TInputModel model = default, bool authenticated = false);
     }
 }

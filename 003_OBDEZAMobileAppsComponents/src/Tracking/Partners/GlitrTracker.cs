@@ -21,7 +21,7 @@ namespace OBDEZA.MobileApps.Components.Tracking.Partners
     {
         private readonly IDeviceInformation _deviceInfo;
         private readonly IAppConfig _appConfig;
-        private readonly IRest _restService;
+        private readonly IRest<string> _restService;
         private readonly IConnectivity _connectivity;
         private readonly IAttentionTimeService _attentionTimeService;
         private readonly ISessionTracker _sessionTracker;
@@ -36,7 +36,7 @@ namespace OBDEZA.MobileApps.Components.Tracking.Partners
 
         public GlitrTracker(IAppConfig appConfig,
             IDeviceInformation deviceInfo,
-            IRest restService,
+            IRest<string> restService,
             IConnectivity connectivity,
             IAttentionTimeService attentionTimeService,
             ISessionTracker sessionTracker,
@@ -125,17 +125,17 @@ namespace OBDEZA.MobileApps.Components.Tracking.Partners
 
         private async Task TrackEventInternalAsync(IDictionary<string, string> dl)
         {
-            await _restService.SendAsyncWithRetry<IDictionary<string, string>>(_eventUrl, HttpMethod.Post, dl, false);
+            await _restService.Post(_eventUrl, dl, retry: true);
         }
 
         private async Task TrackViewInternalAsync(IDictionary<string, string> dl)
         {
-            await _restService.SendAsyncWithRetry<IDictionary<string, string>>(_viewUrl, HttpMethod.Post, dl, false);
+            await _restService.Post(_viewUrl, dl, retry: true);
         }
 
         private async Task TrackAttentionTimeInternalAsync(IDictionary<string, object> dl)
         {
-            await _restService.SendAsyncWithRetry<IDictionary<string, object>>(_attentionTimeUrl, HttpMethod.Post, dl, false);
+            await _restService.Post(_attentionTimeUrl, dl, retry: true);
         }
 
         /// <summary>

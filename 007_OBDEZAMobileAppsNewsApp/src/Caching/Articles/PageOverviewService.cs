@@ -1,9 +1,11 @@
 using OBDEZA.MobileApps.NewsApp.Models;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
+using OBDEZA.MobileApps.Services.Authentication;
 using OBDEZA.MobileApps.Services.Caching;
 using OBDEZA.MobileApps.Services.Network;
-using OBDEZA.MobileApps.Services.Network.RequestBuilder;
+using static OBDEZA.MobileApps.Services.Network.RequestBuilder;
 using OBDEZA.MobileApps.Services.Parsers;
+using OBDEZA.MobileApps.Utilities.Configuration;
 using System.Net.Http;
 
 namespace OBDEZA.MobileApps.NewsApp.Caching.Articles
@@ -21,8 +23,10 @@ namespace OBDEZA.MobileApps.NewsApp.Caching.Articles
                 IJsonParser jsonParser,
                 Factory requestFactory,
                 IMemoryCache memoryCache, 
+                IAppConfig appConfig, 
+                IAuthenticationService authenticationService, 
                 int secondsToCache = 300) 
-                : base(connectivity, httpClientFactory, requestTracker, retryPolicyProvider, jsonParser, requestFactory, memoryCache, secondsToCache)
+                : base(connectivity, httpClientFactory, requestTracker, retryPolicyProvider, jsonParser, requestFactory, memoryCache, appConfig, authenticationService, secondsToCache)
         {
         }
 

@@ -139,7 +139,7 @@ namespace OBDEZA.MobileApps.NewsApp.Helpers.UniversalLinking
 
             try
             {
-                var result = await _restService.Post(ssoEndpointUrl, new { Id = id, TargetUrl = translatedDeeplink }, handleAuthFail: false, isRelativeUrl: false).ConfigureAwait(false);
+                var result = await _restService.Post(ssoEndpointUrl, new { Id = id, TargetUrl = translatedDeeplink }).ConfigureAwait(false);
                 result.CampaignId = campaignID;
 
                 if(decoderResult?.SsoCookie != null) {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using OBDEZA.MobileApps.Components.Layouts.DetailPage;
-using OBDEZA.MobileApps.Utilities.Collections;
 using OBDEZA.MobileApps.Utilities.Models;
-using OBDEZA.MobileApps.Utilities.Extensions;
 
 namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
 {

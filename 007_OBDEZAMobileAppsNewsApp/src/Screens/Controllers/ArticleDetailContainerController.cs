@@ -1,12 +1,10 @@
 using System;
 using System.Threading.Tasks;
-using OBDEZA.MobileApps.NewsApp.Screens.Aggregates;
 using OBDEZA.MobileApps.Services.Network;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using System.Threading;
 using OBDEZA.MobileApps.Components.Helpers;
-using OBDEZA.MobileApps.Services.Factories;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
 using OBDEZA.MobileApps.Components.Authentication;
 using OBDEZA.MobileApps.Utilities.Configuration;

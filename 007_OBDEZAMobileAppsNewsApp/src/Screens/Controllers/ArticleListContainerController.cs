@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using OBDEZA.MobileApps.NewsApp.Manager;
 using OBDEZA.MobileApps.NewsApp.Mappers;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
-using OBDEZA.MobileApps.Services.Abstract;
 using OBDEZA.MobileApps.Services.Network;
 using System.Threading.Tasks;
 using System.Threading;

@@ -2,7 +2,6 @@ using System;
 using OBDEZA.MobileApps.Services.Network;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
-using OBDEZA.MobileApps.NewsApp.Screens.Aggregates;
 using System.Threading.Tasks;
 using System.Linq;
 using System.Threading;

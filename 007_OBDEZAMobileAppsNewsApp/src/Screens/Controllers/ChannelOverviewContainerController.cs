@@ -1,7 +1,6 @@
 using OBDEZA.MobileApps.Services.Network;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
-using OBDEZA.MobileApps.NewsApp.Screens.Aggregates;
 using OBDEZA.MobileApps.NewsApp.Models.Widgets;
 using OBDEZA.MobileApps.NewsApp.Mappers;
 using OBDEZA.MobileApps.NewsApp.Screens.ViewModels.PageOverview;

@@ -4,7 +4,6 @@ using System.Linq;
 using OBDEZA.MobileApps.NewsApp.Helpers;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
-using OBDEZA.MobileApps.NewsApp.Screens.Aggregates;
 using OBDEZA.MobileApps.NewsApp.Screens.ViewModels.City;
 using OBDEZA.MobileApps.NewsApp.Screens.ViewModels.Menu;
 using OBDEZA.MobileApps.Services.Models;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using OBDEZA.MobileApps.Services.Network;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
-using OBDEZA.MobileApps.NewsApp.Screens.Aggregates;
 using System.Linq;
 using System.Threading;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;

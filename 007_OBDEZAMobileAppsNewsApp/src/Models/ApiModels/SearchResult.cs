@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using OBDEZA.MobileApps.Utilities.Models;
+
+namespace OBDEZA.MobileApps.NewsApp.Models.ApiModels
+{
+    public class SearchResult : IDataLayer
+    {
+        public List<ArticleOverviewItem> Articles { get; set; }
+        public List<Tag> Tags { get; set; }
+        public string LoadMoreUrl { get; set; }
+        public IDictionary<string, string> DataLayer { get; set; }
+    }
+}
