@@ -102,6 +102,36 @@ namespace AndroidX.Fragment.App
         public void StartActivityForResult(Intent intent, int requestCode) => Activity.StartActivityFromFragment(this, intent, requestCode);
     }
 
+    /// <summary>A fragment shown in a dialog; dismissing it takes it out of its manager.</summary>
+    public partial class DialogFragment : Fragment
+    {
+        public const int StyleNoTitle = 1;
+
+        private Dialog _dialog;
+
+        public DialogFragment()
+        {
+        }
+
+        /// <summary>Made when first asked for, as the platform makes it before the view.</summary>
+        public Dialog Dialog => _dialog ??= new Dialog(Context);
+
+        /// <summary>No dialog is drawn, so the style has nothing to apply to.</summary>
+        public void SetStyle(int style, int theme)
+        {
+        }
+
+        public void Dismiss()
+        {
+            _dialog?.Dismiss();
+            FragmentManager?.Remove(this);
+        }
+
+        public virtual void OnCancel(IDialogInterface dialog)
+        {
+        }
+    }
+
     /// <summary>
     /// Keeps the fragments added to it and moves them through the lifecycle of their host (an
     /// activity or a parent fragment): attach, create, create view (put into its container),

@@ -124,6 +124,25 @@ namespace Android.App
         Ok = -1,
     }
 
+    /// <summary>A dialog window. Nothing is drawn, so there is nothing to show or hide.</summary>
+    public partial class Dialog : Java.Lang.Object, IDialogInterface
+    {
+        public Dialog(Context context)
+        {
+            Context = context;
+        }
+
+        public Context Context { get; }
+
+        public void SetCanceledOnTouchOutside(bool cancel)
+        {
+        }
+
+        public void Dismiss()
+        {
+        }
+    }
+
     public partial class Activity : ContextThemeWrapper
     {
         private Window _window;

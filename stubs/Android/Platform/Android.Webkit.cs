@@ -163,6 +163,18 @@ namespace Android.Webkit
         {
         }
 
+        /// <summary>No chooser is shown unless a subclass shows one.</summary>
+        public virtual bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams) => false;
+
+        public abstract partial class FileChooserParams : Java.Lang.Object
+        {
+            public abstract Intent CreateIntent();
+
+            /// <summary>The picked file of an Ok result, otherwise null.</summary>
+            public static Android.Net.Uri[] ParseResult(int resultCode, Intent data)
+                => resultCode == (int)Android.App.Result.Ok && data?.Data != null ? new[] { data.Data } : null;
+        }
+
         public partial interface ICustomViewCallback
         {
             void OnCustomViewHidden();

@@ -1,5 +1,5 @@
-using Android.Support.V4.App;
-using Fragment = Android.Support.V4.App.Fragment;
+using AndroidX.Fragment.App;
+using Fragment = AndroidX.Fragment.App.Fragment;
 
 namespace OBDEZA.MobileApps.Components.Android
 {

@@ -49,7 +49,7 @@ namespace OBDEZA.MobileApps.Components.Android.Helpers
             return new Utilities.Models.Color(red, green, blue, "", alpha);
         }
 
-        public static Color ColorWithAlpha(Color color, float alpha)
+        public static Color ColorWithAlpha(this Color color, float alpha)
         {
             // Alpha is expected in the range 0 to 1. For example, 0.5 gives (int)127.5, which is
             // 127.

@@ -1,7 +1,7 @@
 using System;
 using Android.Content;
 using Android.Runtime;
-using Android.Support.V4.Widget;
+using AndroidX.DrawerLayout.Widget;
 using Android.Util;
 
 namespace OBDEZA.MobileApps.Components.Android.Views
@@ -47,7 +47,7 @@ namespace OBDEZA.MobileApps.Components.Android.Views
         /// </summary>
         private void RemoveDefaultMargin()
         {
-            const string drawerLayoutClassName = "android/support/v4/widget/DrawerLayout";
+            const string drawerLayoutClassName = "androidx/drawerlayout/widget/DrawerLayout";
             const string fieldName = "mMinDrawerMargin";
             const string fieldSignature = "I";
 

@@ -7,7 +7,7 @@ using Android.Util;
 using Android.Views;
 using Android.Graphics;
 using Android.Content;
-using Android.Support.V4.Content;
+using AndroidX.Core.Content;
 
 namespace OBDEZA.MobileApps.Components.Android.Views
 {

@@ -2,7 +2,7 @@ using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
-using Android.Support.V4.App;
+using AndroidX.Fragment.App;
 using Android.Views;
 using Android.Widget;
 using OBDEZA.MobileApps.Components.Android.Helpers;
