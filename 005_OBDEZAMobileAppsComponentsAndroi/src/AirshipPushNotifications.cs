@@ -103,6 +103,11 @@ namespace OBDEZA.MobileApps.Components.Android.Integrations.PushNotifications
             return _pushNotificationParser.ParseNotificationOnStartup(notification);
         }
 
+        /// <summary>
+        /// Airship shows no rich-media pages in an activity of its own here, so none is one.
+        /// </summary>
+        public bool IsRichMediaWebActivity(Activity activity) => false;
+
         public void PostEvent(string cheatCodeValue) { }
 
         public void SendBooleanTags(string tagKey, string tagValue) { }

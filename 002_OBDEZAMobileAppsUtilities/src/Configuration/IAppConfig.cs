@@ -52,6 +52,8 @@ namespace OBDEZA.MobileApps.Utilities.Configuration
 
         bool IsTALDAVEX { get; }
 
+        bool IsCALVILIN { get; }
+
         /// <summary>
         /// The values are mapped to URL prefixes and target names by EnvironmentExtensions.
         /// </summary>

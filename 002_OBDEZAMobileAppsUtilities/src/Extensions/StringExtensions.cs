@@ -1,6 +1,7 @@
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using OBDEZA.MobileApps.Utilities.Network;
 
 namespace OBDEZA.MobileApps.Utilities
 {
@@ -30,6 +31,22 @@ namespace OBDEZA.MobileApps.Utilities
         public static string Truncate(this string text, int maxLength)
         {
             return string.IsNullOrEmpty(text) || text.Length <= maxLength ? text : text.Substring(0, maxLength);
+        }
+
+        /// <summary>
+        /// The decoded value of a query parameter of the URL, or null when it has none.
+        /// </summary>
+        public static string GetParameterFromUrl(this string url, string parameterName)
+        {
+            return new QueryStringBuilder(url)[parameterName];
+        }
+
+        /// <summary>
+        /// The page a URL sends on to in its "goto" parameter; the URL itself when it has none.
+        /// </summary>
+        public static string GetGoToFromUrl(this string url)
+        {
+            return url.GetParameterFromUrl("goto") ?? url;
         }
 
         public static string ReadAllText(this Stream stream)

@@ -19,6 +19,23 @@ namespace OBDEZA.MobileApps.Components.Helpers
             return Path.GetExtension(link.AbsolutePath);
         }
 
+        /// <summary>
+        /// The query parameters of the link; with <paramref name="decode"/> their values are
+        /// unescaped ("a%20b" and "a+b" give "a b"). A missing parameter reads as null.
+        /// </summary>
+        public static NameValueCollection GetQueryParams(this Uri link, bool decode)
+        {
+            var queryParams = new NameValueCollection();
+            foreach (var pair in link.Query.TrimStart('?').Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                var parts = pair.Split(new[] { '=' }, 2);
+                var value = parts.Length > 1 ? parts[1] : string.Empty;
+                queryParams.Add(parts[0], decode ? Uri.UnescapeDataString(value.Replace('+', ' ')) : value);
+            }
+
+            return queryParams;
+        }
+
         public static string AddHeaderForInternalLink(this string link)
         {
             // Skipped when origin=app is already present, so the parameter is never added twice.

@@ -34,6 +34,11 @@ namespace OBDEZA.MobileApps.Components.Integrations.PushNotifications
 
         public string PushWooshTag { get; protected set; }
 
+        /// <summary>
+        /// The segment's tag at the push provider: another name of <see cref="PushWooshTag"/>.
+        /// </summary>
+        public string PushProviderTag => PushWooshTag;
+
         public string DisplayName { get; protected set; }
 
         public NotificationSegment HeadNotificationSegment { get; protected set; }
