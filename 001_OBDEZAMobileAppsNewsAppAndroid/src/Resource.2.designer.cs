@@ -4,7 +4,6 @@ namespace OBDEZA.MobileApps.NewsApp.Android {
 	/// <summary>
 	///  Helper classes that expose any resources in the Resources directory.
 	/// </summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		/// <summary>
 		///  Resources for drawables.

@@ -122,7 +122,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android {
             }
         }
         
-        public class Layout {
+        public partial class Layout {
             
             // aapt resource value: 0x7f0b0000
             public const int abc_action_bar_title_item = 2131427328;
@@ -915,7 +915,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android {
             }
         }
         
-        public class Mipmap {
+        public partial class Mipmap {
             
             // aapt resource value: 0x7f0c0000
             public const int ic_launcher = 2131492864;

@@ -7,7 +7,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android {
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
-		public class Dimension {
+		public partial class Dimension {
 			
 			// aapt resource value: 0x7f05005c
 			public const int abc_action_bar_content_inset_material = 2131099740;

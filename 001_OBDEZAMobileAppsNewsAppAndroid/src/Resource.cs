@@ -76,7 +76,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android
 		/// letters come first. AppWidgetItemPositionTextColor is index 0 and WindowBackground is
 		/// index 19 (2131034131).
 		/// </summary>
-		public class Color
+		public partial class Color
 		{
 			/// <summary>
 			/// Here the fields are listed case-insensitively, so their order in the source does not
