@@ -1348,6 +1348,18 @@ namespace OBDEZA.MobileApps.NewsApp.Android {
 			
 			// aapt resource value: 0x7f0804e7
 			public const int widget_live_sports_webview = 2131231975;
+			
+			// aapt resource value: 0x7f0804e8
+			public const int native_ad_article_advertiser = 2131231976;
+			
+			// aapt resource value: 0x7f0804e9
+			public const int native_ad_article_announcing_advertiser = 2131231977;
+			
+			// aapt resource value: 0x7f0804ea
+			public const int native_ad_article_image = 2131231978;
+			
+			// aapt resource value: 0x7f0804eb
+			public const int native_ad_article_title = 2131231979;
 		}
 		
 		public partial class Layout {
@@ -1726,6 +1738,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android {
 			
 			// aapt resource value: 0x7f0b0181
 			public const int widget_section_tagselector = 2131427713;
+			
+			// aapt resource value: 0x7f0b0182
+			public const int native_ad_article_view = 2131427714;
 		}
 		
 		public partial class Mipmap {
