@@ -1360,6 +1360,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android {
 			
 			// aapt resource value: 0x7f0804eb
 			public const int native_ad_article_title = 2131231979;
+			
+			// aapt resource value: 0x7f0804ec
+			public const int editionsSelectRecyclerView = 2131231980;
 		}
 		
 		public partial class Layout {
@@ -1741,6 +1744,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android {
 			
 			// aapt resource value: 0x7f0b0182
 			public const int native_ad_article_view = 2131427714;
+			
+			// aapt resource value: 0x7f0b0183
+			public const int fragment_my_edition_select = 2131427715;
 		}
 		
 		public partial class Mipmap {
