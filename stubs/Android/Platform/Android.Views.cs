@@ -658,8 +658,8 @@ namespace Android.Views
     }
 
     /// <summary>
-    /// Builds views from layout resources. The app's layout XML is read by <see cref="LayoutFactory"/>,
-    /// which the host sets; until then every layout is an empty FrameLayout.
+    /// Builds views from layout resources. <see cref="LayoutFactory"/> reads the app's layout XML
+    /// (see LayoutInflation); a host may set another.
     /// </summary>
     public partial class LayoutInflater : Java.Lang.Object
     {
@@ -669,7 +669,7 @@ namespace Android.Views
         }
 
         /// <summary>Builds the view tree of a layout resource for a context and the parent it will go in.</summary>
-        public static Func<Context, int, ViewGroup, View> LayoutFactory { get; set; } = (context, resource, root) => new FrameLayout(context);
+        public static Func<Context, int, ViewGroup, View> LayoutFactory { get; set; } = LayoutInflation.Inflate;
 
         public Context Context { get; }
 
@@ -680,7 +680,8 @@ namespace Android.Views
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
             var view = LayoutFactory(Context, resource, root);
-            if (root == null || !attachToRoot)
+            // A <merge> layout has put its views into the root already.
+            if (root == null || !attachToRoot || view == root)
                 return view;
             root.AddView(view);
             return root;
