@@ -32,9 +32,9 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configs
         public string ApiApplicationCode => "NewsApp";
         public string ApplicationType => "news-app";
         public string MhTrackerPreviewUrl => "https://preview.tracker.example/";
-        public string MhTrackerProductionUrl => "https://prod.tracker.example/";
+        public string MhTrackerProductionUrl => Local("https://prod.tracker.example/");
         public string MhHeartBeatTrackerPreviewUrl => "https://previewh.tracker.example/";
-        public string MhHeartBeatTrackerProductionUrl => "https://prodh.tracker.example/";
+        public string MhHeartBeatTrackerProductionUrl => Local("https://prodh.tracker.example/");
         public string ElneroTrackerPreviewUrl => "https://preview-group.tracker.example/";
         public string ElneroTrackerProductionUrl => "https://prod-group.tracker.example/";
         public string ElneroHeartBeatTrackerPreviewUrl => "https://previewh-group.tracker.example/";
@@ -64,6 +64,16 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configs
         public string ApiBaseURL =>
             System.Environment.GetEnvironmentVariable("NEWSAPP_API_BASE_URL") ??
             "https://" + Environment.ToUrlPrefix() + "contentapi.newsbrand.example";
+
+        /// <summary>
+        /// With NEWSAPP_API_BASE_URL set, another host the app calls is reached on that base, with
+        /// its host name as the first path segment ("https://a.example/b" gives "{base}/a.example/b"),
+        /// so the hosts keep distinct URL prefixes. Without it the URL is returned unchanged.
+        /// </summary>
+        public static string Local(string url) =>
+            System.Environment.GetEnvironmentVariable("NEWSAPP_API_BASE_URL") is string local && local.Length > 0
+                ? local.TrimEnd('/') + "/" + url.Substring(url.IndexOf("://") + 3)
+                : url;
 
         public string ApiVersion => "api/v2";
 

@@ -13,12 +13,12 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configs
 
         public bool AuthenticationDisabled => false;
 
-        public string GetIdentityUrl => "https://www.newsportal.example/account/getappidentity";
+        public string GetIdentityUrl => AppConfig.Local("https://www.newsportal.example/account/getappidentity");
 
         /// <summary>
         /// The #url# token is a placeholder that gets replaced with the target address before the
         /// request is made.
         /// </summary>
-        public string AuthorizationUrl => "https://www.newsportal.example/account/authorize?url=#url#";
+        public string AuthorizationUrl => AppConfig.Local("https://www.newsportal.example/account/authorize?url=#url#");
     }
 }

@@ -10,8 +10,8 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configs
         /// <summary>
         /// Event tracking uses a separate host over plain HTTP, while the API uses HTTPS.
         /// </summary>
-        public string EventBaseUrl => "http://comcluster.cxense.com";
-        public string CxenseBaseUrl => "https://api.cxense.com";
+        public string EventBaseUrl => AppConfig.Local("http://comcluster.cxense.com");
+        public string CxenseBaseUrl => AppConfig.Local("https://api.cxense.com");
         public string CxenseUserName => "analytics-user@newsportal.example";
         public string CxenseApiKey => "<CXENSE_API_KEY>";
         public string CxenseGroupId => "<CXENSE_GROUP_ID>";
