@@ -9,7 +9,7 @@ using Autofac;
 using OBDEZA.MobileApps.Components.Tracking;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
-using OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
+using static OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
 using OBDEZA.MobileApps.NewsApp.Helpers;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.Tracking;

@@ -12,7 +12,6 @@ using OBDEZA.MobileApps.Services.Parsers;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
 using OBDEZA.MobileApps.NewsApp.Events;
 using OBDEZA.MobileApps.NewsApp.Models.NativeWidget;
-using OBDEZA.MobileApps.NewsApp.Models.ToBeSorted;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;

@@ -9,7 +9,6 @@ using Autofac;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using System;
 using OBDEZA.MobileApps.NewsApp.Models.NativeWidget;
-using OBDEZA.MobileApps.NewsApp.Models.ToBeSorted;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
 using OBDEZA.MobileApps.Utilities.Cdn;
 using Square.Picasso;

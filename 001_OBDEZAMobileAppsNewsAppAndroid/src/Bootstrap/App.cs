@@ -16,7 +16,6 @@ using OBDEZA.MobileApps.Components.Integrations.PushNotifications;
 using OBDEZA.MobileApps.Components.Settings;
 using OBDEZA.MobileApps.Components.Tracking;
 using OBDEZA.MobileApps.Components.Tracking.Partners;
-using OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
 using OBDEZA.MobileApps.NewsApp.Cxense.Interface;
 using OBDEZA.MobileApps.NewsApp.Managers;
 using OBDEZA.MobileApps.NewsApp.Models.Configs;
@@ -31,7 +30,6 @@ using OBDEZA.MobileApps.Utilities;
 using OBDEZA.MobileApps.Utilities.Configuration;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
 using OBDEZA.MobileApps.Utilities.Helpers;
-using PerformanceMonitoringService = OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring.Service;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Bootstrap
 {
@@ -52,6 +50,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Bootstrap
         private static IReadLaterManager _readLaterManager;
         private static ITagManager _tagManager;
         private static ICxenseService _cxenseService;
+        private static IPerformanceMonitoringService PerformanceMonitoringService => Tracking.PerformanceMonitoring.Service;
 
 
         public static IContainer Container
@@ -106,7 +105,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Bootstrap
         private static IContainer InitializeIocContainer()
         {
             var builder = new ContainerBuilder();
-            builder.RegisterModule<Bootstrap.RegistrationModule>();
+            builder.RegisterModule<Android.RegistrationModule>();
             builder.RegisterModule(new NewsApp.RegistrationModule { IsRunningFromUITest = NewsAppApplication.Instance.IsRunningFromUITest });
             return builder.Build();
         }

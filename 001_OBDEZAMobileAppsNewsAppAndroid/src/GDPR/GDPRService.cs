@@ -14,7 +14,7 @@ using AlraRen.Didomi.Android;
 using AlraRen.Didomi.Android.Events;
 using AlraRen.Didomi.Android.Functionalinterfaces;
 using PubSub;
-using static AppConstants.Settings;
+using static OBDEZA.MobileApps.NewsApp.AppConstants.Settings;
 using Object = Java.Lang.Object;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.GDPR

@@ -3,7 +3,6 @@ using Android.Webkit;
 using Java.Interop;
 using Java.Lang;
 using Java.Lang.Reflect;
-using OBDEZA.MobileApps.NewsApp.Android.Rules;
 using OBDEZA.MobileApps.NewsApp.Events;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
 

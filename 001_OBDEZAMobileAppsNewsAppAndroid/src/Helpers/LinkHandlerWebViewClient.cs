@@ -8,7 +8,6 @@ using OBDEZA.MobileApps.Components.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
 using OBDEZA.MobileApps.NewsApp.Android.Views;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Views;
-using OBDEZA.MobileApps.NewsApp.Android.Widgets.Article.Content.Springboard;
 using OBDEZA.MobileApps.Utilities;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
 using OBDEZA.MobileApps.Utilities.Models;

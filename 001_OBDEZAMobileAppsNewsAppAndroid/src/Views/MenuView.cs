@@ -33,7 +33,6 @@ using OBDEZA.MobileApps.NewsApp.Words;
 using OBDEZA.MobileApps.Services.Configuration;
 using OBDEZA.MobileApps.Utilities;
 using OBDEZA.MobileApps.Utilities.Configuration;
-using Mono.Tealium.Android;
 using PubSub;
 using System;
 using System.Collections.Generic;

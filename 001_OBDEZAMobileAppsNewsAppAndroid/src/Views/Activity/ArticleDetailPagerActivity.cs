@@ -13,7 +13,6 @@ using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.Components.Events;
 using OBDEZA.MobileApps.Components.Helpers;
 using OBDEZA.MobileApps.Components.UI.Dialogs;
-using OBDEZA.MobileApps.NewsApp.Android.AnalyticsModels;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Adapters;

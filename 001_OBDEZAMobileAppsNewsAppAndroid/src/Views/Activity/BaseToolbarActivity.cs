@@ -20,7 +20,6 @@ using OBDEZA.MobileApps.NewsApp.Configs;
 using OBDEZA.MobileApps.NewsApp.Extensions;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
-using OBDEZA.MobileApps.NewsApp.Services;
 using OBDEZA.MobileApps.NewsApp.Tracking;
 using OBDEZA.MobileApps.Utilities.Configuration;
 using PubSub;

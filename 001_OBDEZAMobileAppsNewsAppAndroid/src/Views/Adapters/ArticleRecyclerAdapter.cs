@@ -20,7 +20,7 @@ using OBDEZA.MobileApps.NewsApp.Screens.ViewModels.City;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.Services.Configuration;
 using OBDEZA.MobileApps.Utilities.Configuration;
-using AppConstants = OBDEZA.MobileApps.NewsApp.Constants.AppConstants;
+using AppConstants = OBDEZA.MobileApps.NewsApp.AppConstants;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 {

@@ -8,8 +8,7 @@ using Java.Interop;
 using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.Components.Tracking;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
-using OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
-using OBDEZA.MobileApps.NewsApp.Android.Utils.Service;
+using static OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
 using OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
@@ -17,8 +16,6 @@ using OBDEZA.MobileApps.NewsApp.Models.Widgets;
 using OBDEZA.MobileApps.NewsApp.PodcastService;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.Tracking;
-using OBDEZA.MobileApps.NewsApp.Views.Helpers;
-using OBDEZA.MobileApps.Utilities.Extensions;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 {

@@ -3,7 +3,6 @@ using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using OBDEZA.MobileApps.Components.Tracking;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
-using OBDEZA.MobileApps.NewsApp.Android.Utils.Service;
 using OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder;
 using OBDEZA.MobileApps.NewsApp.Events;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;

@@ -10,7 +10,6 @@ using OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder.Menu;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
 using OBDEZA.MobileApps.NewsApp.Screens.ViewModels.Menu;
-using OBDEZA.MobileApps.NewsApp.Views.Helpers;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters

@@ -41,7 +41,7 @@ using OBDEZA.MobileApps.Components.Authentication;
 using OBDEZA.MobileApps.Components.Android;
 using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.NewsApp.Managers;
-using OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
+using static OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
 using OBDEZA.MobileApps.NewsApp.PodcastService;
 using OBDEZA.MobileApps.NewsApp.Polls;
 

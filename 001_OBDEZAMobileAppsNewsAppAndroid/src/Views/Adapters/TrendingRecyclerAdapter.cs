@@ -1,9 +1,9 @@
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 {
     using System.Collections.Generic;
-    using Android.Content;
-    using Android.Runtime;
-    using Android.Views;
+    using global::Android.Content;
+    using global::Android.Runtime;
+    using global::Android.Views;
     using AndroidX.RecyclerView.Widget;
     using OBDEZA.MobileApps.Components.Tracking;
     using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;

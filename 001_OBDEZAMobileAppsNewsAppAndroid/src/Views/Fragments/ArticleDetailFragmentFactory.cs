@@ -4,7 +4,6 @@ using OBDEZA.MobileApps.Components.Android;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.CALVILIN;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Default;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.TALDAVEX;
-using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.PDF;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.Services.Parsers;

@@ -12,7 +12,7 @@ using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Tracking;
-using OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
+using static OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Adapters;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Views;
 using OBDEZA.MobileApps.NewsApp.Helpers;

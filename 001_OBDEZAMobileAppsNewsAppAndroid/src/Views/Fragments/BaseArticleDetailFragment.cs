@@ -36,7 +36,7 @@ using OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads;
 using OBDEZA.MobileApps.NewsApp.Android.Events;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
-using OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
+using static OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Activity;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Animations;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Views;

@@ -30,7 +30,6 @@ using OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads;
 using OBDEZA.MobileApps.NewsApp.Android.Events;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
-using OBDEZA.MobileApps.NewsApp.Android.Views.Actions;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Activity;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Views;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default;
@@ -57,7 +56,7 @@ using OBDEZA.MobileApps.Utilities.Configuration;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
 using OBDEZA.MobileApps.Utilities.Helpers;
 using OBDEZA.MobileApps.Utilities.Interfaces;
-using AppConstants = OBDEZA.MobileApps.NewsApp.Android.AppConstants;
+using AppConstants = OBDEZA.MobileApps.NewsApp.AppConstants;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 {

@@ -10,7 +10,6 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
     using OBDEZA.MobileApps.Components.Android.Extensions;
     using OBDEZA.MobileApps.Components.Tracking;
     using OBDEZA.MobileApps.Components.Tracking.Data.App;
-    using OBDEZA.MobileApps.Components.Tracking.Events;
     using OBDEZA.MobileApps.Components.Tracking.UI;
     using OBDEZA.MobileApps.NewsApp.Advertisement;
     using OBDEZA.MobileApps.NewsApp.Android.Configuration;

@@ -10,7 +10,6 @@ using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.Components.Android.Helpers;
 using OBDEZA.MobileApps.Components.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
-using OBDEZA.MobileApps.NewsApp.Common;
 using OBDEZA.MobileApps.NewsApp.Events;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Navigation;

@@ -6,8 +6,6 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
     using AndroidX.RecyclerView.Widget;
     using Autofac;
     using OBDEZA.MobileApps.Components.Android.Extensions;
-    using OBDEZA.MobileApps.Components.Android.Fragments;
-    using OBDEZA.MobileApps.Components.Tracking.Events;
     using OBDEZA.MobileApps.Components.Tracking.UI;
     using OBDEZA.MobileApps.NewsApp.Android.Events;
     using OBDEZA.MobileApps.NewsApp.Android.Navigation;

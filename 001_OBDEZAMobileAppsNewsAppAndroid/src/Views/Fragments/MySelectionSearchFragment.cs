@@ -6,7 +6,6 @@ using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 using Autofac;
 using OBDEZA.MobileApps.Components.Android.Extensions;
-using OBDEZA.MobileApps.Components.Android.Fonts;
 using OBDEZA.MobileApps.Components.Tracking.UI;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;

@@ -1,7 +1,5 @@
 using Android.Views;
-using OBDEZA.MobileApps.Components.Android.Views.Model;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;
-using OBDEZA.MobileApps.NewsApp.Android.Models;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Views;
 using OBDEZA.MobileApps.NewsApp.Helpers;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration.ArticleTeaser;

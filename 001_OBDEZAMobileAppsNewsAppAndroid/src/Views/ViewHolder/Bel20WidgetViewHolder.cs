@@ -11,7 +11,6 @@ using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.Services.Configuration;
 using OBDEZA.MobileApps.Utilities.Configuration;
-using NewsApp.Android.Views.DSO.ViewHolders;
 using System;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder

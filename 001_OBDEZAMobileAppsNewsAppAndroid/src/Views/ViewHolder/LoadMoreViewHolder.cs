@@ -4,7 +4,6 @@ using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.Services.Configuration;
-using OBDEZA.MobileApps.Utilities.ExtensionMethods;
 using Square.Picasso;
 using System;
 using Android.Graphics;

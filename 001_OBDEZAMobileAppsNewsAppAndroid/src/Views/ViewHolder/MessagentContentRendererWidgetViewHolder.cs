@@ -14,7 +14,6 @@ using OBDEZA.MobileApps.NewsApp.Android.Navigation;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Activity;
 using OBDEZA.MobileApps.NewsApp.Models.Widgets;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
-using OBDEZA.MobileApps.NewsApp.Widgets.DataLayer;
 using OBDEZA.MobileApps.Utilities.Configuration;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder

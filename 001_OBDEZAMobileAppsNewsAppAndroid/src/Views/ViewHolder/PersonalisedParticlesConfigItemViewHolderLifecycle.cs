@@ -1,7 +1,6 @@
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using OBDEZA.MobileApps.Components.Android.Extensions;
-using OBDEZA.MobileApps.NewsApp.ViewModels.ParticlesConfig;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
 {

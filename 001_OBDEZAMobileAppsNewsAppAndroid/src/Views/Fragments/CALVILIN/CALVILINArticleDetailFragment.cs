@@ -2,7 +2,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
-using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Shared;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.CALVILIN

@@ -1,6 +1,5 @@
 using Android.OS;
 using Android.Views;
-using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Shared;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Default

@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Views;
 using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
-using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Shared;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Default

@@ -1,10 +1,8 @@
 using Android.OS;
 using Android.Views;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
-using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Shared;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
-using OBDEZA.MobileApps.NewsApp.Views.Controls;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.TALDAVEX
 {

@@ -7,7 +7,6 @@ using Android.Widget;
 using Autofac;
 using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;
-using OBDEZA.MobileApps.NewsApp.Android.Models;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;

@@ -13,7 +13,6 @@ using OBDEZA.MobileApps.NewsApp.Android.Views.Views;
 using OBDEZA.MobileApps.NewsApp.Helpers;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
-using OBDEZA.MobileApps.NewsApp.Android.Views.Util;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 {
