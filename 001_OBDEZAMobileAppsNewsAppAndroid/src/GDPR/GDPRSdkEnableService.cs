@@ -66,6 +66,14 @@ namespace OBDEZA.MobileApps.NewsApp.Android.GDPR
                 .SetAnalyticsCollectionEnabled(enable);
         }
 
+        /// <summary>
+        /// On Android, Google Analytics is collected through Firebase Analytics.
+        /// </summary>
+        public void EnableGoogleAnalytics(bool enable)
+        {
+            EnableFirebaseAnalytics(enable);
+        }
+
         public void EnableAirship(bool enable)
         {
             // Only data collection follows consent; push token registration is switched on in both

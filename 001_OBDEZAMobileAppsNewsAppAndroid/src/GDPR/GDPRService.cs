@@ -54,6 +54,18 @@ namespace OBDEZA.MobileApps.NewsApp.Android.GDPR
         public bool SocialMediaAllowed => IsPurposeAllowed("social_media");
 
         /// <summary>
+        /// The purposes below carry the ids under which GDPRUserContractService stores them
+        /// locally, so the fallback before the SDK is ready reads the same consent.
+        /// </summary>
+        public bool AdPersonalisationAllowed => IsPurposeAllowed("advertising_personalization");
+
+        public bool AdDeliveryAllowed => IsPurposeAllowed("ad_delivery");
+
+        public bool ContentPersonalisationAllowed => IsPurposeAllowed("content_personalization");
+
+        public bool AnalyticsAllowed => IsPurposeAllowed("analytics");
+
+        /// <summary>
         /// Empty until the SDK is ready.
         /// </summary>
         public string JavascriptForWebview => Didomi.Instance.IsReady ? Didomi.Instance.JavaScriptForWebView : string.Empty;

@@ -136,7 +136,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
         /// A null payload leaves the list empty; the flag stays set, so reopening the drawer does
         /// not retry.
         /// </summary>
-        private void ArticlesLoadedEvent(object sender, Events.DataLoadedEventArgs<TrendingArticlesOverviewViewModel> e)
+        private void ArticlesLoadedEvent(object sender, NewsApp.Events.DataLoadedEventArgs<TrendingArticlesOverviewViewModel> e)
         {
             if (e.Data == null)
             {

@@ -92,9 +92,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
             titleTextView.Typeface = _pageConfig.DefaultItemTitleFont.ToPlatformFont();
             titleTextView.TextSize = _pageConfig.DefaultItemTitleFont.Size;
             
-            announcingAdvertiserTextView.SetTextColor(Configs.AdConfig.NativeAdArticleAnnouncingAdvertiserFontColor.ToPlatformColor());
-            announcingAdvertiserTextView.SetBackgroundColor(Configs.AdConfig.NativeAdArticleAdvertiserBackgroundColor.ToPlatformColor());
-            advertiserTextView.SetTextColor(Configs.AdConfig.NativeAdArticleAdvertiserFontColor.ToPlatformColor());
+            announcingAdvertiserTextView.SetTextColor(NewsApp.Configs.AdConfig.NativeAdArticleAnnouncingAdvertiserFontColor.ToPlatformColor());
+            announcingAdvertiserTextView.SetBackgroundColor(NewsApp.Configs.AdConfig.NativeAdArticleAdvertiserBackgroundColor.ToPlatformColor());
+            advertiserTextView.SetTextColor(NewsApp.Configs.AdConfig.NativeAdArticleAdvertiserFontColor.ToPlatformColor());
             
             titleTextView.Text = ad.GetText("title");
             advertiserTextView.Text = ad.GetText("adverteerder");
@@ -124,7 +124,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
             var advertiserTextView = nativeAdView.FindViewById<TextView>(R.Id.native_ad_article_advertiser)!;
             var imageView = nativeAdView.FindViewById<ImageView>(R.Id.native_ad_article_image)!;
             var announcingAdvertiserTextView = nativeAdView.FindViewById<TextView>(R.Id.native_ad_article_announcing_advertiser)!;
-            var backgroundColor = Configs.AdConfig.NativeAdArticleAdvertiserBackgroundColor.ToPlatformColor();
+            var backgroundColor = NewsApp.Configs.AdConfig.NativeAdArticleAdvertiserBackgroundColor.ToPlatformColor();
 
             titleTextView.SetTextColor(_pageConfig.DefaultItemTitleColor.ToPlatformColor());
             titleTextView.Typeface = _pageConfig.DefaultItemTitleFont.ToPlatformFont();

@@ -399,7 +399,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
             OnBackPressed();
         }
         
-        private void ReadLaterManagerOnArticleSavedOrDeleted(object sender, Events.ReadLaterArticleSavedDeleted e)
+        private void ReadLaterManagerOnArticleSavedOrDeleted(object sender, NewsApp.Events.ReadLaterArticleSavedDeleted e)
         {
             // Events for other articles are ignored. This keeps the button in sync when the
             // current article is saved or removed somewhere else.

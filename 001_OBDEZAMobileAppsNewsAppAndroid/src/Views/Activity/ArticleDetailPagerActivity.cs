@@ -10,6 +10,7 @@ using Android.Widget;
 using AndroidX.ViewPager.Widget;
 using Autofac;
 using OBDEZA.MobileApps.Components.Android.Extensions;
+using OBDEZA.MobileApps.Components.Android.Views;
 using OBDEZA.MobileApps.Components.Events;
 using OBDEZA.MobileApps.Components.Helpers;
 using OBDEZA.MobileApps.Components.UI.Dialogs;

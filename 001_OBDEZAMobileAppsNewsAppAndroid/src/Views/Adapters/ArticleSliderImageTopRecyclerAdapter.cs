@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Graphics;
+using Android.Runtime;
 using Android.Views;
 using AndroidX.AppCompat.App;
 using AndroidX.RecyclerView.Widget;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Android.Runtime;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using Java.Interop;
@@ -14,6 +15,8 @@ using OBDEZA.MobileApps.Utilities.Diagnostics;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 {
+    using Menu = OBDEZA.MobileApps.NewsApp.Menu;
+
     /// <summary>
     /// Adapter for the main, sub or bottom menu; Type decides which view holder every row gets, and
     /// at most one row shows as selected at a time.

@@ -58,6 +58,7 @@ using OBDEZA.MobileApps.NewsApp.ReadLater;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.Tracking;
 using OBDEZA.MobileApps.NewsApp.Tracking.Interfaces;
+using IReadCounter = OBDEZA.MobileApps.NewsApp.Tracking.IReadCounter;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.NewsApp.Words;
 using OBDEZA.MobileApps.Services.Configuration;

@@ -250,7 +250,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Default
 
     private void ShowLoginModal(string url)
     {
-      var intent = new global::Android.Content.Intent(Context, AppConstants.IsTALDAVEX ? typeof(Views.Activity.LoginTripleAActivity) : typeof(Views.Activity.LoginActivity));
+      var intent = new global::Android.Content.Intent(Context, AppConstants.IsTALDAVEX ? typeof(Android.Views.Activity.LoginTripleAActivity) : typeof(Android.Views.Activity.LoginActivity));
       intent.PutExtra("com.valnerio.loginactivity.url", url);
       // Request code 100 is used for both login and metering activities.
       StartActivityForResult(intent, 100);
@@ -258,7 +258,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Default
 
     private void ShowPorousModal()
     {
-      var intent = new global::Android.Content.Intent(Context, typeof(Views.Activity.MeteringActivity));
+      var intent = new global::Android.Content.Intent(Context, typeof(Android.Views.Activity.MeteringActivity));
       intent.PutExtra("com.valnerio.meteringactivity.articleid", CurrentArticle?.ArticleId);
       intent.PutExtra("com.valnerio.meteringactivity.articlehash", CurrentArticle?.ArticleHash);
       StartActivityForResult(intent, 100);
