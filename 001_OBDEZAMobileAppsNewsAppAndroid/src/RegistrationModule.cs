@@ -55,6 +55,7 @@ using AndroidX.ViewPager.Widget;
 using OBDEZA.MobileApps.Components.Android.Integrations;
 using System;
 using Android.App;
+using ITealiumService = OBDEZA.MobileApps.NewsApp.Tracking.ITealiumService;
 
 namespace OBDEZA.MobileApps.NewsApp.Android
 {

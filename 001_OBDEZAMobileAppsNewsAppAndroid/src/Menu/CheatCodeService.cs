@@ -28,7 +28,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Menu
 		protected override void TriggerExtraPageCheat(string cheatCodeValue)
 		{
 			// The code's value is passed on as the page id of the extra page to open.
-			_navigationService.NavigateTo(NavigationPage.ExtraPage, pageId: cheatCodeValue);
+			_navigationService.NavigateTo(NavigationPage.ExtraPage, parameter: cheatCodeValue);
 		}
 
 		protected override void TriggerInAppMessageCheat(string cheatCodeValue)

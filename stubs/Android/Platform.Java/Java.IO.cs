@@ -3,6 +3,19 @@ using System;
 
 namespace Java.IO
 {
+    /// <summary>A path on the host's file system.</summary>
+    public partial class File : Java.Lang.Object
+    {
+        public File(string path)
+        {
+            Path = path;
+        }
+
+        public string Path { get; }
+
+        public string AbsolutePath => System.IO.Path.GetFullPath(Path);
+    }
+
     public partial class IOException : Java.Lang.Exception
     {
         public IOException()

@@ -38,6 +38,20 @@ namespace Android.App
 
         public static string PackageName { get; set; } = "app";
 
+        /// <summary>The version the installed package declares (versionName and versionCode).</summary>
+        public static string VersionName { get; set; } = "1.0";
+
+        public static long VersionCode { get; set; } = 1;
+
+        private static string _dataDirectory;
+
+        /// <summary>The app's private storage (files and cache); by default a folder per package in the temp folder.</summary>
+        public static string DataDirectory
+        {
+            get => _dataDirectory ??= System.IO.Path.Combine(System.IO.Path.GetTempPath(), PackageName);
+            set => _dataDirectory = value;
+        }
+
         /// <summary>Makes <paramref name="application"/> the process's application context and runs its OnCreate.</summary>
         public static void PerformCreate(Application application)
         {

@@ -29,6 +29,33 @@ namespace Android.Content.PM
         internal static readonly PackageManager Instance = new PackageManager();
 
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) => new List<ResolveInfo>();
+
+        /// <summary>Knows only the app's own package, with the version the host gives it.</summary>
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
+        {
+            if (packageName != Android.App.ActivityHost.PackageName)
+                throw new NameNotFoundException(packageName);
+            return new PackageInfo
+            {
+                PackageName = packageName,
+                VersionName = Android.App.ActivityHost.VersionName,
+                LongVersionCode = Android.App.ActivityHost.VersionCode,
+            };
+        }
+
+        public partial class NameNotFoundException : Java.Lang.Exception
+        {
+            public NameNotFoundException(string name) : base(name)
+            {
+            }
+        }
+    }
+
+    public partial class PackageInfo : Java.Lang.Object
+    {
+        public string PackageName { get; set; }
+        public string VersionName { get; set; }
+        public long LongVersionCode { get; set; }
     }
 
     public partial class ResolveInfo : Java.Lang.Object

@@ -21,6 +21,7 @@ namespace Android.Content
         public const string ClipboardService = "clipboard";
         public const string InputMethodService = "input_method";
         public const string LayoutInflaterService = "layout_inflater";
+        public const string TelephonyService = "phone";
 
         private Resources _resources;
         private Resources.Theme _theme;
@@ -55,12 +56,28 @@ namespace Android.Content
                     return ClipboardManager.Instance;
                 case AudioService:
                     return Media.AudioManager.Instance;
+                case TelephonyService:
+                    return new Telephony.TelephonyManager();
                 default:
                     return null;
             }
         }
 
         public virtual string GetString(int resId) => Resources.GetString(resId);
+
+        public virtual ContentResolver ContentResolver => ContentResolver.Instance;
+
+        /// <summary>The app's cache folder under <see cref="ActivityHost.DataDirectory"/>, created on first use.</summary>
+        public virtual Java.IO.File CacheDir => PrivateDir("cache");
+
+        public virtual Java.IO.File FilesDir => PrivateDir("files");
+
+        private static Java.IO.File PrivateDir(string name)
+        {
+            var path = System.IO.Path.Combine(ActivityHost.DataDirectory, name);
+            System.IO.Directory.CreateDirectory(path);
+            return new Java.IO.File(path);
+        }
 
         public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs) => new TypedArray();
 
@@ -345,5 +362,11 @@ namespace Android.Content
         internal static readonly ClipboardManager Instance = new ClipboardManager();
 
         public ClipData PrimaryClip { get; set; }
+    }
+
+    /// <summary>Answers the system settings queries (see Android.Provider.Settings).</summary>
+    public partial class ContentResolver : Java.Lang.Object
+    {
+        internal static readonly ContentResolver Instance = new ContentResolver();
     }
 }

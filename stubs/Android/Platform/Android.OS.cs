@@ -107,6 +107,13 @@ namespace Android.OS
         {
             /// <summary>The API level the stand-in answers for.</summary>
             public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
+
+            /// <summary>The Android release of that API level.</summary>
+            public static string Release => "10";
         }
+
+        public static string Manufacturer => "unknown";
+
+        public static string Model => "stand-in";
     }
 }
