@@ -13,6 +13,7 @@ using OBDEZA.MobileApps.Components.Integrations.PushNotifications;
 using OBDEZA.MobileApps.Components.GDPR;
 using OBDEZA.MobileApps.Components.IDFA;
 using OBDEZA.MobileApps.Components.Permissions;
+using OBDEZA.MobileApps.Components.UI;
 using OBDEZA.MobileApps.Components.UI.Dialogs;
 using OBDEZA.MobileApps.NewsApp.Advertisement;
 using OBDEZA.MobileApps.NewsApp.Android.Configs;
@@ -307,8 +308,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android
                   c.Resolve<IAuthenticationConfiguration>(),
                   c.Resolve<IAppConfig>(),
                   c.Resolve<IJsonParser>(),
-                  c.Resolve<IHttpClientFactory>(),
-                  c.Resolve<IMessageHandlerFactory>())
+                  c.Resolve<IHttpClientFactory>())
             ).As<IAuthenticationClient>();
         }
 

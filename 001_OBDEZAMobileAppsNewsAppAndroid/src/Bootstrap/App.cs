@@ -30,6 +30,7 @@ using OBDEZA.MobileApps.Utilities;
 using OBDEZA.MobileApps.Utilities.Configuration;
 using OBDEZA.MobileApps.Utilities.Diagnostics;
 using OBDEZA.MobileApps.Utilities.Helpers;
+using IUserLifeTimeProperties = OBDEZA.MobileApps.NewsApp.Tracking.IUserLifeTimeProperties;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Bootstrap
 {

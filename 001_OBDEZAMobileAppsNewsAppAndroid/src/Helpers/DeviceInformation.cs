@@ -5,7 +5,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using Android.Provider;
 using Android.Telephony;
 using OBDEZA.MobileApps.Utilities;
 
@@ -54,7 +53,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 
         public string SystemVersion => Build.VERSION.Release;
 
-        public string UniqueDeviceId => Settings.Secure.GetString(Context.ContentResolver, Settings.Secure.AndroidId);
+        public string UniqueDeviceId => global::Android.Provider.Settings.Secure.GetString(Context.ContentResolver, global::Android.Provider.Settings.Secure.AndroidId);
 
         public string DeviceType => IsTablet ? "tablet" : "phone";
 

@@ -13,7 +13,6 @@ using OBDEZA.MobileApps.Components.Notifications;
 using OBDEZA.MobileApps.Components.Tracking;
 using OBDEZA.MobileApps.Components.UI.Dialogs;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
-using static OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Activity;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments;
 using OBDEZA.MobileApps.NewsApp.Configs;
@@ -371,7 +370,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                 AddReferrerInfo(actualUrl.Query, hyperlinkTypeInformation);
                 // The authentication header parameters are added to the URL passed on. That URL is
                 // what the paywall check and the Undefined fallback see.
-                var urlBuilder = new QueryStringBuilder(actualUrl).AddHeaderForAuthentication(_deviceInfo).ToString();
+                var urlBuilder = new QueryStringBuilder(actualUrl.ToString()).AddHeaderForAuthentication(_deviceInfo).ToString();
                 await NavigateTo(hyperlinkTypeInformation, urlBuilder);
             }
             else
@@ -477,7 +476,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             }
             finally
             {
-                Service.StopTrace(MHTrace.SearchFluidIntoPage);
+                Tracking.PerformanceMonitoring.Service.StopTrace(MHTrace.SearchFluidIntoPage);
             }
         }
 
@@ -1012,12 +1011,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                             _t18.PodcastAlertTitle,
                             pushNotificationMessage,
                             _t18.Listen,
-                            _t18.Cancel,
+                            _t18.Cancel).ContinueWith(
                             (response) =>
                             {
                                 // Playback runs unawaited; its errors are logged inside
                                 // ConfigureAndPlayPodcast.
-                                if (response) ConfigureAndPlayPodcast(articleId).Forget();
+                                if (response.Result) ConfigureAndPlayPodcast(articleId).Forget();
                             }
                         );
                     });

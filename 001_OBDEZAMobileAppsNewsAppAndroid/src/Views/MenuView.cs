@@ -393,7 +393,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
             {
                 if (sender is MenuRecyclerAdapter adapter && adapter.Type != MenuType.BottomMenu)
                 {
-                    _subMenuAdapter?.UpdateData();
+                    _subMenuAdapter?.NotifyDataSetChanged();
                 }
                 SectionItemDoubleClicked(sender, menuItemClickedEventArgs);
             }

@@ -10,6 +10,7 @@ using Android.Views;
 using Android.Widget;
 using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.Components.Android.Helpers;
+using Autofac;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.MHViewModels;

@@ -8,6 +8,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using OBDEZA.MobileApps.Components.UI.Dialogs;
+using Autofac;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
 using OBDEZA.MobileApps.Services.Configuration;

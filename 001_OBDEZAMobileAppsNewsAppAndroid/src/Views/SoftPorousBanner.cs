@@ -9,6 +9,7 @@ using AndroidX.ConstraintLayout.Widget;
 using AndroidX.Core.Widget;
 using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.Components.Android.Helpers;
+using Autofac;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Words;

@@ -4,6 +4,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using OBDEZA.MobileApps.Components.Android.Extensions;
+using Autofac;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Words;

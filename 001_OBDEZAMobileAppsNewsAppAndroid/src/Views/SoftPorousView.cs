@@ -6,6 +6,7 @@ using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using OBDEZA.MobileApps.Components.Android.Extensions;
 using OBDEZA.MobileApps.Components.Android.Helpers;
+using Autofac;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Words;

@@ -38,6 +38,19 @@ namespace OBDEZA.MobileApps.Utilities.Models
         public bool IsEmpty => !_isSet;
 
         /// <summary>
+        /// Equal when both are empty, or when red, green, blue and alpha match; the name does not
+        /// count.
+        /// </summary>
+        public static bool operator ==(Color left, Color right)
+            => left._isSet == right._isSet && left.Red == right.Red && left.Green == right.Green && left.Blue == right.Blue && left.Alpha == right.Alpha;
+
+        public static bool operator !=(Color left, Color right) => !(left == right);
+
+        public override bool Equals(object obj) => obj is Color other && this == other;
+
+        public override int GetHashCode() => HashCode.Combine(_isSet, Red, Green, Blue, Alpha);
+
+        /// <summary>
         /// The same colour with another alpha, from 0 to 255.
         /// </summary>
         public Color SetAlpha(float alpha)

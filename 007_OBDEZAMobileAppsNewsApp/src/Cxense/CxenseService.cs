@@ -236,7 +236,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
             return new Dictionary<string, string> { { "X-cXense-Authentication", "username=" + _cxsenseConfiguration.CxenseUserName + " date=" + date + " hmac-sha256-hex=" + hash } };
         }
 
-        private async Task UpdateUserSegments()
+        public async Task UpdateUserSegments()
         {
             try
             {

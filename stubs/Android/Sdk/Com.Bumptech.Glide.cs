@@ -10,6 +10,8 @@ namespace Com.Bumptech.Glide
         private static readonly RequestManager Manager = new RequestManager();
 
         public static RequestManager With(Context context) => Manager;
+
+        public static RequestManager With(AndroidX.Fragment.App.Fragment fragment) => Manager;
     }
 
     public partial class RequestManager : Java.Lang.Object

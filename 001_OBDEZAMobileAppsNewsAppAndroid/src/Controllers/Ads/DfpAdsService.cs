@@ -204,7 +204,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
             // segment list adds nothing.
             if (CxenseConfiguration.IsEnabled)
             {
-                var segments = CxenseService.GetSegmentsForUser();
+                var segments = await CxenseService.GetSegmentsForUser();
                 if (segments != null)
                 {
                     builder.AddCustomTargeting(_cxenseConfiguration.CxenseSegmentKey, segments.ToList());

@@ -920,7 +920,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // SalesEntryOnClick.
             if (!UserSegmentLoaded)
             {
-                _userSegment = _cxenseService.GetSegmentTypeForUser();
+                _userSegment = _cxenseService.GetSegmentTypeForUser().Result;
                 UserSegmentLoaded = true;
             }
             return _t18.SalesEntryForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
@@ -949,12 +949,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // ArticleSavedOrDeleted, and the snackbar confirms which action was taken.
             if (_readLaterManager.IsArticleSaved(_articleDetailViewModel.ArticleId))
             {
-                _readLaterManager.RemoveArticle(_articleDetailViewModel.ToOverViewItem());
+                _readLaterManager.RemoveArticle(_articleDetailViewModel.ToOverViewItem(), null);
                 ShowTagSnackbar(false);
             }
             else
             {
-                _readLaterManager.AddArticle(_articleDetailViewModel.ToOverViewItem());
+                _readLaterManager.AddArticle(_articleDetailViewModel.ToOverViewItem(), null);
                 ShowTagSnackbar(true);
             }
         }
@@ -986,7 +986,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 
             // The same segment and the same inverted IsPlus flag are used as in GetSalesEntry, so
             // the URL matches the phrase shown.
-            var url = _cxenseService.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
+            var url = _t18.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
 
             if (string.IsNullOrEmpty(url))
             {

@@ -230,7 +230,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 
         protected SoftPorousTopBanner SoftPorousTopBanner => _softPorousTopBanner ?? (_softPorousTopBanner = InflatedView.FindViewById<SoftPorousTopBanner>(Resource.Id.softPorousTopBanner));
 
-        private TextView PlusReminderTextView => _plusReminderTextView ?? (_plusReminderTextView = InflatedView.FindViewById<TextView>(AppConstants.PlusReminderViewButtonId));
+        private TextView PlusReminderTextView => _plusReminderTextView ?? (_plusReminderTextView = InflatedView.FindViewById<TextView>(Resource.Id.articleDetailPlusIndication));
 
         private View InflatedView { get; set; }
 
@@ -572,7 +572,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         {
             if (!_articleLoaded) return;
 
-            var url = _cxenseService.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
+            var url = _t18.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
 
             if (string.IsNullOrEmpty(url))
                 return;
@@ -661,11 +661,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 if (CurrentArticle.TemplateType == TemplateType.Standard)
                 {
                     _webView.LoadContent(
-                        data: CurrentArticle.Body, 
-                        baseUrl: _appConfig.DomainURL, 
-                        cdnPath: _brandConfig.CDNURL, 
-                        cssConfig: _htmlCssConfiguration, 
-                        preRollUrl: _prerollUrl, 
+                        CurrentArticle.Body, 
+                        _appConfig.DomainURL, 
+                        _brandConfig.CDNURL, 
+                        _htmlCssConfiguration, 
+                        _prerollUrl, 
                         _gdprUserContractService
                     );
                 }
@@ -673,11 +673,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 {
                     var bodyWithLocalFiles = await _brooklynAssets.BodyWithLocalFiles(CurrentArticle.Body);
                     _webView.LoadContent(
-                        data: bodyWithLocalFiles, 
-                        baseUrl: "file://" + DocumentsPath, 
-                        cdnPath: _brandConfig.CDNURL, 
-                        cssConfig: _htmlCssConfiguration, 
-                        preRollUrl: _prerollUrl, 
+                        bodyWithLocalFiles, 
+                        "file://" + DocumentsPath, 
+                        _brandConfig.CDNURL, 
+                        _htmlCssConfiguration, 
+                        _prerollUrl, 
                         _gdprUserContractService
                     );
                 }
@@ -1127,7 +1127,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // The segment is asked for once per fragment and reused by SalesEntryOnClick.
             if (!_userSegmentLoaded)
             {
-                _userSegment = _cxenseService.GetSegmentTypeForUser();
+                _userSegment = _cxenseService.GetSegmentTypeForUser().Result;
                 _userSegmentLoaded = true;
             }
 
@@ -1166,7 +1166,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                                                               AppConstants.AdConstants.ArticleDetail.AdBelowIntro.AdSizes,
                                                               AppConstants.AdConstants.ArticleDetail.AdBelowIntro.CustomTemplateIds,
                                                               _articleDetailController.Data?.DataLayer,
-                                                              dfpSlot: AppConstants.AdConstants.ArticleDetail.AdBelowIntro.Slot);
+                                                              slot: AppConstants.AdConstants.ArticleDetail.AdBelowIntro.Slot);
 
             _dispatcher.BeginInvoke(() =>
             {

@@ -126,7 +126,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
 			// not applied until the next SetData.
 			if (SliderAdapter != null)
 			{
-				switch (widgetViewModel)
+				switch ((object)widgetViewModel)
 				{
 					case ParticlesWidgetViewModel particlesWidgetViewModel:
 						SliderAdapter.WidgetType = WidgetType.EditorialAnglesBehindSlider;

@@ -99,7 +99,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
                 // different objects with the same ID.
                 tags.Remove(tagFound);
 
-                SnackbarHelper.ShowLegacyTagSnackBar(string.Format(_settingsService.GetWord(WordIdentifier.TagDeleted), _tag.Name));
+                SnackbarHelper.ShowLegacyTagSnackBar(string.Format(_settingsService.GetWord(WordIdentifier.TagDeleted), _tag.Name), false);
             }
             else
             {

@@ -70,7 +70,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views
 		private void AddTopShadow() {
 			// Black at alpha 150 fading to transparent from top to bottom darkens the top 40dp
 			// strip behind the button text.
-			var shadow = new GradientDrawable (GradientDrawable.Orientation.TopBottom, new []{Color.Argb(150, 0, 0, 0), Color.Transparent});
+			var shadow = new GradientDrawable (GradientDrawable.Orientation.TopBottom, new int[]{Color.Argb(150, 0, 0, 0), Color.Transparent});
 			shadow.SetCornerRadius (0);
 			View view = new View (Context);
 			var layoutParams = new LayoutParams (ViewGroup.LayoutParams.MatchParent, DpiToPixelConverter.DpiToPixel(40, Context));

@@ -6,7 +6,7 @@ namespace OBDEZA.MobileApps.Components.Tracking.UI
 {
     public interface IViewTracker
     {
-        Task TrackView(IDataLayerViewModel dataLayerViewModel, NavigationInfo navigationInfo, object obj);
+        Task TrackView(IDataLayerViewModel dataLayerViewModel, NavigationInfo navigationInfo = null, object obj = null);
         Task TrackView(IDictionary<string, string> dataLayerDictionary, NavigationInfo navigationInfo = null, object obj = null);
         bool TrackEventHasBeenFired { get; }
         void ResetTrackEventFlag();

@@ -8,6 +8,10 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense.Interface
         Task SendEvent(string locationUrl);
         Task<string[]> GetSegmentsForUser();
         /// <summary>
+        /// Fetches the user's segments and keeps them for the next lookups.
+        /// </summary>
+        Task UpdateUserSegments();
+        /// <summary>
         /// Resolves the user's segments into a single type.
         /// </summary>
         Task<SegmentType> GetSegmentTypeForUser();

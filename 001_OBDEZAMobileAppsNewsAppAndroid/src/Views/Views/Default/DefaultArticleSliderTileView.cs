@@ -112,7 +112,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
             }
 
             _listItemView.ResetViewData(Article, ArticleListItemViewStyle.Default,
-                new ArticleListItemViewLineSettings(0, maxLineCount, maxLineCount), LabelSetting.RemoveFromView, hideDate);
+                new ArticleListItemViewLineSettings(0, (byte)maxLineCount, (byte)maxLineCount), LabelSetting.RemoveFromView, hideDate);
 
             // Subtitle appears only for plus articles in a slider.
             _subTitle.Visibility = !string.IsNullOrEmpty(Article.SubTitle) && Article.IsPlus && PlacedInSlider
