@@ -173,6 +173,17 @@ namespace AndroidX.Fragment.App
             Move(fragment, _state);
         }
 
+        public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+
+        /// <summary>Puts <paramref name="fragment"/> in the container view in place of the fragments there.</summary>
+        internal void Replace(int containerViewId, Fragment fragment)
+        {
+            var container = (_parent != null ? _parent.View?.FindViewById(containerViewId) : _activity.FindViewById(containerViewId)) as ViewGroup;
+            foreach (var existing in _fragments.FindAll(f => f.Container == container))
+                Remove(existing);
+            Add(fragment, container);
+        }
+
         internal void Remove(Fragment fragment)
         {
             if (!_fragments.Remove(fragment))
@@ -255,6 +266,32 @@ namespace AndroidX.Fragment.App
                 }
                 f.State--;
             }
+        }
+    }
+
+    /// <summary>Fragment changes, carried out when committed.</summary>
+    public partial class FragmentTransaction : Java.Lang.Object
+    {
+        private readonly FragmentManager _manager;
+        private readonly List<Action> _operations = new List<Action>();
+
+        internal FragmentTransaction(FragmentManager manager)
+        {
+            _manager = manager;
+        }
+
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment)
+        {
+            _operations.Add(() => _manager.Replace(containerViewId, fragment));
+            return this;
+        }
+
+        public int Commit()
+        {
+            foreach (var operation in _operations)
+                operation();
+            _operations.Clear();
+            return 0;
         }
     }
 

@@ -95,6 +95,8 @@ namespace Android.Views
 
     public partial interface IMenuItem
     {
+        int ItemId { get; }
+
         IMenuItem SetIcon(Drawable icon);
     }
 

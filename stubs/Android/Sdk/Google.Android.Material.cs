@@ -90,7 +90,49 @@ namespace Google.Android.Material.BottomNavigation
         {
         }
 
+        private int _selectedItemId;
+
         public IMenu Menu => (IMenu)GetChildAt(0);
+
+        public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
+
+        /// <summary>The checked item; setting it selects that item as a tap on it does.</summary>
+        public int SelectedItemId
+        {
+            get => _selectedItemId;
+            set => Select(value);
+        }
+
+        internal void Select(int itemId)
+        {
+            var menuView = (BottomNavigationMenuView)GetChildAt(0);
+            IMenuItem selected = null;
+            for (var i = 0; i < menuView.ChildCount; i++)
+            {
+                var item = (BottomNavigationItemView)menuView.GetChildAt(i);
+                item.SetChecked(item.Id == itemId);
+                if (item.Id == itemId)
+                    selected = item;
+            }
+
+            if (selected == null)
+                return;
+            _selectedItemId = itemId;
+            NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(true, selected));
+        }
+
+        public partial class NavigationItemSelectedEventArgs : EventArgs
+        {
+            public NavigationItemSelectedEventArgs(bool handled, IMenuItem item)
+            {
+                Handled = handled;
+                Item = item;
+            }
+
+            public bool Handled { get; set; }
+
+            public IMenuItem Item { get; }
+        }
 
         public ColorStateList ItemIconTintList { get; set; }
 
@@ -108,6 +150,7 @@ namespace Google.Android.Material.BottomNavigation
         {
             var item = new BottomNavigationItemView(Context) { Id = itemId };
             item.SetTitle(title);
+            item.Click += (sender, e) => (Parent as BottomNavigationView)?.Select(itemId);
             AddView(item);
             return item;
         }
@@ -132,6 +175,8 @@ namespace Google.Android.Material.BottomNavigation
         }
 
         public bool IsChecked { get; private set; }
+
+        public int ItemId => Id;
 
         public global::Android.Graphics.Drawables.Drawable Icon { get; private set; }
 
