@@ -8,6 +8,7 @@ using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments;
 using OBDEZA.MobileApps.NewsApp.Helpers;
 using OBDEZA.MobileApps.NewsApp.Navigation;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
+using OBDEZA.MobileApps.Utilities;
 using Fragment = AndroidX.Fragment.App.Fragment;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity

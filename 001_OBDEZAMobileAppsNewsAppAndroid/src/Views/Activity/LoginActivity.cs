@@ -4,6 +4,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Views;
+using Android.Webkit;
 using Android.Widget;
 using Autofac;
 using OBDEZA.MobileApps.Components.Android.Authentication;

@@ -15,7 +15,7 @@ using OBDEZA.MobileApps.NewsApp.Android.Navigation;
 using OBDEZA.MobileApps.NewsApp.Models.Configuration;
 using OBDEZA.MobileApps.NewsApp.Tracking;
 using OBDEZA.MobileApps.Services.Configuration;
-using OBDEZA.MobileApps.Utilities.Helpers;
+using OBDEZA.MobileApps.Utilities;
 using AdSize = OBDEZA.MobileApps.NewsApp.Models.ViewModels.AdSize;
 using AdSizeType = OBDEZA.MobileApps.NewsApp.Models.ViewModels.AdSizeType;
 
