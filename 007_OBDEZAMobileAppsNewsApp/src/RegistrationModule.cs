@@ -502,6 +502,8 @@ namespace OBDEZA.MobileApps.NewsApp
 			// their own T.
 			builder.RegisterGeneric(typeof(CachedRestService<>)).As(typeof(ICachedRestService<>));
 			builder.RegisterGeneric(typeof(RestService<>)).As(typeof(IRest<>));
+			builder.RegisterType<RestService>().As<IRest>();
+			builder.RegisterType<RequestUrlBuilder>().As<IRequestUrlBuilder>();
 			builder.RegisterGeneric(typeof(DatalayerSerializer<>)).As(typeof(IDatalayerSerializer<>));
 			builder.RegisterType<RequestBuilder>();
 

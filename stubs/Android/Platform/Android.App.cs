@@ -55,8 +55,14 @@ namespace Android.App
         /// <summary>Makes <paramref name="application"/> the process's application context and runs its OnCreate.</summary>
         public static void PerformCreate(Application application)
         {
-            Application.Current = application;
+            Attach(application);
             application.OnCreate();
+        }
+
+        /// <summary>Makes <paramref name="application"/> the process's application context, as Android does before OnCreate.</summary>
+        public static void Attach(Application application)
+        {
+            Application.Current = application;
         }
 
         /// <summary>Attaches an activity to the intent that started it.</summary>

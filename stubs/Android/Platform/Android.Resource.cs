@@ -10,6 +10,7 @@ namespace Android
             public const int StateChecked = 16842912;
             public const int StatePressed = 16842919;
             public const int StateSelected = 16842913;
+            public const int SelectableItemBackground = 16843534;
         }
 
         public sealed partial class Id

@@ -85,7 +85,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views
 
             using (var outValue = new TypedValue())
             {
-                Context.Theme.ResolveAttribute(Android.Resource.Attribute.SelectableItemBackground, outValue, true);
+                Context.Theme.ResolveAttribute(global::Android.Resource.Attribute.SelectableItemBackground, outValue, true);
                 SetBackgroundResource(outValue.ResourceId);
             }
 

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Runtime;
+using Autofac;
+using Autofac.Core;
+using OBDEZA.MobileApps.NewsApp.Android;
+using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
+using Xunit;
+
+namespace OBDEZA.MobileApps.Tests
+{
+    public class NewsAppAndroidTests
+    {
+        /// <summary>
+        /// Issue 7: the container the app builds from its two registration modules can build every
+        /// service they register.
+        /// </summary>
+        [Fact]
+        public void EveryRegisteredServiceResolves()
+        {
+            // The container reads the UI-test flag from the application, which Android creates and
+            // attaches first; its OnCreate (App.Initialize) is not run.
+            Android.App.ActivityHost.Attach(new NewsAppApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+            var container = App.Container;
+
+            var failures = new List<string>();
+            foreach (var service in container.ComponentRegistry.Registrations.SelectMany(r => r.Services).Distinct())
+            {
+                try
+                {
+                    // A type made through its delegate factory (Autofac's Factory delegates) is
+                    // resolved through that factory.
+                    var type = (service as IServiceWithType)?.ServiceType;
+                    var factory = type?.GetNestedTypes().FirstOrDefault(n => typeof(Delegate).IsAssignableFrom(n) && n.GetMethod("Invoke").ReturnType == type);
+                    container.ResolveService(factory == null ? service : new TypedService(factory));
+                }
+                catch (Exception e)
+                {
+                    failures.Add($"{service.Description}: {e.GetBaseException().Message}");
+                }
+            }
+
+            Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
+        }
+    }
+}
