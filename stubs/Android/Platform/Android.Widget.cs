@@ -561,6 +561,18 @@ namespace Android.Widget
     }
 
     /// <summary>Scrolls by keeping the scroll position; there is no content to measure.</summary>
+    /// <summary>A container scrolled sideways; it holds its one child as a frame does.</summary>
+    public partial class HorizontalScrollView : FrameLayout
+    {
+        public HorizontalScrollView(Context context) : base(context)
+        {
+        }
+
+        public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+
     public partial class ScrollView : FrameLayout
     {
         public ScrollView(Context context) : base(context)
