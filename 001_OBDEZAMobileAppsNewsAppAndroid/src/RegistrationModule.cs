@@ -5,18 +5,15 @@ using OBDEZA.MobileApps.Components.Android.Authentication;
 using OBDEZA.MobileApps.Components.Android.Helpers;
 using OBDEZA.MobileApps.Components.Android.Integrations.PushNotifications;
 using OBDEZA.MobileApps.Components.Android.IDFA;
-using OBDEZA.MobileApps.Components.Android.Settings;
 using OBDEZA.MobileApps.Components.Android.Diagnostics;
-using OBDEZA.MobileApps.Components.Handlers;
-using OBDEZA.MobileApps.Components.Android.Handlers;
 using OBDEZA.MobileApps.Components.Android.Permissions;
 using OBDEZA.MobileApps.Components.Android.UI;
 using OBDEZA.MobileApps.Components.Authentication;
-using OBDEZA.MobileApps.Components.Extensions;
 using OBDEZA.MobileApps.Components.Integrations.PushNotifications;
 using OBDEZA.MobileApps.Components.GDPR;
 using OBDEZA.MobileApps.Components.IDFA;
 using OBDEZA.MobileApps.Components.Permissions;
+using OBDEZA.MobileApps.Components.UI;
 using OBDEZA.MobileApps.Components.UI.Dialogs;
 using OBDEZA.MobileApps.NewsApp.Advertisement;
 using OBDEZA.MobileApps.NewsApp.Android.Configs;
@@ -53,14 +50,13 @@ using OBDEZA.MobileApps.Utilities.Helpers;
 using OBDEZA.MobileApps.Utilities.Interfaces;
 using OBDEZA.MobileApps.Components.Android;
 using OBDEZA.MobileApps.Components.Tracking.Partners;
-using OBDEZA.MobileApps.Components.Android.Services;
 using AndroidX.SwipeRefreshLayout.Widget;
 using Square.Picasso;
 using AndroidX.ViewPager.Widget;
-using OBDEZA.MobileApps.Components.Android.Authentication.Model;
 using OBDEZA.MobileApps.Components.Android.Integrations;
 using System;
 using Android.App;
+using ITealiumService = OBDEZA.MobileApps.NewsApp.Tracking.ITealiumService;
 
 namespace OBDEZA.MobileApps.NewsApp.Android
 {
@@ -312,8 +308,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android
                   c.Resolve<IAuthenticationConfiguration>(),
                   c.Resolve<IAppConfig>(),
                   c.Resolve<IJsonParser>(),
-                  c.Resolve<IHttpClientFactory>(),
-                  c.Resolve<IMessageHandlerFactory>())
+                  c.Resolve<IHttpClientFactory>())
             ).As<IAuthenticationClient>();
         }
 

@@ -14,7 +14,7 @@ using AlraRen.Didomi.Android;
 using AlraRen.Didomi.Android.Events;
 using AlraRen.Didomi.Android.Functionalinterfaces;
 using PubSub;
-using static AppConstants.Settings;
+using static OBDEZA.MobileApps.NewsApp.AppConstants.Settings;
 using Object = Java.Lang.Object;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.GDPR
@@ -52,6 +52,18 @@ namespace OBDEZA.MobileApps.NewsApp.Android.GDPR
         public bool SelectBasicAdsAllowed => IsPurposeAllowed("select_basic_ads");
 
         public bool SocialMediaAllowed => IsPurposeAllowed("social_media");
+
+        /// <summary>
+        /// The purposes below carry the ids under which GDPRUserContractService stores them
+        /// locally, so the fallback before the SDK is ready reads the same consent.
+        /// </summary>
+        public bool AdPersonalisationAllowed => IsPurposeAllowed("advertising_personalization");
+
+        public bool AdDeliveryAllowed => IsPurposeAllowed("ad_delivery");
+
+        public bool ContentPersonalisationAllowed => IsPurposeAllowed("content_personalization");
+
+        public bool AnalyticsAllowed => IsPurposeAllowed("analytics");
 
         /// <summary>
         /// Empty until the SDK is ready.

@@ -1,6 +1,9 @@
-// Stands in for the Android platform: Android.Content (contexts, intents, receivers, preferences).
+// Stands in for the Android platform: Android.Content (contexts, intents, receivers, preferences),
+// with the system settings (Android.Provider) and telephony (Android.Telephony) they answer for.
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
 using Android.App;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -21,6 +24,7 @@ namespace Android.Content
         public const string ClipboardService = "clipboard";
         public const string InputMethodService = "input_method";
         public const string LayoutInflaterService = "layout_inflater";
+        public const string TelephonyService = "phone";
 
         private Resources _resources;
         private Resources.Theme _theme;
@@ -55,12 +59,28 @@ namespace Android.Content
                     return ClipboardManager.Instance;
                 case AudioService:
                     return Media.AudioManager.Instance;
+                case TelephonyService:
+                    return new Telephony.TelephonyManager();
                 default:
                     return null;
             }
         }
 
         public virtual string GetString(int resId) => Resources.GetString(resId);
+
+        public virtual ContentResolver ContentResolver => ContentResolver.Instance;
+
+        /// <summary>The app's cache folder under <see cref="ActivityHost.DataDirectory"/>, created on first use.</summary>
+        public virtual Java.IO.File CacheDir => PrivateDir("cache");
+
+        public virtual Java.IO.File FilesDir => PrivateDir("files");
+
+        private static Java.IO.File PrivateDir(string name)
+        {
+            var path = System.IO.Path.Combine(ActivityHost.DataDirectory, name);
+            System.IO.Directory.CreateDirectory(path);
+            return new Java.IO.File(path);
+        }
 
         public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs) => new TypedArray();
 
@@ -345,5 +365,43 @@ namespace Android.Content
         internal static readonly ClipboardManager Instance = new ClipboardManager();
 
         public ClipData PrimaryClip { get; set; }
+    }
+
+    /// <summary>Answers the system settings queries (see Android.Provider.Settings).</summary>
+    public partial class ContentResolver : Java.Lang.Object
+    {
+        internal static readonly ContentResolver Instance = new ContentResolver();
+    }
+}
+
+namespace Android.Provider
+{
+    public static partial class Settings
+    {
+        public static partial class Secure
+        {
+            public const string AndroidId = "android_id";
+
+            /// <summary>
+            /// The device id is 16 hex digits, derived from the host machine's name so that it stays the
+            /// same from run to run; other settings are not set.
+            /// </summary>
+            public static string GetString(Android.Content.ContentResolver resolver, string name)
+            {
+                if (name != AndroidId)
+                    return null;
+                var hash = SHA256.HashData(Encoding.UTF8.GetBytes(Environment.MachineName));
+                return Convert.ToHexString(hash, 0, 8).ToLowerInvariant();
+            }
+        }
+    }
+}
+
+namespace Android.Telephony
+{
+    /// <summary>A device without a SIM card: there is no network operator.</summary>
+    public partial class TelephonyManager : Java.Lang.Object
+    {
+        public string NetworkOperatorName => string.Empty;
     }
 }

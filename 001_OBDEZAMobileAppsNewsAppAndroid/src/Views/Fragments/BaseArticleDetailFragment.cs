@@ -36,7 +36,7 @@ using OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads;
 using OBDEZA.MobileApps.NewsApp.Android.Events;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
-using OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
+using static OBDEZA.MobileApps.NewsApp.Android.Tracking.PerformanceMonitoring;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Activity;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Animations;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Views;
@@ -58,6 +58,7 @@ using OBDEZA.MobileApps.NewsApp.ReadLater;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.Tracking;
 using OBDEZA.MobileApps.NewsApp.Tracking.Interfaces;
+using IReadCounter = OBDEZA.MobileApps.NewsApp.Tracking.IReadCounter;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.NewsApp.Words;
 using OBDEZA.MobileApps.Services.Configuration;
@@ -919,7 +920,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // SalesEntryOnClick.
             if (!UserSegmentLoaded)
             {
-                _userSegment = _cxenseService.GetSegmentTypeForUser();
+                _userSegment = _cxenseService.GetSegmentTypeForUser().Result;
                 UserSegmentLoaded = true;
             }
             return _t18.SalesEntryForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
@@ -948,12 +949,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // ArticleSavedOrDeleted, and the snackbar confirms which action was taken.
             if (_readLaterManager.IsArticleSaved(_articleDetailViewModel.ArticleId))
             {
-                _readLaterManager.RemoveArticle(_articleDetailViewModel.ToOverViewItem());
+                _readLaterManager.RemoveArticle(_articleDetailViewModel.ToOverViewItem(), null);
                 ShowTagSnackbar(false);
             }
             else
             {
-                _readLaterManager.AddArticle(_articleDetailViewModel.ToOverViewItem());
+                _readLaterManager.AddArticle(_articleDetailViewModel.ToOverViewItem(), null);
                 ShowTagSnackbar(true);
             }
         }
@@ -985,7 +986,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 
             // The same segment and the same inverted IsPlus flag are used as in GetSalesEntry, so
             // the URL matches the phrase shown.
-            var url = _cxenseService.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
+            var url = _t18.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
 
             if (string.IsNullOrEmpty(url))
             {
