@@ -10,6 +10,7 @@ using Xunit;
 
 namespace OBDEZA.MobileApps.Tests
 {
+    [Collection(AppCollection.Name)]
     public class NewsAppAndroidTests
     {
         /// <summary>
@@ -20,8 +21,7 @@ namespace OBDEZA.MobileApps.Tests
         public void EveryRegisteredServiceResolves()
         {
             // The container reads the UI-test flag from the application, which Android creates and
-            // attaches first; its OnCreate (App.Initialize) is not run.
-            Android.App.ActivityHost.Attach(new NewsAppApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+            // attaches first (AppFixture); its OnCreate (App.Initialize) is not run.
             var container = App.Container;
 
             var failures = new List<string>();

@@ -1,0 +1,70 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using Android.Runtime;
+using OBDEZA.MobileApps.NewsApp.Android;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace OBDEZA.MobileApps.Tests
+{
+    /// <summary>
+    /// The app as Android starts it, before OnCreate: its application attached, and pointed at a
+    /// stubs/NewsApi started on a free loopback port for this test run.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        private readonly Process _newsApi;
+
+        public AppFixture()
+        {
+            var bin = new DirectoryInfo(AppContext.BaseDirectory);
+            var root = bin;
+            while (!File.Exists(Path.Combine(root.FullName, "OBDEZA.MobileApps.sln")))
+            {
+                root = root.Parent;
+            }
+
+            var dll = Path.Combine(root.FullName, "stubs", "NewsApi", "bin", bin.Parent.Name, bin.Name, "NewsApi.dll");
+            _newsApi = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls http://127.0.0.1:0")
+            {
+                RedirectStandardOutput = true,
+                UseShellExecute = false
+            });
+
+            string line;
+            Match listening;
+            do
+            {
+                line = _newsApi.StandardOutput.ReadLine() ?? throw new InvalidOperationException("stubs/NewsApi did not start");
+                listening = Regex.Match(line, @"Now listening on: (http://127\.0\.0\.1:\d+)");
+            }
+            while (!listening.Success);
+
+            BaseUrl = listening.Groups[1].Value;
+            _newsApi.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
+            Environment.SetEnvironmentVariable("NEWSAPP_API_BASE_URL", BaseUrl);
+
+            if (NewsAppApplication.Instance == null)
+            {
+                Android.App.ActivityHost.Attach(new NewsAppApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+            }
+        }
+
+        public string BaseUrl { get; }
+
+        public void Dispose()
+        {
+            _newsApi.Kill(true);
+            _newsApi.Dispose();
+        }
+    }
+
+    [CollectionDefinition(Name)]
+    public class AppCollection : ICollectionFixture<AppFixture>
+    {
+        public const string Name = "App";
+    }
+}
