@@ -1,6 +1,7 @@
 // Stands in for AndroidX ViewPager: a pager instantiates its current page and the pages beside it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Util;
 using Android.Views;
@@ -97,6 +98,12 @@ namespace AndroidX.ViewPager.Widget
             get => _currentItem;
             set => SetCurrentItem(value, true);
         }
+
+        /// <summary>The view of the page in front, for the host that shows the screen.</summary>
+        internal View CurrentPageView
+            => _items.TryGetValue(_currentItem, out var item)
+                ? Enumerable.Range(0, ChildCount).Select(GetChildAt).FirstOrDefault(child => _adapter.IsViewFromObject(child, item))
+                : null;
 
         public void SetCurrentItem(int item, bool smoothScroll)
         {

@@ -321,6 +321,9 @@ namespace Android.Views
                 Clickable = true;
         }
 
+        /// <summary>Whether a click listener or Click handler is set, so that a tap on the view is heard.</summary>
+        public bool HasOnClickListeners => _onClickListener != null || Click != null;
+
         /// <summary>Raises the click as a tap would: the listener set, then the Click event.</summary>
         public bool PerformClick()
         {

@@ -168,6 +168,7 @@ namespace Google.Android.Material.BottomNavigation
             var labels = new Google.Android.Material.Internal.BaselineLayout(context);
             _smallLabel = new TextView(context);
             _largeLabel = new TextView(context);
+            _largeLabel.Visibility = ViewStates.Invisible;
             labels.AddView(_smallLabel);
             labels.AddView(_largeLabel);
             AddView(new ImageView(context));
@@ -182,7 +183,13 @@ namespace Google.Android.Material.BottomNavigation
 
         public Java.Lang.ICharSequence TitleFormatted => _largeLabel.TextFormatted;
 
-        public void SetChecked(bool @checked) => IsChecked = @checked;
+        /// <summary>A checked item shows its large label, the others their small one.</summary>
+        public void SetChecked(bool @checked)
+        {
+            IsChecked = @checked;
+            _smallLabel.Visibility = @checked ? ViewStates.Invisible : ViewStates.Visible;
+            _largeLabel.Visibility = @checked ? ViewStates.Visible : ViewStates.Invisible;
+        }
 
         public IMenuItem SetIcon(global::Android.Graphics.Drawables.Drawable icon)
         {

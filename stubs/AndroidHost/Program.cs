@@ -1,0 +1,441 @@
+// Stands in for the Android system's part of launching the app, and does no more. It creates the
+// application that [Application] marks as Android does (its (IntPtr, JniHandleOwnership)
+// constructor), attaches it and runs its OnCreate to the end of App.Initialize, starts the activity
+// marked [Activity(MainLauncher = true)], drives the activities' lifecycle as the platform would
+// (create, start, resume; pause and stop when another comes in front; back finishes the one in
+// front and resumes the one below), follows each intent the app starts to the activity it names,
+// and prints what the screen in front shows: the activity, and the texts, images and list items of
+// its visible views, once the app's background work has settled.
+// A user does what a person would on the screen, with one command per argument or typed line:
+//   tap <id or text>       taps the view with that id or showing that text (a list item too)
+//   type <field> <text>    types the text into the field with that id or hint
+//   enter                  presses the keyboard's action key in the field typed into last
+//   back                   presses back
+//   quit                   leaves the app
+// The app reads its content from NEWSAPP_API_BASE_URL (stubs/NewsApi), for example:
+//   NEWSAPP_API_BASE_URL=http://127.0.0.1:5080 dotnet run --project stubs/AndroidHost [-- "tap <text>" back]
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics.Metrics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Acr.UserDialogs;
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+using AndroidX.DrawerLayout.Widget;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.ViewPager.Widget;
+using OBDEZA.MobileApps.NewsApp.Android;
+using AppBootstrap = OBDEZA.MobileApps.NewsApp.Android.Bootstrap.App;
+
+namespace AndroidHost
+{
+    /// <summary>
+    /// The Android system for one run of the app: its activity stack, the lifecycle calls, and the
+    /// screen in front as text.
+    /// </summary>
+    public sealed class Program : IActivityHost
+    {
+        /// <summary>The screen counts as settled once it has not changed for this long with no request or queued work running.</summary>
+        private static readonly TimeSpan QuietPeriod = TimeSpan.FromSeconds(1);
+
+        /// <summary>The longest wait for the screen to settle.</summary>
+        private static readonly TimeSpan SettleLimit = TimeSpan.FromSeconds(30);
+
+        private readonly TextWriter _out;
+        private readonly ConcurrentQueue<Action> _system = new ConcurrentQueue<Action>();
+        private readonly List<Record> _stack = new List<Record>();
+        private readonly Dictionary<int, string> _ids = Names(typeof(Resource.Id));
+        private readonly Dictionary<int, string> _drawables = Names(typeof(Resource.Drawable));
+        private readonly MeterListener _requests = new MeterListener();
+        private int _activeRequests;
+        private int _dialogsShown;
+        private EditText _typedInto;
+
+        private Program(TextWriter output)
+        {
+            _out = output;
+
+            // Requests in flight, from HttpClient's own meter: the screen is not settled while one runs.
+            _requests.InstrumentPublished = (instrument, listener) =>
+            {
+                if (instrument.Meter.Name == "System.Net.Http" && instrument.Name == "http.client.active_requests")
+                    listener.EnableMeasurementEvents(instrument);
+            };
+            _requests.SetMeasurementEventCallback<long>((instrument, change, tags, state) => Interlocked.Add(ref _activeRequests, (int)change));
+            _requests.Start();
+        }
+
+        private Record Top => _stack.LastOrDefault();
+
+        public static int Main(string[] args)
+        {
+            var host = new Program(Console.Out);
+            try
+            {
+                host.Launch();
+                host.Show();
+
+                var commands = args.Length > 0 ? args : ReadLines(Console.In);
+                foreach (var command in commands)
+                {
+                    if (args.Length > 0)
+                        host._out.WriteLine("> " + command);
+                    if (!host.Do(command.Trim()) || host.Top == null)
+                        break;
+                    host.Show();
+                }
+                return 0;
+            }
+            catch (Exception e)
+            {
+                host._out.WriteLine("The app stopped: " + e);
+                return 1;
+            }
+        }
+
+        /// <summary>What Android does when the user opens the app: the application, then the launcher activity.</summary>
+        private void Launch()
+        {
+            var app = typeof(AppBootstrap).Assembly;
+            var applicationType = app.GetTypes().Single(t => typeof(Application).IsAssignableFrom(t) && t.IsDefined(typeof(ApplicationAttribute)));
+            var launcher = app.GetTypes().Single(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+
+            ActivityHost.Host = this;
+            var application = (Application)Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+            ActivityHost.PerformCreate(application);
+
+            // OnCreate is async void and returns at its first await; the first run of App.Initialize
+            // is waited for here, and then what OnCreate does after it.
+            AppBootstrap.Initialize().GetAwaiter().GetResult();
+            Settle();
+
+            Start(application, new Intent(application, launcher).SetAction(Intent.ActionMain), null);
+        }
+
+        void IActivityHost.StartActivity(Context context, Intent intent, int? requestCode)
+            => _system.Enqueue(() => Start(context, intent, requestCode));
+
+        void IActivityHost.Finish(Activity activity) => _system.Enqueue(() => Finish(activity));
+
+        void IActivityHost.SendBroadcast(Context context, Intent intent)
+        {
+        }
+
+        private void Start(Context context, Intent intent, int? requestCode)
+        {
+            var type = intent.ComponentType;
+            if (type == null || !typeof(Activity).IsAssignableFrom(type))
+            {
+                _out.WriteLine($"(the app asks for {intent.Action} {intent.DataString}; nothing on this machine handles it)");
+                return;
+            }
+
+            var top = Top;
+            var existing = _stack.FindLast(r => r.Activity.GetType() == type);
+            var removed = new List<Record>();
+            Record reused = null;
+            if (intent.Flags.HasFlag(ActivityFlags.NewTask | ActivityFlags.ClearTask))
+            {
+                removed.AddRange(_stack);
+            }
+            else if (intent.Flags.HasFlag(ActivityFlags.ClearTop) && existing != null)
+            {
+                // The screens above it close; without SingleTop it is made anew too.
+                removed.AddRange(_stack.Skip(_stack.IndexOf(existing) + 1));
+                if (intent.Flags.HasFlag(ActivityFlags.SingleTop))
+                    reused = existing;
+                else
+                    removed.Add(existing);
+            }
+            else if (intent.Flags.HasFlag(ActivityFlags.SingleTop) && top?.Activity.GetType() == type)
+            {
+                reused = top;
+            }
+
+            if (top != null)
+                ActivityHost.PerformPause(top.Activity);
+            _stack.RemoveAll(removed.Contains);
+            if (reused != null)
+            {
+                ActivityHost.PerformNewIntent(reused.Activity, intent);
+                if (reused != top)
+                    ActivityHost.PerformStart(reused.Activity);
+                ActivityHost.PerformResume(reused.Activity);
+            }
+            else
+            {
+                var record = new Record((Activity)Activator.CreateInstance(type), requestCode.HasValue ? context as Activity : null, requestCode);
+                _stack.Add(record);
+                ActivityHost.Attach(record.Activity, intent);
+                ActivityHost.PerformCreate(record.Activity, null);
+                ActivityHost.PerformStart(record.Activity);
+                ActivityHost.PerformResume(record.Activity);
+            }
+
+            if (top != null && top != reused)
+                ActivityHost.PerformStop(top.Activity);
+            foreach (var record in removed)
+                ActivityHost.PerformDestroy(record.Activity);
+        }
+
+        private void Finish(Activity activity)
+        {
+            var record = _stack.Find(r => r.Activity == activity);
+            if (record == null)
+                return;
+
+            var wasTop = record == Top;
+            _stack.Remove(record);
+            if (wasTop)
+            {
+                ActivityHost.PerformPause(activity);
+                if (record.Caller != null && _stack.Exists(r => r.Activity == record.Caller))
+                    ActivityHost.PerformActivityResult(record.Caller, record.RequestCode.Value, activity.ResultCode, activity.ResultData);
+                if (Top != null)
+                {
+                    ActivityHost.PerformStart(Top.Activity);
+                    ActivityHost.PerformResume(Top.Activity);
+                }
+                ActivityHost.PerformStop(activity);
+            }
+            ActivityHost.PerformDestroy(activity);
+        }
+
+        /// <summary>Carries out one user command; false when the user leaves.</summary>
+        private bool Do(string command)
+        {
+            var space = command.IndexOf(' ');
+            var verb = space < 0 ? command : command.Substring(0, space);
+            var rest = space < 0 ? string.Empty : command.Substring(space + 1).Trim();
+            switch (verb.ToLowerInvariant())
+            {
+                case "":
+                    return true;
+                case "quit":
+                    return false;
+                case "back":
+                    ActivityHost.PerformBackPressed(Top.Activity);
+                    return true;
+                case "tap":
+                    Tap(Unquote(rest));
+                    return true;
+                case "type":
+                    var field = rest.StartsWith('"') ? rest.Substring(0, rest.IndexOf('"', 1) + 1) : rest.Split(' ')[0];
+                    Type(Unquote(field), rest.Substring(field.Length).Trim());
+                    return true;
+                case "enter":
+                    _typedInto?.OnEditorAction(_typedInto.ImeOptions);
+                    return true;
+                default:
+                    _out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, back, quit)");
+                    return true;
+            }
+        }
+
+        private void Tap(string what)
+        {
+            var view = Find(what, v => true);
+            if (view == null)
+            {
+                _out.WriteLine($"(nothing on the screen is called or shows \"{what}\")");
+                return;
+            }
+
+            // The tap lands on the view and goes to the innermost one around it that listens.
+            for (var target = view; target != null; target = target.Parent as View)
+            {
+                if (target.HasOnClickListeners && target.Enabled)
+                {
+                    target.PerformClick();
+                    return;
+                }
+            }
+            _out.WriteLine($"(tapping \"{what}\" does nothing)");
+        }
+
+        private void Type(string field, string text)
+        {
+            if (!(Find(field, v => v is EditText) is EditText editText))
+            {
+                _out.WriteLine($"(there is no field \"{field}\" on the screen)");
+                return;
+            }
+            editText.RequestFocus();
+            editText.Text = text;
+            _typedInto = editText;
+        }
+
+        /// <summary>The first visible view with that id name, else showing that text (or hint), else containing it.</summary>
+        private View Find(string what, Func<View, bool> kind)
+        {
+            var views = Visible(Top?.Activity.Window.DecorView).Where(kind).ToList();
+            return views.FirstOrDefault(v => _ids.TryGetValue(v.Id, out var name) && string.Equals(name, what, StringComparison.OrdinalIgnoreCase))
+                ?? views.FirstOrDefault(v => v is TextView t && (string.Equals(t.Text.Trim(), what, StringComparison.OrdinalIgnoreCase) || string.Equals(t.Hint, what, StringComparison.OrdinalIgnoreCase)))
+                ?? views.FirstOrDefault(v => v is TextView t && t.Text.Contains(what, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The views a person sees: visible ones, and of a pager only the page in front.</summary>
+        private static IEnumerable<View> Visible(View view)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+                yield break;
+            yield return view;
+            foreach (var child in Children(view))
+            {
+                foreach (var shown in Visible(child))
+                    yield return shown;
+            }
+        }
+
+        private static IEnumerable<View> Children(View view)
+        {
+            if (view is ViewPager pager)
+                return pager.CurrentPageView == null ? Enumerable.Empty<View>() : new[] { pager.CurrentPageView };
+            if (view is ViewGroup group)
+            {
+                // A drawer shows only while it is open.
+                return Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt)
+                    .Where(c => c != null && !(group is DrawerLayout drawers && c.LayoutParameters is DrawerLayout.LayoutParams lp && lp.Gravity != 0 && !drawers.IsDrawerOpen(lp.Gravity)))
+                    .ToList();
+            }
+            return Enumerable.Empty<View>();
+        }
+
+        /// <summary>Runs what the app asked of the system until the screen has settled.</summary>
+        private string Settle()
+        {
+            var deadline = DateTime.UtcNow + SettleLimit;
+            var since = DateTime.UtcNow;
+            string screen = null;
+            while (DateTime.UtcNow < deadline)
+            {
+                var busy = false;
+                while (_system.TryDequeue(out var action))
+                {
+                    action();
+                    busy = true;
+                }
+
+                var now = Render();
+                if (busy || now == null || now != screen)
+                {
+                    screen = now;
+                    since = DateTime.UtcNow;
+                }
+                else if (Volatile.Read(ref _activeRequests) <= 0 && ThreadPool.PendingWorkItemCount == 0 && DateTime.UtcNow - since >= QuietPeriod)
+                {
+                    break;
+                }
+                Thread.Sleep(50);
+            }
+            return screen;
+        }
+
+        private void Show()
+        {
+            _out.Write(Settle() ?? Render());
+            while (_dialogsShown < UserDialogs.Shown.Count)
+                _out.WriteLine("  (dialog) " + UserDialogs.Shown[_dialogsShown++]);
+            _out.Flush();
+        }
+
+        /// <summary>The screen in front as text; null while the app is still changing it under the reader.</summary>
+        private string Render()
+        {
+            var top = Top;
+            if (top == null)
+                return "(the app has no screen open)" + Environment.NewLine;
+            try
+            {
+                var lines = new List<string> { "== " + top.Activity.GetType().Name + " ==" };
+                Render(top.Activity.Window.DecorView, "  ", lines);
+                return string.Join(Environment.NewLine, lines) + Environment.NewLine;
+            }
+            catch (Exception e) when (e is InvalidOperationException || e is ArgumentException || e is NullReferenceException)
+            {
+                return null;
+            }
+        }
+
+        private void Render(View view, string indent, List<string> lines)
+        {
+            if (view.Visibility != ViewStates.Visible)
+                return;
+
+            var label = _ids.TryGetValue(view.Id, out var name) ? "[" + name + "] " : string.Empty;
+            switch (view)
+            {
+                case EditText field:
+                    lines.Add(indent + label + "field: " + (field.Text.Length > 0 ? field.Text : "(" + field.Hint + ")"));
+                    break;
+                case TextView text when !string.IsNullOrWhiteSpace(text.Text):
+                    lines.Add(indent + label + text.Text.Trim().Replace("\n", " "));
+                    break;
+                case ImageView image when image.ImageResource != 0:
+                    lines.Add(indent + label + "image " + (_drawables.TryGetValue(image.ImageResource, out var drawable) ? drawable : image.ImageResource.ToString()));
+                    break;
+                case WebView web when web.Url != null || web.Data != null:
+                    lines.Add(indent + label + "web page " + (web.Url ?? "(" + web.Data.Length + " characters of html)"));
+                    break;
+            }
+
+            if (view is RecyclerView list)
+            {
+                var children = Children(list).ToList();
+                for (var i = 0; i < children.Count; i++)
+                {
+                    var item = new List<string>();
+                    Render(children[i], indent + "    ", item);
+                    if (item.Count > 0)
+                        item[0] = indent + (i + 1 + ".").PadRight(4) + item[0].Substring(indent.Length + 4);
+                    lines.AddRange(item);
+                }
+                return;
+            }
+            foreach (var child in Children(view))
+                Render(child, indent, lines);
+        }
+
+        private static Dictionary<int, string> Names(Type resourceClass)
+        {
+            var names = new Dictionary<int, string>();
+            foreach (var field in resourceClass.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
+                names.TryAdd((int)field.GetValue(null), field.Name);
+            return names;
+        }
+
+        private static string Unquote(string text) => text.Length > 1 && text[0] == '"' && text[^1] == '"' ? text[1..^1] : text;
+
+        private static IEnumerable<string> ReadLines(TextReader reader)
+        {
+            string line;
+            while ((line = reader.ReadLine()) != null)
+                yield return line;
+        }
+
+        /// <summary>An activity on the stack, with the one that asked for its result.</summary>
+        private sealed class Record
+        {
+            public Record(Activity activity, Activity caller, int? requestCode)
+            {
+                Activity = activity;
+                Caller = caller;
+                RequestCode = requestCode;
+            }
+
+            public Activity Activity { get; }
+
+            public Activity Caller { get; }
+
+            public int? RequestCode { get; }
+        }
+    }
+}
