@@ -309,11 +309,16 @@ namespace AndroidHost
             return Enumerable.Empty<View>();
         }
 
-        /// <summary>Runs what the app asked of the system until the screen has settled.</summary>
+        /// <summary>
+        /// Runs what the app asked of the system until the screen has settled: unchanged for the
+        /// quiet period, with no request in flight, no work queued and the process mostly idle.
+        /// </summary>
         private string Settle()
         {
+            var process = System.Diagnostics.Process.GetCurrentProcess();
             var deadline = DateTime.UtcNow + SettleLimit;
             var since = DateTime.UtcNow;
+            var cpuSince = process.TotalProcessorTime;
             string screen = null;
             while (DateTime.UtcNow < deadline)
             {
@@ -325,12 +330,16 @@ namespace AndroidHost
                 }
 
                 var now = Render();
-                if (busy || now == null || now != screen)
+                process.Refresh();
+                var idle = Volatile.Read(ref _activeRequests) <= 0 && ThreadPool.PendingWorkItemCount == 0
+                    && (process.TotalProcessorTime - cpuSince).TotalMilliseconds < 0.2 * (DateTime.UtcNow - since).TotalMilliseconds;
+                if (busy || now == null || now != screen || !idle)
                 {
                     screen = now;
                     since = DateTime.UtcNow;
+                    cpuSince = process.TotalProcessorTime;
                 }
-                else if (Volatile.Read(ref _activeRequests) <= 0 && ThreadPool.PendingWorkItemCount == 0 && DateTime.UtcNow - since >= QuietPeriod)
+                else if (DateTime.UtcNow - since >= QuietPeriod)
                 {
                     break;
                 }
