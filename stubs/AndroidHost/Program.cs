@@ -83,6 +83,8 @@ namespace AndroidHost
                 host.Launch();
                 host.Show();
 
+                if (args.Length == 0 && !Console.IsInputRedirected)
+                    host._out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, back, quit)");
                 var commands = args.Length > 0 ? args : ReadLines(Console.In);
                 foreach (var command in commands)
                 {
