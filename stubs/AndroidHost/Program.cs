@@ -43,7 +43,7 @@ namespace AndroidHost
     /// </summary>
     public sealed class Program : IActivityHost
     {
-        /// <summary>The screen counts as settled once it has not changed for this long with no request or queued work running.</summary>
+        /// <summary>The screen counts as settled once it has stayed the same, with the app idle, for this long.</summary>
         private static readonly TimeSpan QuietPeriod = TimeSpan.FromSeconds(1);
 
         /// <summary>The longest wait for the screen to settle.</summary>
@@ -90,9 +90,11 @@ namespace AndroidHost
                 {
                     if (args.Length > 0)
                         host._out.WriteLine("> " + command);
-                    if (!host.Do(command.Trim()) || host.Top == null)
+                    if (!host.Do(command.Trim()))
                         break;
                     host.Show();
+                    if (host.Top == null)
+                        break;
                 }
                 return 0;
             }
