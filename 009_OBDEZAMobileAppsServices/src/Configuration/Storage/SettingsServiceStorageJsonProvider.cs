@@ -163,6 +163,8 @@ namespace OBDEZA.MobileApps.Services.Configuration.Storage
                 var settingsJson = JsonConvert.SerializeObject(settings, _jsonSettings);
                 var wordsJson = JsonConvert.SerializeObject(words, _jsonSettings);
                 var featureSwitchesJson = JsonConvert.SerializeObject(featureSwitches, _jsonSettings);
+                // Stamped with the running build, so the next load does not take them for another build's and wipe them.
+                CrossSettings.Current.AddOrUpdateValue(SettingsBuildKey, _deviceInformation.AppVersionCode);
                 CrossSettings.Current.AddOrUpdateValue(SettingsKey, settingsJson);
                 CrossSettings.Current.AddOrUpdateValue(WordsKey, wordsJson);
                 CrossSettings.Current.AddOrUpdateValue(FeatureSwitchesKey, featureSwitchesJson);

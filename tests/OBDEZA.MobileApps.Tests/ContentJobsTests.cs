@@ -1,0 +1,143 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Autofac;
+using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
+using OBDEZA.MobileApps.NewsApp.Managers;
+using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
+using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
+using OBDEZA.MobileApps.NewsApp.Personalised;
+using OBDEZA.MobileApps.NewsApp.Polls;
+using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
+using OBDEZA.MobileApps.NewsApp.Screens.ReadLater;
+using OBDEZA.MobileApps.NewsApp.Tracking;
+using OBDEZA.MobileApps.NewsApp.ViewModels;
+using Xunit;
+
+namespace OBDEZA.MobileApps.Tests
+{
+    /// <summary>
+    /// Issue 9: the app's jobs through its own controllers and services, wired by its container,
+    /// against the stubs/NewsApi of the fixture (its data in stubs/NewsApi/data).
+    /// </summary>
+    [Collection(AppCollection.Name)]
+    public class ContentJobsTests
+    {
+        private const string NewsSection = "d5c988ae-1723-4755-8503-878b0d7a5291";
+
+        private readonly IContainer _app = App.Container;
+
+        [Fact]
+        public async Task MenuListsTheChannelsWithTheirSections()
+        {
+            var menu = await _app.Resolve<MenuContainerController>().LoadDataAsync();
+
+            var channels = menu.Menus["MARLIN_APP_CHANNELNAVIGATION"].MenuItems;
+            Assert.Equal(new[] { "Front page", "News", "Sport", "Culture", "Harbourtown" }, channels.Select(i => i.Name));
+            Assert.Equal(Guid.Parse(NewsSection), channels[1].SectionId);
+            var regions = menu.Menus["MARLIN_APP_MENU"].MenuItems.Single(i => i.Name == "Regions");
+            Assert.All(regions.SubMenuItems, sub => Assert.Same(regions, sub.ParentMenuItem));
+        }
+
+        [Fact]
+        public async Task ChannelPageWidgetsHoldTheSectionsArticlesAndPoll()
+        {
+            var page = await _app.Resolve<ChannelOverviewContainerController>().LoadDataAsync(NewsSection);
+
+            var list = Assert.IsType<ArticleListWidgetViewModel>(page.Widgets[0]);
+            Assert.Equal(new[] { "10001", "10002", "10003" }, list.Articles.Select(a => a.ArticleId));
+            Assert.Contains(page.Widgets, w => w is PollWidgetViewModel);
+        }
+
+        [Fact]
+        public async Task ArticleOpensWholeWhenFreeAndStaysLockedWhenPaid()
+        {
+            var free = await _app.Resolve<ArticleDetailContainerController>().LoadDataAsync("10001");
+            var paid = await _app.Resolve<ArticleDetailContainerController>().LoadDataAsync("10003");
+
+            Assert.Equal((ArticleDetailStatus.Unlocked, 3), (free.ArticleStatus, free.Body.Split("</p>").Length - 1));
+            Assert.Equal((ArticleDetailStatus.LockedLogin, 1), (paid.ArticleStatus, paid.Body.Split("</p>").Length - 1));
+        }
+
+        [Fact]
+        public async Task SearchFindsArticlesAndTopics()
+        {
+            var result = await _app.Resolve<SearchOverviewContainerController>().LoadDataAsync("cycl");
+
+            Assert.Equal(new[] { "10002", "10005" }, result.Articles.Select(a => a.ArticleId).OrderBy(id => id));
+            Assert.Equal(new[] { "Cycling" }, result.Tags.Select(t => t.Name));
+        }
+
+        [Fact]
+        public async Task MostReadListsAnArticleOnceItsReadIsReported()
+        {
+            var article = await _app.Resolve<ArticleDetailContainerController>().LoadDataAsync("10012");
+            _app.Resolve<IReadCounter>().TrackRead(article.ArticleReadUri);
+
+            var trending = _app.Resolve<TrendingArticlesContainerController>();
+            TrendingArticlesOverviewViewModel mostRead = null;
+            for (var attempt = 0; attempt < 50 && mostRead?.Articles.Any(a => a.ArticleId == "10012") != true; attempt++)
+            {
+                await Task.Delay(100);
+                mostRead = await Reload(trending);
+            }
+
+            Assert.Contains(mostRead.Articles, a => a.ArticleId == "10012");
+        }
+
+        [Fact]
+        public async Task PollCountsTheVoteAndReportsTheResult()
+        {
+            var page = await _app.Resolve<ChannelOverviewContainerController>().LoadDataAsync(NewsSection);
+            var poll = page.Widgets.OfType<PollWidgetViewModel>().Single();
+            var polls = (PollService)_app.Resolve<IPollService>();
+
+            var voted = await polls.SubmitAnswerToApi(poll, poll.Answers[1]);
+            await polls.GetResults(poll);
+            var fetched = await polls.GetResults(poll);
+
+            Assert.True(polls.HasAlreadyVoted(poll));
+            Assert.Equal(1, voted.AnswerVotes[poll.Answers[1]]);
+            Assert.Equal(voted.AnswerVotes.Values, fetched.AnswerVotes.Values);
+        }
+
+        [Fact]
+        public async Task FollowingATagIsStoredForTheReaderAndUnfollowingRemovesIt()
+        {
+            var theatre = new TagViewModel { Id = "46ae3774-c3a3-4c48-b6f2-f57a7f8ccf40", Name = "Theatre", Type = "Tag" };
+            var selector = Guid.Parse("91b9370a-c62e-4f59-9775-1522ba8e9438");
+            var tags = _app.Resolve<ITagManager>();
+            var personalised = _app.Resolve<IPersonalisedService>();
+
+            await tags.AddOrUpdateTagToSelectorCache(theatre, selector);
+            Assert.True(await tags.GetSelectionStateForSelectorCache(theatre));
+            Assert.Contains(await personalised.FetchPersonalisedSelectedThemes(), t => t.ThemeId == Guid.Parse(theatre.Id));
+
+            await tags.RemoveTagFromSelectorCache(theatre, selector);
+            Assert.DoesNotContain(await personalised.FetchPersonalisedSelectedThemes(), t => t.ThemeId == Guid.Parse(theatre.Id));
+        }
+
+        [Fact]
+        public async Task SavedArticleIsInTheReadLaterListUntilUnsaved()
+        {
+            var articles = _app.Resolve<ArticleDetailContainerController>();
+            var ids = _app.Resolve<ReadLaterArticleIdListContainerController>();
+
+            await articles.PostArticle(new ArticleOverviewItemViewModel { ArticleId = "10011" });
+            Assert.Contains("10011", (await ids.LoadDataAsync()).ArticleIds);
+
+            await articles.DeleteArticle("10011");
+            Assert.DoesNotContain("10011", (await ids.LoadDataAsync()).ArticleIds);
+        }
+
+        /// <summary>The refresh a screen asks for: InvalidateCacheAndReload, answered through DataLoaded.</summary>
+        private static Task<TViewModel> Reload<TModel, TViewModel>(BaseContainerController<TModel, TViewModel> controller)
+            where TModel : class where TViewModel : BaseViewModel, new()
+        {
+            var loaded = new TaskCompletionSource<TViewModel>();
+            controller.DataLoaded += (s, e) => loaded.TrySetResult(e.Data);
+            controller.InvalidateCacheAndReload();
+            return loaded.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        }
+    }
+}
