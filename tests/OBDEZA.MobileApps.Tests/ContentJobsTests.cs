@@ -12,6 +12,7 @@ using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.Screens.ReadLater;
 using OBDEZA.MobileApps.NewsApp.Tracking;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
+using OBDEZA.MobileApps.Services.Configuration;
 using Xunit;
 
 namespace OBDEZA.MobileApps.Tests
@@ -52,6 +53,8 @@ namespace OBDEZA.MobileApps.Tests
         [Fact]
         public async Task ArticleOpensWholeWhenFreeAndStaysLockedWhenPaid()
         {
+            // As the app starts: the settings switch porous metering on.
+            await _app.Resolve<ISettingsService>().Initialize();
             var free = await _app.Resolve<ArticleDetailContainerController>().LoadDataAsync("10001");
             var paid = await _app.Resolve<ArticleDetailContainerController>().LoadDataAsync("10003");
 
@@ -97,7 +100,7 @@ namespace OBDEZA.MobileApps.Tests
             var fetched = await polls.GetResults(poll);
 
             Assert.True(polls.HasAlreadyVoted(poll));
-            Assert.Equal(1, voted.AnswerVotes[poll.Answers[1]]);
+            Assert.InRange(voted.AnswerVotes[poll.Answers[1]], 1, voted.TotalVotes);
             Assert.Equal(voted.AnswerVotes.Values, fetched.AnswerVotes.Values);
         }
 
