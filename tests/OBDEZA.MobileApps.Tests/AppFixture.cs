@@ -47,6 +47,9 @@ namespace OBDEZA.MobileApps.Tests
             _newsApi.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
             Environment.SetEnvironmentVariable("NEWSAPP_API_BASE_URL", BaseUrl);
 
+            // A fresh install: the settings and caches the app keeps go to a new folder.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory().FullName);
+
             if (NewsAppApplication.Instance == null)
             {
                 Android.App.ActivityHost.Attach(new NewsAppApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
