@@ -14,8 +14,10 @@ namespace OBDEZA.MobileApps.Utilities.Helpers
         public AuthenticationInformation GetAuthenticationInfo(string json)
         {
             var root = JObject.Parse(json);
-            var cookies = root["cookies"]?.Select(c => new Cookie(
-                (string)c["name"], (string)c["value"], (string)c["path"] ?? "/", (string)c["domain"] ?? string.Empty));
+            // A cookie without a domain takes the one of the site it is stored for.
+            var cookies = root["cookies"]?.Select(c => string.IsNullOrEmpty((string)c["domain"])
+                ? new Cookie((string)c["name"], (string)c["value"], (string)c["path"] ?? "/")
+                : new Cookie((string)c["name"], (string)c["value"], (string)c["path"] ?? "/", (string)c["domain"]));
 
             return new AuthenticationInformation
             {
