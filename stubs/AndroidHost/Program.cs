@@ -21,6 +21,7 @@ using System.Diagnostics.Metrics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Acr.UserDialogs;
 using Android.App;
@@ -333,6 +334,10 @@ namespace AndroidHost
                     busy = true;
                 }
 
+                // The next frame: the window in front is measured and laid out.
+                if (Top != null)
+                    ActivityHost.PerformLayout(Top.Activity);
+
                 var now = Render();
                 process.Refresh();
                 var idle = Volatile.Read(ref _activeRequests) <= 0 && ThreadPool.PendingWorkItemCount == 0
@@ -395,8 +400,13 @@ namespace AndroidHost
                 case ImageView image when image.ImageResource != 0:
                     lines.Add(indent + label + "image " + (_drawables.TryGetValue(image.ImageResource, out var drawable) ? drawable : image.ImageResource.ToString()));
                     break;
-                case WebView web when web.Url != null || web.Data != null:
-                    lines.Add(indent + label + "web page " + (web.Url ?? "(" + web.Data.Length + " characters of html)"));
+                case WebView web when web.Data != null:
+                    // Loaded HTML shows as the text a reader sees on the page.
+                    var body = Regex.Replace(web.Data, "<(script|style)[^>]*>.*?</\\1>|<!--.*?-->|<[^>]*>", " ", RegexOptions.Singleline);
+                    lines.Add(indent + label + "web page: " + Regex.Replace(System.Net.WebUtility.HtmlDecode(body), "\\s+", " ").Trim());
+                    break;
+                case WebView web when web.Url != null:
+                    lines.Add(indent + label + "web page " + web.Url);
                     break;
             }
 

@@ -1,4 +1,5 @@
-// Stands in for AndroidX ViewPager: a pager instantiates its current page and the pages beside it.
+// Stands in for AndroidX ViewPager: a pager instantiates its current page and the pages beside it,
+// from its first layout pass on (until then it only records the adapter and the current item).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,6 +54,7 @@ namespace AndroidX.ViewPager.Widget
         private readonly List<IOnAdapterChangeListener> _adapterChangeListeners = new List<IOnAdapterChangeListener>();
         private PagerAdapter _adapter;
         private int _currentItem;
+        private bool _firstLayout = true;
 
         public ViewPager(Context context) : base(context)
         {
@@ -135,6 +137,17 @@ namespace AndroidX.ViewPager.Widget
             PageScrollStateChanged?.Invoke(this, new PageScrollStateChangedEventArgs(state));
         }
 
+        /// <summary>The pages are built on the first measure and layout, not when the adapter is set.</summary>
+        internal override void DispatchLayoutPass()
+        {
+            if (_firstLayout)
+            {
+                _firstLayout = false;
+                Populate();
+            }
+            base.DispatchLayoutPass();
+        }
+
         public override bool OnInterceptTouchEvent(MotionEvent ev) => false;
 
         public override bool OnTouchEvent(MotionEvent e) => false;
@@ -158,7 +171,7 @@ namespace AndroidX.ViewPager.Widget
         /// <summary>Keeps the current page and its neighbours instantiated, as the platform's offscreen limit of 1.</summary>
         private void Populate()
         {
-            if (_adapter == null)
+            if (_adapter == null || _firstLayout)
                 return;
             var count = _adapter.Count;
             if (count == 0)

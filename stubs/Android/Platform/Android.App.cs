@@ -122,6 +122,9 @@ namespace Android.App
             Application.Current?.DispatchActivityDestroyed(activity);
         }
 
+        /// <summary>The frame after the activity's views changed (first after it resumed): measure and layout of its window.</summary>
+        public static void PerformLayout(Activity activity) => activity.Window.DecorView.DispatchLayoutPass();
+
         public static void PerformNewIntent(Activity activity, Intent intent) => activity.OnNewIntent(intent);
 
         public static void PerformActivityResult(Activity activity, int requestCode, Result resultCode, Intent data)

@@ -146,14 +146,27 @@ namespace Android.Views
 
         public View(Context context, IAttributeSet attrs) : this(context)
         {
+            ReadAttributes(attrs);
         }
 
         public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context)
         {
+            ReadAttributes(attrs);
         }
 
         public View(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context)
         {
+            ReadAttributes(attrs);
+        }
+
+        /// <summary>The layout attributes the platform's View constructor applies: android:visibility.</summary>
+        private void ReadAttributes(IAttributeSet attrs)
+        {
+            for (var i = 0; i < (attrs?.AttributeCount ?? 0); i++)
+            {
+                if (attrs.GetAttributeName(i) == "android:visibility")
+                    _visibility = Enum.Parse<ViewStates>(attrs.GetAttributeValue(i), true);
+            }
         }
 
 
@@ -447,6 +460,11 @@ namespace Android.Views
         {
         }
 
+        /// <summary>The measure and layout the platform runs on the frame after views change; views that wait for it override this.</summary>
+        internal virtual void DispatchLayoutPass()
+        {
+        }
+
         internal virtual void DispatchAttachedToWindow()
         {
             if (IsAttachedToWindow)
@@ -596,6 +614,12 @@ namespace Android.Views
                     return found;
             }
             return null;
+        }
+
+        internal override void DispatchLayoutPass()
+        {
+            foreach (var child in _children.ToArray())
+                child.DispatchLayoutPass();
         }
 
         internal override void DispatchAttachedToWindow()
