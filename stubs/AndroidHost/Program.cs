@@ -168,6 +168,7 @@ namespace AndroidHost
             if (top != null)
                 ActivityHost.PerformPause(top.Activity);
             _stack.RemoveAll(removed.Contains);
+            MarkTaskRoot();
             if (reused != null)
             {
                 ActivityHost.PerformNewIntent(reused.Activity, intent);
@@ -179,6 +180,7 @@ namespace AndroidHost
             {
                 var record = new Record((Activity)Activator.CreateInstance(type), requestCode.HasValue ? context as Activity : null, requestCode);
                 _stack.Add(record);
+                MarkTaskRoot();
                 ActivityHost.Attach(record.Activity, intent);
                 ActivityHost.PerformCreate(record.Activity, null);
                 ActivityHost.PerformStart(record.Activity);
@@ -199,6 +201,7 @@ namespace AndroidHost
 
             var wasTop = record == Top;
             _stack.Remove(record);
+            MarkTaskRoot();
             if (wasTop)
             {
                 ActivityHost.PerformPause(activity);
@@ -212,6 +215,13 @@ namespace AndroidHost
                 ActivityHost.PerformStop(activity);
             }
             ActivityHost.PerformDestroy(activity);
+        }
+
+        /// <summary>The activity at the bottom of the task is its root; the others are not.</summary>
+        private void MarkTaskRoot()
+        {
+            for (var i = 0; i < _stack.Count; i++)
+                _stack[i].Activity.IsTaskRoot = i == 0;
         }
 
         /// <summary>Carries out one user command; false when the user leaves.</summary>

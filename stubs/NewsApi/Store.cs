@@ -212,14 +212,20 @@ namespace NewsApi
             var all = list.ToList();
             var page = int.TryParse(r.Query["page"], out var p) && p > 1 ? p : 1;
             var more = all.Count > page * size;
-            return new Dictionary<string, object>
+            // A page that continues a page widget's list says which widget it belongs to.
+            var widget = Guid.TryParse(r.Query["widget"], out var w) ? w : (Guid?)null;
+            var next = widget == null ? moreUrl : moreUrl + "?widget=" + widget;
+            var overview = new Dictionary<string, object>
             {
                 ["Articles"] = all.Skip((page - 1) * size).Take(size).Select(a => Item(a, Base(r))).ToList(),
-                ["LoadMoreUrl"] = more ? moreUrl + (moreUrl.Contains('?') ? "&" : "?") + "page=" + (page + 1) : null,
+                ["LoadMoreUrl"] = more ? next + (next.Contains('?') ? "&" : "?") + "page=" + (page + 1) : null,
                 ["PagingBehavior"] = more ? "LoadMore" : "None",
                 ["AvailableSelectors"] = Selectors,
                 ["DataLayer"] = new Dictionary<string, string> { ["page_apppath"] = "/" + moreUrl.Replace("api/v2/", ""), ["page_type"] = "overview" }
             };
+            if (widget != null)
+                overview["PublishedWidgetDefinitionId"] = widget;
+            return overview;
         }
 
         public object ListWidget(string name, string header, string layout, IEnumerable<ArticleData> list, string b, string moreUrl = null) => new
@@ -233,11 +239,13 @@ namespace NewsApi
         public object PollWidget(PollData poll)
         {
             Dictionary<Guid, int> votes = VotesOf(poll);
+            var total = votes.Values.Sum();
+            // An answer's VoteCount is its share of the votes in percent, which the app shows with a "%".
             return new
             {
                 Type = "Poll", PublishedWidgetDefinitionId = IdOf("poll:" + poll.QuestionId),
-                poll.QuestionId, poll.Question, TotalVoteCount = votes.Values.Sum(),
-                Answers = poll.Answers.Select(a => new { a.AnswerId, a.Text, VoteCount = votes[a.AnswerId] }).ToList()
+                poll.QuestionId, poll.Question, TotalVoteCount = total,
+                Answers = poll.Answers.Select(a => new { a.AnswerId, a.Text, VoteCount = total == 0 ? 0 : (int)Math.Round(100.0 * votes[a.AnswerId] / total) }).ToList()
             };
         }
 
@@ -312,8 +320,9 @@ namespace NewsApi
                 widgets.Add(Personalised(user, SignedIn(r) != null, b));
             }
             var list = InSection(s).ToList();
-            var moreUrl = $"api/v2/news/section/{s.Id}";
-            widgets.Add(ListWidget(s.Slug, s.Name, "Vertical", list.Take(PageSize), b, list.Count > PageSize ? moreUrl + "?page=2" : null));
+            // The list's further pages name the widget they continue.
+            var moreUrl = $"api/v2/news/section/{s.Id}?widget={IdOf("list:" + s.Slug)}";
+            widgets.Add(ListWidget(s.Slug, s.Name, "Vertical", list.Take(PageSize), b, list.Count > PageSize ? moreUrl + "&page=2" : null));
             widgets.AddRange(Polls.Where(p => s.Home || p.Section == s.Slug).Select(PollWidget));
             return new
             {
