@@ -7,7 +7,7 @@
 // and prints what the screen in front shows: the activity, and the texts, images and list items of
 // its visible views, once the app's background work has settled.
 // A user does what a person would on the screen, with one command per argument or typed line:
-//   tap <id or text>       taps the view with that id or showing that text (a list item too)
+//   tap <id or text>       taps the view with that id or showing that text or image (a list item too)
 //   type <field> <text>    types the text into the field with that id or hint
 //   enter                  presses the keyboard's action key in the field typed into last
 //   back                   presses back
@@ -288,11 +288,12 @@ namespace AndroidHost
             _typedInto = editText;
         }
 
-        /// <summary>The first visible view with that id name, else showing that text (or hint), else containing it.</summary>
+        /// <summary>The first visible view with that id name, else showing that image, else that text (or hint), else containing it.</summary>
         private View Find(string what, Func<View, bool> kind)
         {
             var views = Visible(Top?.Activity.Window.DecorView).Where(kind).ToList();
             return views.FirstOrDefault(v => _ids.TryGetValue(v.Id, out var name) && string.Equals(name, what, StringComparison.OrdinalIgnoreCase))
+                ?? views.FirstOrDefault(v => v is ImageView i && _drawables.TryGetValue(i.ImageResource, out var image) && string.Equals(image, what, StringComparison.OrdinalIgnoreCase))
                 ?? views.FirstOrDefault(v => v is TextView t && (string.Equals(t.Text.Trim(), what, StringComparison.OrdinalIgnoreCase) || string.Equals(t.Hint, what, StringComparison.OrdinalIgnoreCase)))
                 ?? views.FirstOrDefault(v => v is TextView t && t.Text.Contains(what, StringComparison.OrdinalIgnoreCase));
         }

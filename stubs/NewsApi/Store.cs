@@ -275,7 +275,7 @@ namespace NewsApi
             {
                 Type = "Personalised", PublishedWidgetDefinitionId = id, CampaignCode = "my-news", EventCategory = "personalised",
                 DisplayState = followed.Count == 0 ? null : ListWidget("my-news", "My news", "Vertical", articles, b),
-                EmptyState = followed.Count > 0 && articles.Count > 0 ? null : new { SelectorId = selector, Header = "My news", Labels = new[] { "Follow a topic to see its articles here." } },
+                EmptyState = followed.Count > 0 && articles.Count > 0 ? null : new { SelectorId = selector, Header = "My news", Labels = new[] { "Tap the button next to a topic", "and its articles show up here." } },
                 OnboardingState = followed.Count > 0 ? null : new
                 {
                     PublishedWidgetDefinitionId = id, SelectorId = selector, Themes = AllTags.Select(Theme).ToList(),
