@@ -267,7 +267,7 @@ namespace AndroidHost
             // The tap lands on the view and goes to the innermost one around it that listens.
             for (var target = view; target != null; target = target.Parent as View)
             {
-                if (target.HasOnClickListeners && target.Enabled)
+                if ((target.HasOnClickListeners || target is CompoundButton) && target.Enabled)
                 {
                     target.PerformClick();
                     return;
@@ -402,6 +402,9 @@ namespace AndroidHost
             var label = _ids.TryGetValue(view.Id, out var name) ? "[" + name + "] " : string.Empty;
             switch (view)
             {
+                case CompoundButton toggle:
+                    lines.Add(indent + label + (toggle.Text.Trim().Length > 0 ? toggle.Text.Trim() + " " : string.Empty) + (toggle.Checked ? "(on)" : "(off)"));
+                    break;
                 case EditText field:
                     lines.Add(indent + label + "field: " + (field.Text.Length > 0 ? field.Text : "(" + field.Hint + ")"));
                     break;

@@ -338,7 +338,7 @@ namespace Android.Views
         public bool HasOnClickListeners => _onClickListener != null || Click != null;
 
         /// <summary>Raises the click as a tap would: the listener set, then the Click event.</summary>
-        public bool PerformClick()
+        public virtual bool PerformClick()
         {
             var handled = false;
             if (_onClickListener != null)

@@ -274,6 +274,13 @@ namespace Android.Widget
 
         public virtual void Toggle() => Checked = !Checked;
 
+        /// <summary>A click toggles the button before its click listeners hear of it, as on Android.</summary>
+        public override bool PerformClick()
+        {
+            Toggle();
+            return base.PerformClick();
+        }
+
         public partial class CheckedChangeEventArgs : EventArgs
         {
             public CheckedChangeEventArgs(bool isChecked)
