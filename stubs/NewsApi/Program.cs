@@ -240,7 +240,8 @@ app.MapGet("/api/v2/cities", () => new
     DataLayer = new Dictionary<string, string> { ["page_apppath"] = "/cities", ["page_type"] = "cities" }
 });
 
-app.MapGet("/api/v2/briefing", (HttpContext c) => store.BriefingJson(B(c)));
+// The briefing; asked for with an id (from a link, a push or the testers' code), the current one is sent.
+app.MapGet("/api/v2/briefing/{id?}", (HttpContext c) => store.BriefingJson(B(c)));
 
 // Navigation: a web path (cnt/{article}, a section slug, tag/{topic}) to the app's link information.
 app.MapGet("/api/v2/navigation/byurl/{**path}", (string path, HttpContext c) =>
