@@ -415,8 +415,9 @@ namespace AndroidHost
                     lines.Add(indent + label + "image " + (_drawables.TryGetValue(image.ImageResource, out var drawable) ? drawable : image.ImageResource.ToString()));
                     break;
                 case WebView web when web.Data != null:
-                    // Loaded HTML shows as the text a reader sees on the page.
-                    var body = Regex.Replace(web.Data, "<(script|style)[^>]*>.*?</\\1>|<!--.*?-->|<[^>]*>", " ", RegexOptions.Singleline);
+                    // Loaded HTML shows as the text a reader sees on the page, a video as (video its-source).
+                    var body = Regex.Replace(web.Data, "<video[^>]*?src=\"([^\"]*)\"[^>]*>", " (video $1) ");
+                    body = Regex.Replace(body, "<(script|style)[^>]*>.*?</\\1>|<!--.*?-->|<[^>]*>", " ", RegexOptions.Singleline);
                     lines.Add(indent + label + "web page: " + Regex.Replace(System.Net.WebUtility.HtmlDecode(body), "\\s+", " ").Trim());
                     break;
                 case WebView web when web.Url != null:

@@ -38,6 +38,8 @@ namespace NewsApi
         public List<string> Tags { get; set; }
         public string Image { get; set; }
         public string Caption { get; set; }
+        /// <summary>The video player's embed code of a video article; {base} stands for the API's address.</summary>
+        public string Video { get; set; }
         public bool Free => PayingState == "Free";
     }
 
@@ -166,7 +168,7 @@ namespace NewsApi
                 FormattedArticleDate = a.DateTime.ToString("dd/MM/yyyy HH:mm", CultureInfo.InvariantCulture),
                 Label = a.Free ? null : new { Text = "Plus", Color = "#F1C40F" },
                 TeaserCategory = section?.Name,
-                IsPlus = !a.Free, ArticleType = 4, TemplateType = 3, Layout = "Left",
+                IsPlus = !a.Free, ArticleType = a.Video == null ? 4 : 2, TemplateType = 3, Layout = "Left",
                 AvailableSelectors = Selectors,
                 Image = ImageJson(a, b)
             };
@@ -190,7 +192,8 @@ namespace NewsApi
                 Body = whole || end < 0 ? a.Body : a.Body.Substring(0, end + 4),
                 DateTime = a.DateTime.ToString("s"),
                 a.Author, a.City,
-                IsPlus = !a.Free, ArticleType = 4, TemplateType = 3, Layout = "Top",
+                IsPlus = !a.Free, ArticleType = a.Video == null ? 4 : 2, TemplateType = 3, Layout = "Top",
+                Video = a.Video == null ? null : new { VideoEmbedCode = a.Video.Replace("{base}", b), VideoId = "video-" + a.ArticleId },
                 Label = a.Free ? null : "Plus",
                 ArticleWebUri = $"{b}/cnt/{a.ArticleId}",
                 ArticleReadUri = $"api/v2/news/read/{a.ArticleId}",
