@@ -10,6 +10,8 @@
 //   tap <id or text>       taps the view with that id or showing that text or image (a list item too)
 //   type <field> <text>    types the text into the field with that id or hint
 //   enter                  presses the keyboard's action key in the field typed into last
+//   open <link>            opens a link from outside the app (a browser, a mail), as Android
+//                          routes it by the intent filters of the app's manifest
 //   back                   presses back
 //   quit                   leaves the app
 // The app reads its content from NEWSAPP_API_BASE_URL (stubs/NewsApi), for example:
@@ -85,7 +87,7 @@ namespace AndroidHost
                 host.Show();
 
                 if (args.Length == 0 && !Console.IsInputRedirected)
-                    host._out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, back, quit)");
+                    host._out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, open <link>, back, quit)");
                 var commands = args.Length > 0 ? args : ReadLines(Console.In);
                 foreach (var command in commands)
                 {
@@ -249,10 +251,41 @@ namespace AndroidHost
                 case "enter":
                     _typedInto?.OnEditorAction(_typedInto.ImeOptions);
                     return true;
+                case "open":
+                    Open(Unquote(rest));
+                    return true;
                 default:
-                    _out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, back, quit)");
+                    _out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, open <link>, back, quit)");
                     return true;
             }
+        }
+
+        /// <summary>
+        /// A link opened outside the app goes, in a new task, to the activity whose VIEW intent
+        /// filter in the app's manifest takes the link's scheme and host.
+        /// </summary>
+        private void Open(string link)
+        {
+            var uri = Uri.TryCreate(link, UriKind.Absolute, out var parsed) ? parsed : null;
+            var manifest = System.Xml.Linq.XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml"));
+            System.Xml.Linq.XNamespace android = "http://schemas.android.com/apk/res/android";
+            bool Takes(System.Xml.Linq.XElement filter)
+            {
+                var data = filter.Elements("data").ToList();
+                var schemes = data.Select(d => (string)d.Attribute(android + "scheme")).Where(v => v != null).ToList();
+                var hosts = data.Select(d => (string)d.Attribute(android + "host")).Where(v => v != null).ToList();
+                return filter.Elements("action").Any(a => (string)a.Attribute(android + "name") == Intent.ActionView)
+                    && schemes.Contains(uri.Scheme, StringComparer.OrdinalIgnoreCase)
+                    && (hosts.Count == 0 || hosts.Any(h => h.StartsWith("*.") ? uri.Host.EndsWith(h.Substring(1), StringComparison.OrdinalIgnoreCase) : string.Equals(h, uri.Host, StringComparison.OrdinalIgnoreCase)));
+            }
+            var name = uri == null ? null : (string)manifest.Descendants("activity").FirstOrDefault(a => a.Elements("intent-filter").Any(Takes))?.Attribute(android + "name");
+            var type = name == null ? null : typeof(AppBootstrap).Assembly.GetType(name);
+            if (type == null)
+            {
+                _out.WriteLine($"(no app on this machine opens {link})");
+                return;
+            }
+            Start(Application.Context, new Intent(Application.Context, type).SetAction(Intent.ActionView).SetData(Android.Net.Uri.Parse(link)).AddFlags(ActivityFlags.NewTask), null);
         }
 
         private void Tap(string what)

@@ -253,7 +253,7 @@ app.MapGet("/api/v2/navigation/byurl/{**path}", (string path, HttpContext c) =>
     if (parts.Length >= 2 && parts[0] == "tag" && store.Tag(Uri.UnescapeDataString(parts[1])) is TagData t)
         return Results.Json(store.Link("Tag", $"{b}/web/tag/{t.Name}", $"api/v2/news/tag/{t.Id}"));
     if (store.Section(parts[0]) is SectionData s)
-        return Results.Json(store.Link(s.Home ? "Homepage" : "Section", $"{b}/web/{s.Slug}", $"api/v2/page/section/{s.Id}"));
+        return Results.Json(store.Link(s.Home ? "Homepage" : "Section", $"{b}/web/{s.Slug}", s.Home ? $"api/v2/page/section/{s.Id}" : $"api/v2/news/section/{s.Id}"));
     return Results.NotFound();
 });
 

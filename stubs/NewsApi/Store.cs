@@ -340,7 +340,10 @@ namespace NewsApi
         public JsonObject MenuJson()
         {
             var menu = (JsonObject)Menu.DeepClone();
-            void Fill(JsonArray items)
+            // A tab shows a section's page; a menu item of a section that is no tab opens the section's article list.
+            var tabs = menu["Menus"].AsArray().First(m => (string)m["ReferenceKey"] == "MARLIN_APP_TABS")["MenuItems"].AsArray()
+                .Select(i => (string)i["Section"]).Where(v => v != null).ToList();
+            void Fill(JsonArray items, bool inMenu)
             {
                 var sequence = 0;
                 foreach (var item in items.OfType<JsonObject>())
@@ -349,7 +352,8 @@ namespace NewsApi
                     item["Type"] = item["HyperLinkType"]?.GetValue<string>();
                     if (item["Section"] is JsonNode sectionNode && Section(sectionNode.GetValue<string>()) is SectionData s)
                     {
-                        item["Section"] = s.Id; item["Url"] = $"api/v2/page/section/{s.Id}"; item["Color"] = s.Color;
+                        item["Section"] = s.Id; item["Color"] = s.Color;
+                        item["Url"] = inMenu && !tabs.Contains(s.Slug) ? $"api/v2/news/section/{s.Id}" : $"api/v2/page/section/{s.Id}";
                     }
                     if (item["Tag"] is JsonNode tagNode && Tag(tagNode.GetValue<string>()) is TagData t)
                     {
@@ -359,10 +363,10 @@ namespace NewsApi
                     {
                         item["ExtraPage"] = Setting("ReadLaterExtraPage"); item["Url"] = $"api/v2/page/extrapage/{Setting("ReadLaterExtraPage")}";
                     }
-                    if (item["SubMenuItems"] is JsonArray sub) Fill(sub);
+                    if (item["SubMenuItems"] is JsonArray sub) Fill(sub, inMenu);
                 }
             }
-            foreach (var m in menu["Menus"].AsArray()) Fill(m["MenuItems"].AsArray());
+            foreach (var m in menu["Menus"].AsArray()) Fill(m["MenuItems"].AsArray(), (string)m["ReferenceKey"] == "MARLIN_APP_MENU");
             return menu;
         }
 
