@@ -52,6 +52,9 @@ namespace AndroidHost
         /// <summary>The longest wait for the screen to settle.</summary>
         private static readonly TimeSpan SettleLimit = TimeSpan.FromSeconds(30);
 
+        /// <summary>A message posted to the main thread that falls due within this time is waited for.</summary>
+        private static readonly TimeSpan PostedHorizon = TimeSpan.FromSeconds(5);
+
         private readonly TextWriter _out;
         private readonly ConcurrentQueue<Action> _system = new ConcurrentQueue<Action>();
         private readonly List<Record> _stack = new List<Record>();
@@ -81,6 +84,7 @@ namespace AndroidHost
         public static int Main(string[] args)
         {
             var host = new Program(Console.Out);
+            ActivityHost.PrepareMainThread();
             try
             {
                 host.Launch();
@@ -121,7 +125,13 @@ namespace AndroidHost
 
             // OnCreate is async void and returns at its first await; the first run of App.Initialize
             // is waited for here, and then what OnCreate does after it.
-            AppBootstrap.Initialize().GetAwaiter().GetResult();
+            var initialize = AppBootstrap.Initialize();
+            while (!initialize.IsCompleted)
+            {
+                if (!ActivityHost.RunPosted())
+                    Thread.Sleep(10);
+            }
+            initialize.GetAwaiter().GetResult();
             Settle();
 
             Start(application, new Intent(application, launcher).SetAction(Intent.ActionMain), null);
@@ -359,8 +369,9 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Runs what the app asked of the system until the screen has settled: unchanged for the
-        /// quiet period, with no request in flight, no work queued and the process mostly idle.
+        /// Runs what the app asked of the system and posted to the main thread until the screen has
+        /// settled: unchanged for the quiet period, with no request in flight, no work queued, nothing
+        /// posted that falls due soon, and the process mostly idle.
         /// </summary>
         private string Settle()
         {
@@ -377,6 +388,8 @@ namespace AndroidHost
                     action();
                     busy = true;
                 }
+                if (ActivityHost.RunPosted())
+                    busy = true;
 
                 // The next frame: the window in front is measured and laid out.
                 if (Top != null)
@@ -384,7 +397,9 @@ namespace AndroidHost
 
                 var now = Render();
                 process.Refresh();
+                var posted = ActivityHost.NextPostedDue;
                 var idle = Volatile.Read(ref _activeRequests) <= 0 && ThreadPool.PendingWorkItemCount == 0
+                    && (posted == null || posted > DateTime.UtcNow + PostedHorizon)
                     && (process.TotalProcessorTime - cpuSince).TotalMilliseconds < 0.2 * (DateTime.UtcNow - since).TotalMilliseconds;
                 if (busy || now == null || now != screen || !idle)
                 {

@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -26,17 +28,100 @@ namespace OBDEZA.MobileApps.Tests
         [Fact]
         public void HomeScreenShowsTheFirstChannelsArticles()
         {
-            string[] titles;
-            using (var http = new HttpClient())
-            {
-                var menu = JObject.Parse(http.GetStringAsync(_fixture.BaseUrl + "/api/v2/app/menu").Result);
-                var channel = menu["Menus"].First(m => (string)m["ReferenceKey"] == "MARLIN_APP_TABS")["MenuItems"][0];
-                var page = JObject.Parse(http.GetStringAsync(_fixture.BaseUrl + "/api/v2/page/channel/" + channel["Section"]).Result);
-                titles = page["Widgets"].Where(w => (string)w["Type"] == "ArticleList" && (string)w["LayoutType"] == "Vertical")
-                    .SelectMany(w => w["Articles"]).Select(a => (string)a["Title"]).ToArray();
-            }
+            var channel = Tabs()[0];
+            var titles = Titles(Api("api/v2/page/channel/" + channel["Section"])["Widgets"].Where(w => (string)w["Type"] == "ArticleList" && (string)w["LayoutType"] == "Vertical"));
             Assert.NotEmpty(titles);
 
+            var screen = RunHost()[0];
+
+            Assert.StartsWith("== ChannelHomepageActivity ==", screen);
+            foreach (var title in titles)
+            {
+                Assert.Contains(title, screen, StringComparison.OrdinalIgnoreCase);
+            }
+        }
+
+        /// <summary>
+        /// Reading on the home screen: "Load more" adds the list's next page, an article opens
+        /// with its body, its image opens its video, and back returns step by step to home.
+        /// </summary>
+        [Fact]
+        public void HomeLoadsMoreAndAnArticleOpensWithItsBodyAndVideo()
+        {
+            var list = Api("api/v2/page/channel/" + Tabs()[0]["Section"])["Widgets"].First(w => (string)w["LoadMoreUrl"] != null);
+            var more = Titles(new[] { Api((string)list["LoadMoreUrl"]) });
+            var video = list["Articles"].Select(a => Api("api/v2/news/article/" + a["ArticleId"])).First(a => a["Video"]?.HasValues == true);
+            var lastParagraph = Regex.Matches((string)video["Body"], "<p>(.*?)</p>").Last().Groups[1].Value;
+
+            var screens = RunHost("tap Load more", "tap " + video["Title"], "tap articleDetailParallaxImage", "back", "back");
+
+            Assert.All(more, title => Assert.Contains(title, screens[1], StringComparison.OrdinalIgnoreCase));
+            Assert.StartsWith("== ArticleDetailPagerActivity ==", screens[2]);
+            Assert.Contains(WebUtility.HtmlDecode(lastParagraph), screens[2]);
+            Assert.StartsWith("== VideoActivity ==", screens[3]);
+            Assert.Contains("(video ", screens[3]);
+            Assert.StartsWith("== ArticleDetailPagerActivity ==", screens[4]);
+            Assert.StartsWith("== ChannelHomepageActivity ==", screens[5]);
+        }
+
+        /// <summary>
+        /// Finding one's way: a tab shows its section's page, the menu tab opens a section that is
+        /// no tab as a list, the menu's search finds articles and topics and a topic opens its list,
+        /// the town tab shows a chosen town's articles, and the testers' code opens the briefing.
+        /// </summary>
+        [Fact]
+        public void TabsMenuSearchTownAndBriefingCodeOpenTheirScreens()
+        {
+            var tabs = Tabs();
+            var sport = tabs.First(t => (string)t["Name"] == "Sport");
+            var town = tabs.First(t => (string)t["Name"] == "My town");
+            var menu = Menu("MARLIN_APP_MENU");
+            var section = menu.First(i => (string)i["HyperLinkType"] == "Section" && !tabs.Any(t => (string)t["Section"] == (string)i["Section"]));
+            var search = Api("api/v2/news/search?searchTerm=cycl");
+            var city = (JObject)Api("api/v2/cities")["Cities"][1];
+            var briefing = (string)Api("api/v2/briefing")["BriefingItems"][0]["Text"];
+
+            var screens = RunHost(
+                "tap Sport", "tap Menu", "tap " + section["Name"], "back",
+                "type EditTextSearch cycl", "enter", "tap TagTextView", "back", "back",
+                "tap " + town["Name"], "tap " + city["Name"],
+                "tap Menu", "type EditTextSearch trigger=briefing", "enter");
+
+            Assert.All(Titles(Api("api/v2/page/channel/" + sport["Section"])["Widgets"]), title => Assert.Contains(title, screens[1], StringComparison.OrdinalIgnoreCase));
+            Assert.All(menu.Select(i => (string)i["Name"]), name => Assert.Contains(name, screens[2]));
+            Assert.StartsWith("== SectionOverviewPageActivity ==", screens[3]);
+            Assert.All(Titles(new[] { Api((string)section["Url"]) }), title => Assert.Contains(title, screens[3], StringComparison.OrdinalIgnoreCase));
+            Assert.StartsWith("== SearchActivity ==", screens[6]);
+            Assert.All(Titles(new[] { search }).Concat(search["Tags"].Select(t => (string)t["Name"])), text => Assert.Contains(text, screens[6], StringComparison.OrdinalIgnoreCase));
+            Assert.StartsWith("== TagOverviewPageActivity ==", screens[7]);
+            Assert.Contains((string)search["Tags"][0]["Name"], screens[7]);
+            Assert.Contains($"{city["Name"]} ({city["Zipcode"]})", screens[11]);
+            Assert.All(Titles(Api((string)city["Url"])["Widgets"]), title => Assert.Contains(title, screens[11], StringComparison.OrdinalIgnoreCase));
+            Assert.StartsWith("== BriefingActivity ==", screens[14]);
+            Assert.Contains(briefing, screens[14]);
+        }
+
+        private JObject Api(string path)
+        {
+            using (var http = new HttpClient())
+            {
+                return JObject.Parse(http.GetStringAsync(_fixture.BaseUrl + "/" + path.TrimStart('/')).Result);
+            }
+        }
+
+        private JToken[] Menu(string key) => Api("api/v2/app/menu")["Menus"].First(m => (string)m["ReferenceKey"] == key)["MenuItems"].ToArray();
+
+        private JToken[] Tabs() => Menu("MARLIN_APP_TABS");
+
+        private static string[] Titles(System.Collections.Generic.IEnumerable<JToken> lists)
+            => lists.Where(l => l["Articles"] != null).SelectMany(l => l["Articles"]).Select(a => (string)a["Title"]).ToArray();
+
+        /// <summary>
+        /// Runs stubs/AndroidHost as a fresh install with the commands and gives back the screens
+        /// it printed: the first after the start, then one after each command.
+        /// </summary>
+        private string[] RunHost(params string[] commands)
+        {
             var bin = new DirectoryInfo(AppContext.BaseDirectory);
             var root = bin;
             while (!File.Exists(Path.Combine(root.FullName, "OBDEZA.MobileApps.sln")))
@@ -46,33 +131,35 @@ namespace OBDEZA.MobileApps.Tests
 
             // A fresh install: the host's settings, caches and app folders start empty.
             var install = Directory.CreateTempSubdirectory("androidhost-").FullName;
-            var start = new ProcessStartInfo("dotnet", $"\"{Path.Combine(root.FullName, "stubs", "AndroidHost", "bin", bin.Parent.Name, bin.Name, "AndroidHost.dll")}\"")
+            var start = new ProcessStartInfo("dotnet")
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
                 UseShellExecute = false
             };
+            start.ArgumentList.Add(Path.Combine(root.FullName, "stubs", "AndroidHost", "bin", bin.Parent.Name, bin.Name, "AndroidHost.dll"));
+            foreach (var command in commands)
+            {
+                start.ArgumentList.Add(command);
+            }
             start.Environment["NEWSAPP_API_BASE_URL"] = _fixture.BaseUrl;
             start.Environment["XDG_DATA_HOME"] = install;
             start.Environment["TMPDIR"] = install;
 
-            string screen;
+            string output;
             using (var host = Process.Start(start))
             {
-                // No commands: the host prints the home screen and ends.
                 host.StandardInput.Close();
-                var output = host.StandardOutput.ReadToEndAsync();
+                var read = host.StandardOutput.ReadToEndAsync();
                 Assert.True(host.WaitForExit(120_000), "the host did not end");
-                screen = output.Result;
-                Assert.True(host.ExitCode == 0, screen);
+                output = read.Result;
+                Assert.True(host.ExitCode == 0, output);
             }
             Directory.Delete(install, true);
 
-            Assert.StartsWith("== ChannelHomepageActivity ==", screen);
-            foreach (var title in titles)
-            {
-                Assert.Contains(title, screen, StringComparison.OrdinalIgnoreCase);
-            }
+            var screens = Regex.Split(output, "^> .*\r?\n", RegexOptions.Multiline);
+            Assert.True(screens.Length == commands.Length + 1, output);
+            return screens;
         }
     }
 }

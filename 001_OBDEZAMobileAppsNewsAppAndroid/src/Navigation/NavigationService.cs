@@ -229,6 +229,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                     NavigateTo(parameter);
                     break;
                 case NavigationPage.RegionSelection:
+                case NavigationPage.City:
+                case NavigationPage.ChangeCity:
                     NavigateToRegion(true);
                     break;
                 case NavigationPage.MyRegion:

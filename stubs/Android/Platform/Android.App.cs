@@ -122,6 +122,15 @@ namespace Android.App
             Application.Current?.DispatchActivityDestroyed(activity);
         }
 
+        /// <summary>Makes the calling thread the app's main thread: from now on what the app posts to it waits for <see cref="RunPosted"/>.</summary>
+        public static void PrepareMainThread() => Looper.MainLooper.Prepare();
+
+        /// <summary>Runs on the main thread what was posted to it and is due; true when something ran.</summary>
+        public static bool RunPosted() => Looper.MainLooper.RunDue();
+
+        /// <summary>When the next message posted to the main thread falls due; null when none waits.</summary>
+        public static DateTime? NextPostedDue => Looper.MainLooper.NextDue;
+
         /// <summary>The frame after the activity's views changed (first after it resumed): measure and layout of its window.</summary>
         public static void PerformLayout(Activity activity) => activity.Window.DecorView.DispatchLayoutPass();
 
@@ -204,7 +213,14 @@ namespace Android.App
 
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 
-        public void RunOnUiThread(Action action) => action();
+        /// <summary>On the main thread the action runs at once; from another thread it is posted to it.</summary>
+        public void RunOnUiThread(Action action)
+        {
+            if (Looper.MainLooper.IsCurrentThread)
+                action();
+            else
+                Looper.MainLooper.Post(action, 0);
+        }
 
         public virtual void Finish()
         {

@@ -59,34 +59,98 @@ namespace Android.OS
             => _values.TryGetValue(key, out var value) && value is T typed ? typed : defaultValue;
     }
 
+    /// <summary>
+    /// The main thread's message queue. Once a host has made its thread the main thread
+    /// (<see cref="Android.App.ActivityHost.PrepareMainThread"/>), what is posted waits there until
+    /// the host runs it on that thread, after what the main thread is doing, and not before its
+    /// delay; without a host (code run on its own) it runs at once on the calling thread.
+    /// </summary>
     public sealed partial class Looper : Java.Lang.Object
     {
+        private readonly List<(DateTime Due, Action Action)> _messages = new List<(DateTime, Action)>();
+        private System.Threading.Thread _thread;
+
         private Looper()
         {
         }
 
         public static Looper MainLooper { get; } = new Looper();
+
+        internal bool IsCurrentThread => _thread == null || _thread == System.Threading.Thread.CurrentThread;
+
+        internal void Prepare() => _thread = System.Threading.Thread.CurrentThread;
+
+        internal void Post(Action action, long delayMillis)
+        {
+            if (_thread == null)
+            {
+                action();
+                return;
+            }
+            lock (_messages)
+            {
+                var due = DateTime.UtcNow.AddMilliseconds(Math.Max(0, delayMillis));
+                // In order of time, and in order of posting for the same time.
+                var index = _messages.FindLastIndex(m => m.Due <= due) + 1;
+                _messages.Insert(index, (due, action));
+            }
+        }
+
+        /// <summary>Runs the messages that are due, in order; true when one ran.</summary>
+        internal bool RunDue()
+        {
+            var ran = false;
+            while (true)
+            {
+                Action action;
+                lock (_messages)
+                {
+                    if (_messages.Count == 0 || _messages[0].Due > DateTime.UtcNow)
+                        return ran;
+                    action = _messages[0].Action;
+                    _messages.RemoveAt(0);
+                }
+                action();
+                ran = true;
+            }
+        }
+
+        /// <summary>When the next message falls due; null when none waits.</summary>
+        internal DateTime? NextDue
+        {
+            get
+            {
+                lock (_messages)
+                    return _messages.Count == 0 ? (DateTime?)null : _messages[0].Due;
+            }
+        }
     }
 
-    /// <summary>Runs what is posted at once, on the calling thread: the host has one UI thread, the caller's.</summary>
+    /// <summary>Posts to the main thread's queue (<see cref="Looper"/>).</summary>
     public partial class Handler : Java.Lang.Object
     {
-        public Handler()
+        private readonly Looper _looper;
+
+        public Handler() : this(Looper.MainLooper)
         {
         }
 
         public Handler(Looper looper)
         {
+            _looper = looper;
         }
 
         public bool Post(Action action)
         {
-            action();
+            _looper.Post(action, 0);
             return true;
         }
 
-        /// <summary>The delay is not waited for; the action runs now.</summary>
-        public bool PostDelayed(Action action, long delayMillis) => Post(action);
+        public bool PostDelayed(Action action, long delayMillis)
+        {
+            _looper.Post(action, delayMillis);
+            return true;
+        }
     }
 
     public enum BuildVersionCodes

@@ -374,9 +374,10 @@ namespace Android.Views
             return IsShown && Width > 0 && Height > 0;
         }
 
+        /// <summary>Posts the action to the main thread, as the view's handler does.</summary>
         public bool Post(Action action)
         {
-            action();
+            Android.OS.Looper.MainLooper.Post(action, 0);
             return true;
         }
 
