@@ -335,7 +335,8 @@ namespace AndroidHost
         private View Find(string what, Func<View, bool> kind)
         {
             var views = Visible(Top?.Activity.Window.DecorView).Where(kind).ToList();
-            return views.FirstOrDefault(v => _ids.TryGetValue(v.Id, out var name) && string.Equals(name, what, StringComparison.OrdinalIgnoreCase))
+            return views.FirstOrDefault(v => _ids.TryGetValue(v.Id, out var name) && name == what)
+                ?? views.FirstOrDefault(v => _ids.TryGetValue(v.Id, out var name) && string.Equals(name, what, StringComparison.OrdinalIgnoreCase))
                 ?? views.FirstOrDefault(v => v is ImageView i && _drawables.TryGetValue(i.ImageResource, out var image) && string.Equals(image, what, StringComparison.OrdinalIgnoreCase))
                 ?? views.FirstOrDefault(v => v is TextView t && (string.Equals(t.Text.Trim(), what, StringComparison.OrdinalIgnoreCase) || string.Equals(t.Hint, what, StringComparison.OrdinalIgnoreCase)))
                 ?? views.FirstOrDefault(v => v is TextView t && t.Text.Contains(what, StringComparison.OrdinalIgnoreCase));
