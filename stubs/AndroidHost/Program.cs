@@ -7,9 +7,11 @@
 // and prints what the screen in front shows: the activity, and the texts, images and list items of
 // its visible views, once the app's background work has settled.
 // A user does what a person would on the screen, with one command per argument or typed line:
-//   tap <id or text>       taps the view with that id or showing that text (a list item too)
+//   tap <id or text>       taps the view with that id or showing that text or image (a list item too)
 //   type <field> <text>    types the text into the field with that id or hint
 //   enter                  presses the keyboard's action key in the field typed into last
+//   open <link>            opens a link from outside the app (a browser, a mail), as Android
+//                          routes it by the intent filters of the app's manifest
 //   back                   presses back
 //   quit                   leaves the app
 // The app reads its content from NEWSAPP_API_BASE_URL (stubs/NewsApi), for example:
@@ -21,6 +23,7 @@ using System.Diagnostics.Metrics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Acr.UserDialogs;
 using Android.App;
@@ -48,6 +51,9 @@ namespace AndroidHost
 
         /// <summary>The longest wait for the screen to settle.</summary>
         private static readonly TimeSpan SettleLimit = TimeSpan.FromSeconds(30);
+
+        /// <summary>A message posted to the main thread that falls due within this time is waited for.</summary>
+        private static readonly TimeSpan PostedHorizon = TimeSpan.FromSeconds(5);
 
         private readonly TextWriter _out;
         private readonly ConcurrentQueue<Action> _system = new ConcurrentQueue<Action>();
@@ -78,13 +84,14 @@ namespace AndroidHost
         public static int Main(string[] args)
         {
             var host = new Program(Console.Out);
+            ActivityHost.PrepareMainThread();
             try
             {
                 host.Launch();
                 host.Show();
 
                 if (args.Length == 0 && !Console.IsInputRedirected)
-                    host._out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, back, quit)");
+                    host._out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, open <link>, back, quit)");
                 var commands = args.Length > 0 ? args : ReadLines(Console.In);
                 foreach (var command in commands)
                 {
@@ -118,7 +125,13 @@ namespace AndroidHost
 
             // OnCreate is async void and returns at its first await; the first run of App.Initialize
             // is waited for here, and then what OnCreate does after it.
-            AppBootstrap.Initialize().GetAwaiter().GetResult();
+            var initialize = AppBootstrap.Initialize();
+            while (!initialize.IsCompleted)
+            {
+                if (!ActivityHost.RunPosted())
+                    Thread.Sleep(10);
+            }
+            initialize.GetAwaiter().GetResult();
             Settle();
 
             Start(application, new Intent(application, launcher).SetAction(Intent.ActionMain), null);
@@ -167,6 +180,7 @@ namespace AndroidHost
             if (top != null)
                 ActivityHost.PerformPause(top.Activity);
             _stack.RemoveAll(removed.Contains);
+            MarkTaskRoot();
             if (reused != null)
             {
                 ActivityHost.PerformNewIntent(reused.Activity, intent);
@@ -178,6 +192,7 @@ namespace AndroidHost
             {
                 var record = new Record((Activity)Activator.CreateInstance(type), requestCode.HasValue ? context as Activity : null, requestCode);
                 _stack.Add(record);
+                MarkTaskRoot();
                 ActivityHost.Attach(record.Activity, intent);
                 ActivityHost.PerformCreate(record.Activity, null);
                 ActivityHost.PerformStart(record.Activity);
@@ -198,6 +213,7 @@ namespace AndroidHost
 
             var wasTop = record == Top;
             _stack.Remove(record);
+            MarkTaskRoot();
             if (wasTop)
             {
                 ActivityHost.PerformPause(activity);
@@ -211,6 +227,13 @@ namespace AndroidHost
                 ActivityHost.PerformStop(activity);
             }
             ActivityHost.PerformDestroy(activity);
+        }
+
+        /// <summary>The activity at the bottom of the task is its root; the others are not.</summary>
+        private void MarkTaskRoot()
+        {
+            for (var i = 0; i < _stack.Count; i++)
+                _stack[i].Activity.IsTaskRoot = i == 0;
         }
 
         /// <summary>Carries out one user command; false when the user leaves.</summary>
@@ -238,10 +261,41 @@ namespace AndroidHost
                 case "enter":
                     _typedInto?.OnEditorAction(_typedInto.ImeOptions);
                     return true;
+                case "open":
+                    Open(Unquote(rest));
+                    return true;
                 default:
-                    _out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, back, quit)");
+                    _out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, open <link>, back, quit)");
                     return true;
             }
+        }
+
+        /// <summary>
+        /// A link opened outside the app goes, in a new task, to the activity whose VIEW intent
+        /// filter in the app's manifest takes the link's scheme and host.
+        /// </summary>
+        private void Open(string link)
+        {
+            var uri = Uri.TryCreate(link, UriKind.Absolute, out var parsed) ? parsed : null;
+            var manifest = System.Xml.Linq.XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml"));
+            System.Xml.Linq.XNamespace android = "http://schemas.android.com/apk/res/android";
+            bool Takes(System.Xml.Linq.XElement filter)
+            {
+                var data = filter.Elements("data").ToList();
+                var schemes = data.Select(d => (string)d.Attribute(android + "scheme")).Where(v => v != null).ToList();
+                var hosts = data.Select(d => (string)d.Attribute(android + "host")).Where(v => v != null).ToList();
+                return filter.Elements("action").Any(a => (string)a.Attribute(android + "name") == Intent.ActionView)
+                    && schemes.Contains(uri.Scheme, StringComparer.OrdinalIgnoreCase)
+                    && (hosts.Count == 0 || hosts.Any(h => h.StartsWith("*.") ? uri.Host.EndsWith(h.Substring(1), StringComparison.OrdinalIgnoreCase) : string.Equals(h, uri.Host, StringComparison.OrdinalIgnoreCase)));
+            }
+            var name = uri == null ? null : (string)manifest.Descendants("activity").FirstOrDefault(a => a.Elements("intent-filter").Any(Takes))?.Attribute(android + "name");
+            var type = name == null ? null : typeof(AppBootstrap).Assembly.GetType(name);
+            if (type == null)
+            {
+                _out.WriteLine($"(no app on this machine opens {link})");
+                return;
+            }
+            Start(Application.Context, new Intent(Application.Context, type).SetAction(Intent.ActionView).SetData(Android.Net.Uri.Parse(link)).AddFlags(ActivityFlags.NewTask), null);
         }
 
         private void Tap(string what)
@@ -256,7 +310,7 @@ namespace AndroidHost
             // The tap lands on the view and goes to the innermost one around it that listens.
             for (var target = view; target != null; target = target.Parent as View)
             {
-                if (target.HasOnClickListeners && target.Enabled)
+                if ((target.HasOnClickListeners || target is CompoundButton) && target.Enabled)
                 {
                     target.PerformClick();
                     return;
@@ -277,11 +331,13 @@ namespace AndroidHost
             _typedInto = editText;
         }
 
-        /// <summary>The first visible view with that id name, else showing that text (or hint), else containing it.</summary>
+        /// <summary>The first visible view with that id name, else showing that image, else that text (or hint), else containing it.</summary>
         private View Find(string what, Func<View, bool> kind)
         {
             var views = Visible(Top?.Activity.Window.DecorView).Where(kind).ToList();
-            return views.FirstOrDefault(v => _ids.TryGetValue(v.Id, out var name) && string.Equals(name, what, StringComparison.OrdinalIgnoreCase))
+            return views.FirstOrDefault(v => _ids.TryGetValue(v.Id, out var name) && name == what)
+                ?? views.FirstOrDefault(v => _ids.TryGetValue(v.Id, out var name) && string.Equals(name, what, StringComparison.OrdinalIgnoreCase))
+                ?? views.FirstOrDefault(v => v is ImageView i && _drawables.TryGetValue(i.ImageResource, out var image) && string.Equals(image, what, StringComparison.OrdinalIgnoreCase))
                 ?? views.FirstOrDefault(v => v is TextView t && (string.Equals(t.Text.Trim(), what, StringComparison.OrdinalIgnoreCase) || string.Equals(t.Hint, what, StringComparison.OrdinalIgnoreCase)))
                 ?? views.FirstOrDefault(v => v is TextView t && t.Text.Contains(what, StringComparison.OrdinalIgnoreCase));
         }
@@ -314,8 +370,9 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Runs what the app asked of the system until the screen has settled: unchanged for the
-        /// quiet period, with no request in flight, no work queued and the process mostly idle.
+        /// Runs what the app asked of the system and posted to the main thread until the screen has
+        /// settled: unchanged for the quiet period, with no request in flight, no work queued, nothing
+        /// posted that falls due soon, and the process mostly idle.
         /// </summary>
         private string Settle()
         {
@@ -332,10 +389,18 @@ namespace AndroidHost
                     action();
                     busy = true;
                 }
+                if (ActivityHost.RunPosted())
+                    busy = true;
+
+                // The next frame: the window in front is measured and laid out.
+                if (Top != null)
+                    ActivityHost.PerformLayout(Top.Activity);
 
                 var now = Render();
                 process.Refresh();
+                var posted = ActivityHost.NextPostedDue;
                 var idle = Volatile.Read(ref _activeRequests) <= 0 && ThreadPool.PendingWorkItemCount == 0
+                    && (posted == null || posted > DateTime.UtcNow + PostedHorizon)
                     && (process.TotalProcessorTime - cpuSince).TotalMilliseconds < 0.2 * (DateTime.UtcNow - since).TotalMilliseconds;
                 if (busy || now == null || now != screen || !idle)
                 {
@@ -386,6 +451,9 @@ namespace AndroidHost
             var label = _ids.TryGetValue(view.Id, out var name) ? "[" + name + "] " : string.Empty;
             switch (view)
             {
+                case CompoundButton toggle:
+                    lines.Add(indent + label + (toggle.Text.Trim().Length > 0 ? toggle.Text.Trim() + " " : string.Empty) + (toggle.Checked ? "(on)" : "(off)"));
+                    break;
                 case EditText field:
                     lines.Add(indent + label + "field: " + (field.Text.Length > 0 ? field.Text : "(" + field.Hint + ")"));
                     break;
@@ -395,8 +463,14 @@ namespace AndroidHost
                 case ImageView image when image.ImageResource != 0:
                     lines.Add(indent + label + "image " + (_drawables.TryGetValue(image.ImageResource, out var drawable) ? drawable : image.ImageResource.ToString()));
                     break;
-                case WebView web when web.Url != null || web.Data != null:
-                    lines.Add(indent + label + "web page " + (web.Url ?? "(" + web.Data.Length + " characters of html)"));
+                case WebView web when web.Data != null:
+                    // Loaded HTML shows as the text a reader sees on the page, a video as (video its-source).
+                    var body = Regex.Replace(web.Data, "<video[^>]*?src=\"([^\"]*)\"[^>]*>", " (video $1) ");
+                    body = Regex.Replace(body, "<(script|style)[^>]*>.*?</\\1>|<!--.*?-->|<[^>]*>", " ", RegexOptions.Singleline);
+                    lines.Add(indent + label + "web page: " + Regex.Replace(System.Net.WebUtility.HtmlDecode(body), "\\s+", " ").Trim());
+                    break;
+                case WebView web when web.Url != null:
+                    lines.Add(indent + label + "web page " + web.Url);
                     break;
             }
 

@@ -240,7 +240,8 @@ app.MapGet("/api/v2/cities", () => new
     DataLayer = new Dictionary<string, string> { ["page_apppath"] = "/cities", ["page_type"] = "cities" }
 });
 
-app.MapGet("/api/v2/briefing", (HttpContext c) => store.BriefingJson(B(c)));
+// The briefing; asked for with an id (from a link, a push or the testers' code), the current one is sent.
+app.MapGet("/api/v2/briefing/{id?}", (HttpContext c) => store.BriefingJson(B(c)));
 
 // Navigation: a web path (cnt/{article}, a section slug, tag/{topic}) to the app's link information.
 app.MapGet("/api/v2/navigation/byurl/{**path}", (string path, HttpContext c) =>
@@ -252,7 +253,7 @@ app.MapGet("/api/v2/navigation/byurl/{**path}", (string path, HttpContext c) =>
     if (parts.Length >= 2 && parts[0] == "tag" && store.Tag(Uri.UnescapeDataString(parts[1])) is TagData t)
         return Results.Json(store.Link("Tag", $"{b}/web/tag/{t.Name}", $"api/v2/news/tag/{t.Id}"));
     if (store.Section(parts[0]) is SectionData s)
-        return Results.Json(store.Link(s.Home ? "Homepage" : "Section", $"{b}/web/{s.Slug}", $"api/v2/page/section/{s.Id}"));
+        return Results.Json(store.Link(s.Home ? "Homepage" : "Section", $"{b}/web/{s.Slug}", s.Home ? $"api/v2/page/section/{s.Id}" : $"api/v2/news/section/{s.Id}"));
     return Results.NotFound();
 });
 

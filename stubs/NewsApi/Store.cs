@@ -38,6 +38,8 @@ namespace NewsApi
         public List<string> Tags { get; set; }
         public string Image { get; set; }
         public string Caption { get; set; }
+        /// <summary>The video player's embed code of a video article; {base} stands for the API's address.</summary>
+        public string Video { get; set; }
         public bool Free => PayingState == "Free";
     }
 
@@ -166,7 +168,7 @@ namespace NewsApi
                 FormattedArticleDate = a.DateTime.ToString("dd/MM/yyyy HH:mm", CultureInfo.InvariantCulture),
                 Label = a.Free ? null : new { Text = "Plus", Color = "#F1C40F" },
                 TeaserCategory = section?.Name,
-                IsPlus = !a.Free, ArticleType = 4, TemplateType = 3, Layout = "Left",
+                IsPlus = !a.Free, ArticleType = a.Video == null ? 4 : 2, TemplateType = 3, Layout = "Left",
                 AvailableSelectors = Selectors,
                 Image = ImageJson(a, b)
             };
@@ -190,7 +192,8 @@ namespace NewsApi
                 Body = whole || end < 0 ? a.Body : a.Body.Substring(0, end + 4),
                 DateTime = a.DateTime.ToString("s"),
                 a.Author, a.City,
-                IsPlus = !a.Free, ArticleType = 4, TemplateType = 3, Layout = "Top",
+                IsPlus = !a.Free, ArticleType = a.Video == null ? 4 : 2, TemplateType = 3, Layout = "Top",
+                Video = a.Video == null ? null : new { VideoEmbedCode = a.Video.Replace("{base}", b), VideoId = "video-" + a.ArticleId },
                 Label = a.Free ? null : "Plus",
                 ArticleWebUri = $"{b}/cnt/{a.ArticleId}",
                 ArticleReadUri = $"api/v2/news/read/{a.ArticleId}",
@@ -212,14 +215,20 @@ namespace NewsApi
             var all = list.ToList();
             var page = int.TryParse(r.Query["page"], out var p) && p > 1 ? p : 1;
             var more = all.Count > page * size;
-            return new Dictionary<string, object>
+            // A page that continues a page widget's list says which widget it belongs to.
+            var widget = Guid.TryParse(r.Query["widget"], out var w) ? w : (Guid?)null;
+            var next = widget == null ? moreUrl : moreUrl + "?widget=" + widget;
+            var overview = new Dictionary<string, object>
             {
                 ["Articles"] = all.Skip((page - 1) * size).Take(size).Select(a => Item(a, Base(r))).ToList(),
-                ["LoadMoreUrl"] = more ? moreUrl + (moreUrl.Contains('?') ? "&" : "?") + "page=" + (page + 1) : null,
+                ["LoadMoreUrl"] = more ? next + (next.Contains('?') ? "&" : "?") + "page=" + (page + 1) : null,
                 ["PagingBehavior"] = more ? "LoadMore" : "None",
                 ["AvailableSelectors"] = Selectors,
                 ["DataLayer"] = new Dictionary<string, string> { ["page_apppath"] = "/" + moreUrl.Replace("api/v2/", ""), ["page_type"] = "overview" }
             };
+            if (widget != null)
+                overview["PublishedWidgetDefinitionId"] = widget;
+            return overview;
         }
 
         public object ListWidget(string name, string header, string layout, IEnumerable<ArticleData> list, string b, string moreUrl = null) => new
@@ -233,11 +242,13 @@ namespace NewsApi
         public object PollWidget(PollData poll)
         {
             Dictionary<Guid, int> votes = VotesOf(poll);
+            var total = votes.Values.Sum();
+            // An answer's VoteCount is its share of the votes in percent, which the app shows with a "%".
             return new
             {
                 Type = "Poll", PublishedWidgetDefinitionId = IdOf("poll:" + poll.QuestionId),
-                poll.QuestionId, poll.Question, TotalVoteCount = votes.Values.Sum(),
-                Answers = poll.Answers.Select(a => new { a.AnswerId, a.Text, VoteCount = votes[a.AnswerId] }).ToList()
+                poll.QuestionId, poll.Question, TotalVoteCount = total,
+                Answers = poll.Answers.Select(a => new { a.AnswerId, a.Text, VoteCount = total == 0 ? 0 : (int)Math.Round(100.0 * votes[a.AnswerId] / total) }).ToList()
             };
         }
 
@@ -267,7 +278,7 @@ namespace NewsApi
             {
                 Type = "Personalised", PublishedWidgetDefinitionId = id, CampaignCode = "my-news", EventCategory = "personalised",
                 DisplayState = followed.Count == 0 ? null : ListWidget("my-news", "My news", "Vertical", articles, b),
-                EmptyState = followed.Count > 0 && articles.Count > 0 ? null : new { SelectorId = selector, Header = "My news", Labels = new[] { "Follow a topic to see its articles here." } },
+                EmptyState = followed.Count > 0 && articles.Count > 0 ? null : new { SelectorId = selector, Header = "My news", Labels = new[] { "Tap the button next to a topic", "and its articles show up here." } },
                 OnboardingState = followed.Count > 0 ? null : new
                 {
                     PublishedWidgetDefinitionId = id, SelectorId = selector, Themes = AllTags.Select(Theme).ToList(),
@@ -312,8 +323,9 @@ namespace NewsApi
                 widgets.Add(Personalised(user, SignedIn(r) != null, b));
             }
             var list = InSection(s).ToList();
-            var moreUrl = $"api/v2/news/section/{s.Id}";
-            widgets.Add(ListWidget(s.Slug, s.Name, "Vertical", list.Take(PageSize), b, list.Count > PageSize ? moreUrl + "?page=2" : null));
+            // The list's further pages name the widget they continue.
+            var moreUrl = $"api/v2/news/section/{s.Id}?widget={IdOf("list:" + s.Slug)}";
+            widgets.Add(ListWidget(s.Slug, s.Name, "Vertical", list.Take(PageSize), b, list.Count > PageSize ? moreUrl + "&page=2" : null));
             widgets.AddRange(Polls.Where(p => s.Home || p.Section == s.Slug).Select(PollWidget));
             return new
             {
@@ -328,7 +340,10 @@ namespace NewsApi
         public JsonObject MenuJson()
         {
             var menu = (JsonObject)Menu.DeepClone();
-            void Fill(JsonArray items)
+            // A tab shows a section's page; a menu item of a section that is no tab opens the section's article list.
+            var tabs = menu["Menus"].AsArray().First(m => (string)m["ReferenceKey"] == "MARLIN_APP_TABS")["MenuItems"].AsArray()
+                .Select(i => (string)i["Section"]).Where(v => v != null).ToList();
+            void Fill(JsonArray items, bool inMenu)
             {
                 var sequence = 0;
                 foreach (var item in items.OfType<JsonObject>())
@@ -337,7 +352,8 @@ namespace NewsApi
                     item["Type"] = item["HyperLinkType"]?.GetValue<string>();
                     if (item["Section"] is JsonNode sectionNode && Section(sectionNode.GetValue<string>()) is SectionData s)
                     {
-                        item["Section"] = s.Id; item["Url"] = $"api/v2/page/section/{s.Id}"; item["Color"] = s.Color;
+                        item["Section"] = s.Id; item["Color"] = s.Color;
+                        item["Url"] = inMenu && !tabs.Contains(s.Slug) ? $"api/v2/news/section/{s.Id}" : $"api/v2/page/section/{s.Id}";
                     }
                     if (item["Tag"] is JsonNode tagNode && Tag(tagNode.GetValue<string>()) is TagData t)
                     {
@@ -347,10 +363,10 @@ namespace NewsApi
                     {
                         item["ExtraPage"] = Setting("ReadLaterExtraPage"); item["Url"] = $"api/v2/page/extrapage/{Setting("ReadLaterExtraPage")}";
                     }
-                    if (item["SubMenuItems"] is JsonArray sub) Fill(sub);
+                    if (item["SubMenuItems"] is JsonArray sub) Fill(sub, inMenu);
                 }
             }
-            foreach (var m in menu["Menus"].AsArray()) Fill(m["MenuItems"].AsArray());
+            foreach (var m in menu["Menus"].AsArray()) Fill(m["MenuItems"].AsArray(), (string)m["ReferenceKey"] == "MARLIN_APP_MENU");
             return menu;
         }
 

@@ -146,14 +146,27 @@ namespace Android.Views
 
         public View(Context context, IAttributeSet attrs) : this(context)
         {
+            ReadAttributes(attrs);
         }
 
         public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context)
         {
+            ReadAttributes(attrs);
         }
 
         public View(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context)
         {
+            ReadAttributes(attrs);
+        }
+
+        /// <summary>The layout attributes the platform's View constructor applies: android:visibility.</summary>
+        private void ReadAttributes(IAttributeSet attrs)
+        {
+            for (var i = 0; i < (attrs?.AttributeCount ?? 0); i++)
+            {
+                if (attrs.GetAttributeName(i) == "android:visibility")
+                    _visibility = Enum.Parse<ViewStates>(attrs.GetAttributeValue(i), true);
+            }
         }
 
 
@@ -325,7 +338,7 @@ namespace Android.Views
         public bool HasOnClickListeners => _onClickListener != null || Click != null;
 
         /// <summary>Raises the click as a tap would: the listener set, then the Click event.</summary>
-        public bool PerformClick()
+        public virtual bool PerformClick()
         {
             var handled = false;
             if (_onClickListener != null)
@@ -361,9 +374,10 @@ namespace Android.Views
             return IsShown && Width > 0 && Height > 0;
         }
 
+        /// <summary>Posts the action to the main thread, as the view's handler does.</summary>
         public bool Post(Action action)
         {
-            action();
+            Android.OS.Looper.MainLooper.Post(action, 0);
             return true;
         }
 
@@ -444,6 +458,11 @@ namespace Android.Views
         }
 
         protected virtual void OnDetachedFromWindow()
+        {
+        }
+
+        /// <summary>The measure and layout the platform runs on the frame after views change; views that wait for it override this.</summary>
+        internal virtual void DispatchLayoutPass()
         {
         }
 
@@ -596,6 +615,12 @@ namespace Android.Views
                     return found;
             }
             return null;
+        }
+
+        internal override void DispatchLayoutPass()
+        {
+            foreach (var child in _children.ToArray())
+                child.DispatchLayoutPass();
         }
 
         internal override void DispatchAttachedToWindow()
