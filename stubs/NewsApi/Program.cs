@@ -215,14 +215,15 @@ app.MapGet("/api/v2/personalised/themes/search", (HttpContext c) =>
     };
 });
 
-// Polls: one vote per user and question (a new vote replaces the old one), counted per answer.
+// Polls: one vote per signed-in user and question (a new vote replaces the old one), each signed-out
+// vote a voter of its own, counted per answer.
 app.MapPost("/api/v2/poll", async (HttpContext c) =>
 {
     var body = await Json.Body(c.Request);
     var poll = store.Polls.FirstOrDefault(p => p.QuestionId.ToString() == Json.Str(body, "QuestionId"));
     var answer = poll?.Answers.FirstOrDefault(a => a.AnswerId.ToString() == Json.Str(body, "AnswerId"));
     if (answer == null) return Results.BadRequest();
-    lock (store.Gate) store.Votes[(poll.QuestionId, User(c))] = answer.AnswerId;
+    lock (store.Gate) store.Votes[(poll.QuestionId, store.SignedIn(c.Request) != null ? User(c) : Guid.NewGuid().ToString())] = answer.AnswerId;
     return Results.Json(store.PollResults(poll));
 });
 

@@ -102,6 +102,10 @@ namespace OBDEZA.MobileApps.Tests
             Assert.True(polls.HasAlreadyVoted(poll));
             Assert.InRange(voted.AnswerVotes[poll.Answers[1]], 1, voted.TotalVotes);
             Assert.Equal(voted.AnswerVotes.Values, fetched.AnswerVotes.Values);
+
+            // Another signed-out reader's vote counts as well, and replaces none.
+            var other = await polls.SubmitAnswerToApi(poll, poll.Answers[0]);
+            Assert.Equal((voted.TotalVotes + 1, voted.AnswerVotes[poll.Answers[1]]), (other.TotalVotes, other.AnswerVotes[poll.Answers[1]]));
         }
 
         [Fact]

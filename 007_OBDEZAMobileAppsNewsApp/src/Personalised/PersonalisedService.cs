@@ -85,7 +85,7 @@ namespace OBDEZA.MobileApps.NewsApp.Personalised
         /// </summary>
         public async Task<List<SelectedPersonalisedTheme>> FetchPersonalisedSelectedThemes()
         {
-            var response = await _personalisedSelectedThemeService.Get(_appConfig.ApiVersionURL + PersonalisedSelectedThemesApiEndPoint).ConfigureAwait(false);
+            var response = await _personalisedSelectedThemeService.Get(_appConfig.ApiVersionURL + PersonalisedSelectedThemesApiEndPoint, true).ConfigureAwait(false);
             return response.PersonalisedThemes;
         }
 

@@ -10,8 +10,8 @@ namespace OBDEZA.MobileApps.Services.Network
     {
         Task<TModel> Get(string requestUrl, bool authenticated = false, string contentType = "application/json", bool retry = true);
 
-        Task<TModel> Post<TInputModel>(string requestUrl, TInputModel model, bool authenticated = false, bool retry = false, Dictionary<string, string> httpRequestHeaders = null);
+        Task<TModel> Post<TInputModel>(string requestUrl, TInputModel model, bool authenticated = true, bool retry = false, Dictionary<string, string> httpRequestHeaders = null);
 
-        Task<TModel> Delete<TInputModel>(string requestUrl, TInputModel model = default, bool authenticated = false);
+        Task<TModel> Delete<TInputModel>(string requestUrl, TInputModel model = default, bool authenticated = true);
     }
 }

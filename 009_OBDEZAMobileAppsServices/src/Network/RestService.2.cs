@@ -76,7 +76,7 @@ namespace OBDEZA.MobileApps.Services.Network
             return viewModel;
         }
         
-        public async Task<TModel> Post<TInputModel>(string requestUrl, TInputModel model, bool authenticated = false, bool retry = false, Dictionary<string, string> httpRequestHeaders = null)
+        public async Task<TModel> Post<TInputModel>(string requestUrl, TInputModel model, bool authenticated = true, bool retry = false, Dictionary<string, string> httpRequestHeaders = null)
         {
             Logger.Trace("Post Request: " + requestUrl);
 
