@@ -81,7 +81,7 @@ app.MapGet("/api/v2/page/extrapage/{id}", (string id, HttpContext c) =>
         ? Results.Json(new
         {
             Metadata = new { BackgroundColor = "#FFFFFF", Section = new { Id = id, Name = "Read later" } },
-            DataLayer = new Dictionary<string, string> { ["page_apppath"] = "/page/extrapage/readlater", ["page_type"] = "readlater" },
+            DataLayer = new Dictionary<string, string> { ["page_apppath"] = "/page/extrapage/readlater", ["page_type"] = "readlater", ["page_adv_sectiontree"] = "readlater" },
             Widgets = new[] { store.ReadLaterWidget(User(c), B(c)) }
         })
         : Results.NotFound());

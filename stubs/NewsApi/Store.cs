@@ -15,7 +15,7 @@ using Microsoft.AspNetCore.Http;
 
 namespace NewsApi
 {
-    public class SectionData { public string Id { get; set; } public string Slug { get; set; } public string Name { get; set; } public string Color { get; set; } public bool Home { get; set; } }
+    public class SectionData { public string Id { get; set; } public string Slug { get; set; } public string Name { get; set; } public string Color { get; set; } public bool Home { get; set; } public bool Ad { get; set; } }
 
     public class TagData { public string Id { get; set; } public string Name { get; set; } }
 
@@ -40,7 +40,11 @@ namespace NewsApi
         public string Caption { get; set; }
         /// <summary>The video player's embed code of a video article; {base} stands for the API's address.</summary>
         public string Video { get; set; }
+        /// <summary>The audio of a podcast; {base} stands for the API's address.</summary>
+        public string Audio { get; set; }
         public bool Free => PayingState == "Free";
+        /// <summary>The app's ArticleType: Podcast 5, Video 2, Message 4.</summary>
+        public int Type => Audio != null ? 5 : Video != null ? 2 : 4;
     }
 
     public class AnswerData { public Guid AnswerId { get; set; } public string Text { get; set; } }
@@ -168,7 +172,8 @@ namespace NewsApi
                 FormattedArticleDate = a.DateTime.ToString("dd/MM/yyyy HH:mm", CultureInfo.InvariantCulture),
                 Label = a.Free ? null : new { Text = "Plus", Color = "#F1C40F" },
                 TeaserCategory = section?.Name,
-                IsPlus = !a.Free, ArticleType = a.Video == null ? 4 : 2, TemplateType = 3, Layout = "Left",
+                IsPlus = !a.Free, ArticleType = a.Type, TemplateType = 3, Layout = "Left",
+                AudioUrl = a.Audio?.Replace("{base}", b), AudioPlayerId = a.Audio == null ? null : "audio-" + a.ArticleId,
                 AvailableSelectors = Selectors,
                 Image = ImageJson(a, b)
             };
@@ -192,7 +197,8 @@ namespace NewsApi
                 Body = whole || end < 0 ? a.Body : a.Body.Substring(0, end + 4),
                 DateTime = a.DateTime.ToString("s"),
                 a.Author, a.City,
-                IsPlus = !a.Free, ArticleType = a.Video == null ? 4 : 2, TemplateType = 3, Layout = "Top",
+                IsPlus = !a.Free, ArticleType = a.Type, TemplateType = 3, Layout = "Top",
+                AudioUrl = a.Audio?.Replace("{base}", b), AudioPlayerId = a.Audio == null ? null : "audio-" + a.ArticleId,
                 Video = a.Video == null ? null : new { VideoEmbedCode = a.Video.Replace("{base}", b), VideoId = "video-" + a.ArticleId },
                 Label = a.Free ? null : "Plus",
                 ArticleWebUri = $"{b}/cnt/{a.ArticleId}",
@@ -326,11 +332,14 @@ namespace NewsApi
             // The list's further pages name the widget they continue.
             var moreUrl = $"api/v2/news/section/{s.Id}?widget={IdOf("list:" + s.Slug)}";
             widgets.Add(ListWidget(s.Slug, s.Name, "Vertical", list.Take(PageSize), b, list.Count > PageSize ? moreUrl + "&page=2" : null));
+            // An ad slot of the shape AdWidget reads; the app builds its unit from the page's data layer.
+            if (s.Ad)
+                widgets.Add(new { Type = "Ad", PublishedWidgetDefinitionId = IdOf("ad:" + s.Slug), AdvertisementType = "banner", AdvertisementSlotId = "middle", CustomTemplateIds = new string[0], AdvertisementFormatDimensions = new[] { new { Width = 300, Height = 250 } } });
             widgets.AddRange(Polls.Where(p => s.Home || p.Section == s.Slug).Select(PollWidget));
             return new
             {
                 Metadata = new { AvailableSelectors = Selectors, BackgroundColor = "#FFFFFF", StatusbarColor = s.Color, Section = new { s.Id, s.Name } },
-                DataLayer = new Dictionary<string, string> { ["page_apppath"] = $"/page/section/{s.Slug}", ["page_type"] = s.Home ? "home" : "section", ["page_section"] = s.Name },
+                DataLayer = new Dictionary<string, string> { ["page_apppath"] = $"/page/section/{s.Slug}", ["page_type"] = s.Home ? "home" : "section", ["page_section"] = s.Name, ["page_adv_sectiontree"] = s.Slug },
                 Widgets = widgets
             };
         }
