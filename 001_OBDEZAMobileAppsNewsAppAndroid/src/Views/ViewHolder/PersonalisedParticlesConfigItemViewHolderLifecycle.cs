@@ -16,7 +16,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
         {
             _MHViewModel = MHViewModel;
             _tagItem = itemView.FindViewById<TagContainerViewItem>(Resource.Id.tagItem);
-            _followButton = _tagItem.FindViewById<FollowView>(Resource.Id.followView);
+            _followButton = _tagItem.FindViewById<FollowView>(Resource.Id.followview);
 
             _tagItem.SetItemColor(MHViewModel.ItemForegroundColor.ToPlatformColor());
 
