@@ -151,7 +151,9 @@ namespace AndroidHost
             var type = intent.ComponentType;
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
             {
-                _out.WriteLine($"(the app asks for {intent.Action} {intent.DataString}; nothing on this machine handles it)");
+                // A share sheet shows the text it shares.
+                var text = (intent.Extras.Get(Intent.ExtraIntent) as Intent ?? intent).GetStringExtra(Intent.ExtraText);
+                _out.WriteLine($"(the app asks for {intent.Action} {intent.DataString}{(text == null ? null : $"to share \"{text}\"")}; nothing on this machine handles it)");
                 return;
             }
 

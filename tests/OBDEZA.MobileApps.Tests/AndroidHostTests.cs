@@ -43,7 +43,8 @@ namespace OBDEZA.MobileApps.Tests
 
         /// <summary>
         /// Reading on the home screen: "Load more" adds the list's next page, an article opens
-        /// with its body, its image opens its video, and back returns step by step to home.
+        /// with its body (and a related header only with related stories), shares its text and
+        /// link, its image opens its video, and back returns step by step to home.
         /// </summary>
         [Fact]
         public void HomeLoadsMoreAndAnArticleOpensWithItsBodyAndVideo()
@@ -53,15 +54,17 @@ namespace OBDEZA.MobileApps.Tests
             var video = list["Articles"].Select(a => Api("api/v2/news/article/" + a["ArticleId"])).First(a => a["Video"]?.HasValues == true);
             var lastParagraph = Regex.Matches((string)video["Body"], "<p>(.*?)</p>").Last().Groups[1].Value;
 
-            var screens = RunHost("tap Load more", "tap " + video["Title"], "tap articleDetailParallaxImage", "back", "back");
+            var screens = RunHost("tap Load more", "tap " + video["Title"], "tap button_shareApp", "tap articleDetailParallaxImage", "back", "back");
 
             Assert.All(more, title => Assert.Contains(title, screens[1], StringComparison.OrdinalIgnoreCase));
             Assert.StartsWith("== ArticleDetailPagerActivity ==", screens[2]);
             Assert.Contains(WebUtility.HtmlDecode(lastParagraph), screens[2]);
-            Assert.StartsWith("== VideoActivity ==", screens[3]);
-            Assert.Contains("(video ", screens[3]);
-            Assert.StartsWith("== ArticleDetailPagerActivity ==", screens[4]);
-            Assert.StartsWith("== ChannelHomepageActivity ==", screens[5]);
+            Assert.Equal(video["RelatedArticles"].HasValues, screens[2].Contains("[articleDetailTagsRelatedArticles]"));
+            Assert.Contains($"to share \"Share article {video["ArticleWebUri"]}\"", screens[3]);
+            Assert.StartsWith("== VideoActivity ==", screens[4]);
+            Assert.Contains("(video ", screens[4]);
+            Assert.StartsWith("== ArticleDetailPagerActivity ==", screens[5]);
+            Assert.StartsWith("== ChannelHomepageActivity ==", screens[6]);
         }
 
         /// <summary>

@@ -1,12 +1,22 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.Gms.Ads;
+using Android.Gms.Ads.AdManager;
+using Android.Views;
+using Android.Widget;
+using AndroidX.AppCompat.App;
 using Autofac;
+using OBDEZA.MobileApps.NewsApp.Android;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
+using OBDEZA.MobileApps.NewsApp.Android.Configuration;
+using OBDEZA.MobileApps.NewsApp.Android.Helpers;
+using OBDEZA.MobileApps.NewsApp.Android.Views.Adapters;
 using OBDEZA.MobileApps.NewsApp.Managers;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
 using OBDEZA.MobileApps.NewsApp.Personalised;
+using OBDEZA.MobileApps.NewsApp.PodcastService;
 using OBDEZA.MobileApps.NewsApp.Polls;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.Screens.ReadLater;
@@ -25,6 +35,7 @@ namespace OBDEZA.MobileApps.Tests
     public class ContentJobsTests
     {
         private const string NewsSection = "d5c988ae-1723-4755-8503-878b0d7a5291";
+        private const string FrontPage = "48566433-d59b-4520-90f6-e47c15fcd3a6";
 
         private readonly IContainer _app = App.Container;
 
@@ -131,6 +142,41 @@ namespace OBDEZA.MobileApps.Tests
 
             await articles.DeleteArticle("10011");
             Assert.DoesNotContain("10011", (await ids.LoadDataAsync()).ArticleIds);
+        }
+
+        [Fact]
+        public async Task TappingAPodcastOnThePagePlaysIt()
+        {
+            var rows = await Rows(FrontPage);
+            var podcast = rows.ChannelData.Widgets.OfType<ArticleListWidgetViewModel>().SelectMany(w => w.Articles).First(a => a.ArticleType == ArticleType.Podcast);
+            var playing = false;
+            _app.Resolve<IPodcastPlayerService<AppCompatActivity>>().OnPlaying = (s, e) => playing = true;
+
+            rows.OnArticleItemClicked(podcast, null);
+
+            Assert.True(playing);
+        }
+
+        [Fact]
+        public async Task AdSlotAsksForTheSectionsUnitWithThePageTargetingAndCollapsesOnNoFill()
+        {
+            var rows = await Rows(NewsSection);
+            var ad = rows.OnCreateViewHolder(new FrameLayout(new AppCompatActivity()), (int)CellType.Ad);
+            rows.OnBindViewHolder(ad, Enumerable.Range(0, rows.ItemCount).Single(i => rows.GetItemViewType(i) == (int)CellType.Ad));
+
+            for (var attempt = 0; attempt < 100 && !AdLoader.Loads.Any(l => l.AdUnitId == "/0000/newsapp-stand-in/news"); attempt++)
+                await Task.Delay(50);
+            var request = (AdManagerAdRequest)AdLoader.Loads.Last(l => l.AdUnitId == "/0000/newsapp-stand-in/news").Request;
+            Assert.All(rows.ChannelData.DataLayer, e => Assert.Equal(e.Value, request.CustomTargeting.GetString(e.Key)));
+            Assert.Equal(ViewStates.Gone, ad.ItemView.FindViewById(Resource.Id.FrameLayout1).Visibility);
+        }
+
+        /// <summary>A page's rows, as its screen's adapter makes them from the page.</summary>
+        private async Task<PageOverviewRecyclerAdapter> Rows(string section)
+        {
+            var activity = new AppCompatActivity();
+            var page = await _app.Resolve<ChannelOverviewContainerController>().LoadDataAsync(section);
+            return new PageOverviewRecyclerAdapter(_app, _app.Resolve<IAndroidPageOverviewConfiguration>(), activity.SupportFragmentManager, activity) { ChannelData = page };
         }
 
         /// <summary>The refresh a screen asks for: InvalidateCacheAndReload, answered through DataLoaded.</summary>

@@ -1,5 +1,6 @@
 // Stands in for the Google Mobile Ads SDK (Android.Gms.Ads) and the AdMob mediation and advertising-id
-// libraries: no ad is ever served, so every load ends in "no fill".
+// libraries: no ad is ever served, so every load ends in "no fill". A request keeps its custom
+// targeting, and each load is kept with its ad unit (AdLoader.Loads) for a host or test to read.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -88,25 +89,36 @@ namespace Android.Gms.Ads
         }
     }
 
-    /// <summary>Loads nothing: the ad listener is told the request found no ad.</summary>
+    /// <summary>Loads nothing: the load is kept, and the ad listener is told the request found no ad.</summary>
     public partial class AdLoader : Java.Lang.Object
     {
+        private readonly string _adUnitId;
         private readonly AdListener _listener;
 
-        private AdLoader(AdListener listener)
+        private AdLoader(string adUnitId, AdListener listener)
         {
+            _adUnitId = adUnitId;
             _listener = listener;
         }
 
+        /// <summary>Every load asked for, in order: its ad unit and request.</summary>
+        public static List<(string AdUnitId, AdRequest Request)> Loads { get; } = new List<(string, AdRequest)>();
+
         public void LoadAd(AdRequest adRequest)
-            => _listener?.OnAdFailedToLoad(new LoadAdError(LoadAdError.ErrorCodeNoFill, "No fill.", "com.google.android.gms.ads"));
+        {
+            lock (Loads)
+                Loads.Add((_adUnitId, adRequest));
+            _listener?.OnAdFailedToLoad(new LoadAdError(LoadAdError.ErrorCodeNoFill, "No fill.", "com.google.android.gms.ads"));
+        }
 
         public partial class Builder : Java.Lang.Object
         {
+            private readonly string _adUnitId;
             private AdListener _listener;
 
             public Builder(Context context, string adUnitId)
             {
+                _adUnitId = adUnitId;
             }
 
             public Builder ForAdManagerAdView(Formats.IOnAdManagerAdViewLoadedListener listener, params AdSize[] adSizes) => this;
@@ -119,7 +131,7 @@ namespace Android.Gms.Ads
                 return this;
             }
 
-            public AdLoader Build() => new AdLoader(_listener);
+            public AdLoader Build() => new AdLoader(_adUnitId, _listener);
         }
     }
 
@@ -133,21 +145,31 @@ namespace Android.Gms.Ads.AdManager
 {
     public partial class AdManagerAdRequest : AdRequest
     {
-        private AdManagerAdRequest()
+        private AdManagerAdRequest(Bundle customTargeting)
         {
+            CustomTargeting = customTargeting;
         }
+
+        public Bundle CustomTargeting { get; }
 
         public partial class Builder : Java.Lang.Object
         {
-            public Builder AddCustomTargeting(string key, string value) => this;
+            private readonly Bundle _customTargeting = new Bundle();
 
-            public Builder AddCustomTargeting(string key, IList<string> values) => this;
+            public Builder AddCustomTargeting(string key, string value)
+            {
+                _customTargeting.PutString(key, value);
+                return this;
+            }
+
+            /// <summary>Several values go in as one, separated by commas.</summary>
+            public Builder AddCustomTargeting(string key, IList<string> values) => AddCustomTargeting(key, string.Join(",", values));
 
             public Builder AddNetworkExtrasBundle(Java.Lang.Class adapterClass, Bundle networkExtras) => this;
 
             public Builder SetContentUrl(string contentUrl) => this;
 
-            public AdManagerAdRequest Build() => new AdManagerAdRequest();
+            public AdManagerAdRequest Build() => new AdManagerAdRequest(_customTargeting);
         }
     }
 
