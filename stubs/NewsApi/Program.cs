@@ -5,6 +5,7 @@
 // metering and other hosts. Listens on 127.0.0.1 only:
 //   dotnet run --project stubs/NewsApi -- --urls http://127.0.0.1:5080 [--data <folder>]
 // (ASPNETCORE_URLS works too; port 0 picks a free port, printed as "Now listening on").
+// --store-version <version> replaces the data's AppVersion.StoreVersion: an app older than it is told to update.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,11 +54,12 @@ app.MapPost("/api/v2/app/version", async (HttpContext c) =>
 {
     var body = await Json.Body(c.Request);
     var version = store.Settings["AppVersion"];
+    var storeVersion = app.Configuration["store-version"] ?? version["StoreVersion"].GetValue<string>();
     var code = int.TryParse(Json.Str(body, "VersionCode"), out var n) ? n : 0;
-    var older = Version.TryParse(Json.Str(body, "VersionName"), out var name) && name < Version.Parse(version["StoreVersion"].GetValue<string>());
+    var older = Version.TryParse(Json.Str(body, "VersionName"), out var name) && name < Version.Parse(storeVersion);
     return new
     {
-        StoreVersion = version["StoreVersion"].GetValue<string>(),
+        StoreVersion = storeVersion,
         UpdateType = code < version["MinimumVersionCode"].GetValue<int>() ? "Forced" : older ? "Suggested" : "None",
         Message = version["Message"].GetValue<string>(), UpdateText = version["UpdateText"].GetValue<string>(),
         UpdateLink = B(c) + "/web/store", PostponeText = version["PostponeText"].GetValue<string>(),

@@ -101,6 +101,35 @@ namespace OBDEZA.MobileApps.Tests
             Assert.Contains(briefing, screens[14]);
         }
 
+        /// <summary>
+        /// Issue 16: with the store's version ahead of the app's, the home screen prompts for the
+        /// update; after "later" the next start (same install) does not prompt again.
+        /// </summary>
+        [Fact]
+        public void AnAppBehindTheStoreIsPromptedUntilTheUpdateIsPostponed()
+        {
+            var newsApi = AppFixture.StartNewsApi("--store-version 2.0", out var baseUrl);
+            var install = Directory.CreateTempSubdirectory("androidhost-").FullName;
+            string[] screens;
+            string restarted;
+            try
+            {
+                screens = RunHostOn(baseUrl, install, "tap Later");
+                restarted = RunHostOn(baseUrl, install)[0];
+            }
+            finally
+            {
+                newsApi.Kill(true);
+                newsApi.Dispose();
+                Directory.Delete(install, true);
+            }
+
+            Assert.Contains("[updateMessageTv] A new version of the app is ready.", screens[0]);
+            Assert.DoesNotContain("[updateMessageTv]", screens[1]);
+            Assert.StartsWith("== ChannelHomepageActivity ==", restarted);
+            Assert.DoesNotContain("[updateMessageTv]", restarted);
+        }
+
         private JObject Api(string path)
         {
             using (var http = new HttpClient())
@@ -116,11 +145,14 @@ namespace OBDEZA.MobileApps.Tests
         private static string[] Titles(System.Collections.Generic.IEnumerable<JToken> lists)
             => lists.Where(l => l["Articles"] != null).SelectMany(l => l["Articles"]).Select(a => (string)a["Title"]).ToArray();
 
+        private string[] RunHost(params string[] commands) => RunHostOn(_fixture.BaseUrl, null, commands);
+
         /// <summary>
-        /// Runs stubs/AndroidHost as a fresh install with the commands and gives back the screens
-        /// it printed: the first after the start, then one after each command.
+        /// Runs stubs/AndroidHost against the API at <paramref name="baseUrl"/>, in the install
+        /// folder given or else as a fresh install, with the commands and gives back the screens it
+        /// printed: the first after the start, then one after each command.
         /// </summary>
-        private string[] RunHost(params string[] commands)
+        private string[] RunHostOn(string baseUrl, string installFolder, params string[] commands)
         {
             var bin = new DirectoryInfo(AppContext.BaseDirectory);
             var root = bin;
@@ -129,8 +161,8 @@ namespace OBDEZA.MobileApps.Tests
                 root = root.Parent;
             }
 
-            // A fresh install: the host's settings, caches and app folders start empty.
-            var install = Directory.CreateTempSubdirectory("androidhost-").FullName;
+            // Without a folder given, a fresh install: the host's settings, caches and app folders start empty.
+            var install = installFolder ?? Directory.CreateTempSubdirectory("androidhost-").FullName;
             var start = new ProcessStartInfo("dotnet")
             {
                 RedirectStandardInput = true,
@@ -142,7 +174,7 @@ namespace OBDEZA.MobileApps.Tests
             {
                 start.ArgumentList.Add(command);
             }
-            start.Environment["NEWSAPP_API_BASE_URL"] = _fixture.BaseUrl;
+            start.Environment["NEWSAPP_API_BASE_URL"] = baseUrl;
             start.Environment["XDG_DATA_HOME"] = install;
             start.Environment["TMPDIR"] = install;
 
@@ -155,7 +187,10 @@ namespace OBDEZA.MobileApps.Tests
                 output = read.Result;
                 Assert.True(host.ExitCode == 0, output);
             }
-            Directory.Delete(install, true);
+            if (installFolder == null)
+            {
+                Directory.Delete(install, true);
+            }
 
             var screens = Regex.Split(output, "^> .*\r?\n", RegexOptions.Multiline);
             Assert.True(screens.Length == commands.Length + 1, output);

@@ -20,31 +20,8 @@ namespace OBDEZA.MobileApps.Tests
 
         public AppFixture()
         {
-            var bin = new DirectoryInfo(AppContext.BaseDirectory);
-            var root = bin;
-            while (!File.Exists(Path.Combine(root.FullName, "OBDEZA.MobileApps.sln")))
-            {
-                root = root.Parent;
-            }
-
-            var dll = Path.Combine(root.FullName, "stubs", "NewsApi", "bin", bin.Parent.Name, bin.Name, "NewsApi.dll");
-            _newsApi = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls http://127.0.0.1:0")
-            {
-                RedirectStandardOutput = true,
-                UseShellExecute = false
-            });
-
-            string line;
-            Match listening;
-            do
-            {
-                line = _newsApi.StandardOutput.ReadLine() ?? throw new InvalidOperationException("stubs/NewsApi did not start");
-                listening = Regex.Match(line, @"Now listening on: (http://127\.0\.0\.1:\d+)");
-            }
-            while (!listening.Success);
-
-            BaseUrl = listening.Groups[1].Value;
-            _newsApi.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
+            _newsApi = StartNewsApi("", out var baseUrl);
+            BaseUrl = baseUrl;
             Environment.SetEnvironmentVariable("NEWSAPP_API_BASE_URL", BaseUrl);
 
             // A fresh install: the settings and caches the app keeps go to a new folder.
@@ -57,6 +34,37 @@ namespace OBDEZA.MobileApps.Tests
         }
 
         public string BaseUrl { get; }
+
+        /// <summary>Starts stubs/NewsApi with the options on a free loopback port; the caller ends it.</summary>
+        public static Process StartNewsApi(string options, out string baseUrl)
+        {
+            var bin = new DirectoryInfo(AppContext.BaseDirectory);
+            var root = bin;
+            while (!File.Exists(Path.Combine(root.FullName, "OBDEZA.MobileApps.sln")))
+            {
+                root = root.Parent;
+            }
+
+            var dll = Path.Combine(root.FullName, "stubs", "NewsApi", "bin", bin.Parent.Name, bin.Name, "NewsApi.dll");
+            var newsApi = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls http://127.0.0.1:0 {options}")
+            {
+                RedirectStandardOutput = true,
+                UseShellExecute = false
+            });
+
+            string line;
+            Match listening;
+            do
+            {
+                line = newsApi.StandardOutput.ReadLine() ?? throw new InvalidOperationException("stubs/NewsApi did not start");
+                listening = Regex.Match(line, @"Now listening on: (http://127\.0\.0\.1:\d+)");
+            }
+            while (!listening.Success);
+
+            baseUrl = listening.Groups[1].Value;
+            newsApi.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
+            return newsApi;
+        }
 
         public void Dispose()
         {

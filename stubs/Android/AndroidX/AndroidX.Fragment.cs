@@ -121,6 +121,9 @@ namespace AndroidX.Fragment.App
         {
         }
 
+        /// <summary>Adds the fragment to the manager; its dialog's view lies over the activity's window.</summary>
+        public void Show(FragmentManager manager, string tag) => manager.Add(this, (ViewGroup)manager.Activity.Window.DecorView);
+
         public void Dismiss()
         {
             _dialog?.Dismiss();

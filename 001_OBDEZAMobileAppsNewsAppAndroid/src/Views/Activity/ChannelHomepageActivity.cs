@@ -1,13 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Autofac;
+using OBDEZA.MobileApps.Components.Android.Extensions;
+using OBDEZA.MobileApps.Components.Android.Models;
+using OBDEZA.MobileApps.Components.Android.UI.Fragments;
 using OBDEZA.MobileApps.Components.Tracking.UI;
+using OBDEZA.MobileApps.Components.Versioning;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Adapters;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Fragments;
@@ -20,19 +25,23 @@ using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.Screens.ViewModels.Menu;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.Services.Parsers;
+using OBDEZA.MobileApps.Utilities;
 using Google.Android.Material.BottomNavigation;
+using Square.Picasso;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
 {
     /// <summary>
     /// The home screen: one page per channel of the channel menu (the tab menu when the tab bar is
-    /// on), switched with the channel tabs or the bottom navigation.
+    /// on), switched with the channel tabs or the bottom navigation. It asks once whether an app
+    /// update is out, and shows it in the update prompt.
     /// </summary>
     [Activity(Theme = "@style/AppTheme", ScreenOrientation = global::Android.Content.PM.ScreenOrientation.Portrait)]
     public class ChannelHomepageActivity : BaseMenuActivity
     {
         private readonly MenuContainerController _menuController;
         private readonly ChannelHomeFragmentFactory _fragmentFactory;
+        private readonly IVersionInfoService _versionInfoService;
 
         private ChannelHomeAdapter _adapter;
         private NoScrollViewPager _viewPager;
@@ -49,6 +58,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
                 LifetimeScope.Resolve<CityContainerController>(),
                 LifetimeScope.Resolve<MySelectionOverviewContainerController>(),
                 LifetimeScope.Resolve<EditionsContainerController>());
+            _versionInfoService = LifetimeScope.Resolve<IVersionInfoService>();
         }
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -76,9 +86,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
             _menuController.DataLoaded += MenuLoaded;
             _viewPager.PageSelected += PageSelected;
             _bottomNavigation.NavigationItemSelected += BottomNavigationItemSelected;
+            _versionInfoService.AppUpdateHandler += AppUpdateAvailable;
 
             ShowChannels();
             NavigateToChannel(NavigationService.GetIntentInt(this, 0));
+            _versionInfoService.CheckForAppUpdate().Forget();
         }
 
         protected override void OnNewIntent(Intent intent)
@@ -125,6 +137,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
             _menuController.DataLoaded -= MenuLoaded;
             _viewPager.PageSelected -= PageSelected;
             _bottomNavigation.NavigationItemSelected -= BottomNavigationItemSelected;
+            _versionInfoService.AppUpdateHandler -= AppUpdateAvailable;
 
             base.OnDestroy();
         }
@@ -206,6 +219,22 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
             }
 
             _bottomNavigation.SetMenuItems(menu);
+        }
+
+        /// <summary>
+        /// The answer comes off the main thread; the prompt is shown on it.
+        /// </summary>
+        private void AppUpdateAvailable(object sender, VersionInfoEventArgs e)
+        {
+            var config = LifetimeScope.Resolve<IVersionUpdateConfiguration>();
+            RunOnUiThread(() => new VersionUpdateFragment(e.VersionUpdateInfo, _versionInfoService,
+                new AndroidFont(config.GeneralTextFont.ToPlatformFont(), config.GeneralTextFont.Size),
+                config.GeneralTextColor.ToPlatformColor(), config.ButtonStylingColor.ToPlatformColor(),
+                (imageView, url) =>
+                {
+                    RunOnUiThread(() => Picasso.With(this).Load(url).Into(imageView));
+                    return Task.CompletedTask;
+                }).Show(SupportFragmentManager, VersionUpdateFragment.KeyVersion));
         }
 
         private void PageSelected(object sender, AndroidX.ViewPager.Widget.ViewPager.PageSelectedEventArgs e)
