@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Rewrite;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
@@ -38,6 +39,9 @@ builder.Services.ConfigureHttpJsonOptions(o =>
 });
 var store = new Store(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data"));
 var app = builder.Build();
+// The app's section and tag deep links ask {base}//news/section/{id} and {base}//news/tags/{id}: the section's and the topic's lists.
+app.UseRewriter(new RewriteOptions().AddRewrite("^/*news/section/(.*)", "api/v2/news/section/$1", true).AddRewrite("^/*news/tags/(.*)", "api/v2/news/tag/$1", true));
+app.UseRouting();
 
 // The app's IRest<string> calls parse the answer as JSON, so "OK" goes out as a JSON string.
 IResult Ok() => Results.Json("OK");

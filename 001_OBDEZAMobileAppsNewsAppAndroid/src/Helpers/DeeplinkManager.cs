@@ -84,7 +84,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
                     navigationService.OpenLiveSportsPage(value);
                     break;
                 case DeeplinkType.Section:
-                    navigationService.NavigateTo(NavigationPage.Section, value);
+                    navigationService.OpenSectionPage(value);
                     break;
                 case DeeplinkType.Tag:
                 case DeeplinkType.Dossier:

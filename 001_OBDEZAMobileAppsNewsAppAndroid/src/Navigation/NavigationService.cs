@@ -1079,7 +1079,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
 
         public void OpenSectionPage(string url)
         {
-            NavigateTo(NavigationPage.Section, "/news/section/url");
+            NavigateTo(NavigationPage.Section, "/news/section/" + url);
         }
 
         public void OpenExtraPage(string url, bool showHeader = true)
