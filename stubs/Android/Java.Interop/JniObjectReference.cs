@@ -30,6 +30,8 @@ namespace Java.Interop
         public JniArgumentValue(double value) { this.value = BitConverter.DoubleToInt64Bits(value); }
         public JniArgumentValue(IntPtr value) { this.value = (long)value; }
         public JniArgumentValue(JniObjectReference value) { this.value = (long)value.Handle; }
+
+        internal IntPtr Handle => new IntPtr(value);
     }
 
     /// <summary>A Java class as the stand-in knows it: a name and a handle of its own.</summary>

@@ -2,9 +2,13 @@
 // no JVM, so a call answers as an SDK that is present but not configured: object results are null
 // references, boolean and numeric results are false and zero, void calls do nothing. A constructor
 // gives a fresh handle, so the peer exists, and a static accessor returning its own class (such as
-// getInstance) gives that class's one instance.
+// getInstance) gives that class's one instance. The consent SDK (io/didomi/sdk/Didomi) answers as for
+// a reader who accepted its notice at first start: it is ready, onReady calls its callback back, and
+// every purpose and vendor is enabled.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace Java.Interop
 {
@@ -20,7 +24,7 @@ namespace Java.Interop
             JniPeerTypeName = jniPeerTypeName;
             ManagedPeerType = managedPeerType;
             JniPeerType = new JniType(jniPeerTypeName);
-            InstanceMethods = new JniInstanceMethods();
+            InstanceMethods = new JniInstanceMethods(this);
             InstanceFields = new JniInstanceFields();
             StaticMethods = new JniStaticMethods(this);
             StaticFields = new JniStaticFields();
@@ -42,6 +46,27 @@ namespace Java.Interop
 
         public sealed unsafe partial class JniInstanceMethods
         {
+            readonly JniPeerMembers members;
+
+            internal JniInstanceMethods(JniPeerMembers members)
+            {
+                this.members = members;
+            }
+
+            bool Consent => members.JniPeerTypeName == "io/didomi/sdk/Didomi";
+
+            /// <summary>
+            /// Java calling back an object made in managed code runs the member registered under
+            /// that Java name and signature.
+            /// </summary>
+            static void CallBack(IntPtr handle, string name, string signature)
+            {
+                var peer = Java.Lang.Object.GetObject<Java.Lang.Object>(handle, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+                peer?.GetType().GetInterfaces().SelectMany(i => i.GetMethods())
+                    .FirstOrDefault(m => m.GetCustomAttribute<global::Android.Runtime.RegisterAttribute>() is var r && r?.Name == name && r.Signature == signature)
+                    ?.Invoke(peer, null);
+            }
+
             public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters)
                 => new JniObjectReference(global::Android.Runtime.JNIEnv.NewFakeHandle());
 
@@ -49,15 +74,20 @@ namespace Java.Interop
             {
             }
 
-            public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+                => Consent && encodedMember.StartsWith("getUserConsentStatusFor", StringComparison.Ordinal) ? new JniObjectReference(Java.Lang.Boolean.True.Handle) : default;
             public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
             public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
-            public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+            {
+                if (Consent && encodedMember.StartsWith("onReady.", StringComparison.Ordinal))
+                    CallBack(parameters[0].Handle, "call", "()V");
+            }
             public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
             public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
 
-            public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+            public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Consent && encodedMember == "isReady.()Z";
             public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
             public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
 

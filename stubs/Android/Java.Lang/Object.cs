@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's Java.Lang.Object: a managed peer with no Java object behind it. A peer
 // with a handle is kept in a table, so GetObject finds it again; a handle the table does not know
 // (such as an SDK singleton) gets a new peer of the asked type. A peer made from managed code gets
-// a handle of its own, as its new Java object would give it, until it is disposed.
+// a handle of its own, as its new Java object would give it, and is found by it until it is disposed.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -21,6 +21,7 @@ namespace Java.Lang
         public Object()
         {
             Handle = new IntPtr(System.Threading.Interlocked.Increment(ref lastHandle));
+            Remember(Handle, this);
         }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
