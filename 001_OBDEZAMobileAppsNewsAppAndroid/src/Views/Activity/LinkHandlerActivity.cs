@@ -9,6 +9,7 @@ using OBDEZA.MobileApps.NewsApp.Helpers;
 using OBDEZA.MobileApps.NewsApp.Navigation;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.Utilities;
+using OBDEZA.MobileApps.Utilities.Diagnostics;
 using Fragment = AndroidX.Fragment.App.Fragment;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
@@ -61,7 +62,16 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
             var link = Intent.Data.ToString();
             if (link.StartsWith("http", StringComparison.OrdinalIgnoreCase))
             {
-                await NavigationService.NavigateTo(Intent.Data);
+                try
+                {
+                    await NavigationService.NavigateTo(Intent.Data);
+                }
+                catch (Exception e)
+                {
+                    // A link the API cannot resolve ends on the home page.
+                    Logger.Warning(e, "Could not resolve link " + link);
+                    NavigationService.NavigateHome();
+                }
             }
             else
             {
