@@ -380,7 +380,8 @@ namespace NewsApi
                     item.Remove("ArticleId");
                     item["Text"] = a.Title;
                     item["ImageUrl"] = $"{b}/cdn/images/{a.Image}.png";
-                    item["LinkUrl"] = $"{b}/cnt/{a.ArticleId}";
+                    // The site's own article URL, which the app opens itself (through navigation/byurl).
+                    item["LinkUrl"] = $"https://www.newsbrand.example/cnt/{a.ArticleId}";
                     item["HyperlinkTypeInformation"] = JsonSerializer.SerializeToNode(Link("ArticleDetail", $"{b}/cnt/{a.ArticleId}", $"api/v2/news/article/{a.ArticleId}"));
                 }
             }

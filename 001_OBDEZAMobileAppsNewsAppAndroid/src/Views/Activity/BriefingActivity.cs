@@ -88,11 +88,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
 
         /// <summary>
         /// Once the queued messages are shown, either the next message follows (the controller
-        /// types it) or the replies of the next group are offered.
+        /// types it) or the replies of the next group are offered. The reader's own reply is
+        /// followed by the message it targets, not by replies.
         /// </summary>
         private void ItemDisplayed(object sender, BriefingItemDisplayedEventArgs e)
         {
-            if (!e.LastItemFromQueue || _lastItem == null)
+            if (!e.LastItemFromQueue || _lastItem == null || !_lastItem.IsIncommingMessage)
             {
                 return;
             }
