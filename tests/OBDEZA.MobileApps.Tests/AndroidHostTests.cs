@@ -67,7 +67,8 @@ namespace OBDEZA.MobileApps.Tests
         /// <summary>
         /// Finding one's way: a tab shows its section's page, the menu tab opens a section that is
         /// no tab as a list, the menu's search finds articles and topics and a topic opens its list,
-        /// the town tab shows a chosen town's articles, and the testers' code opens the briefing.
+        /// the town tab shows a chosen town's articles, and the testers' code opens the briefing,
+        /// which offers no replies once answered to the end and opens its articles in the app.
         /// </summary>
         [Fact]
         public void TabsMenuSearchTownAndBriefingCodeOpenTheirScreens()
@@ -79,13 +80,15 @@ namespace OBDEZA.MobileApps.Tests
             var section = menu.First(i => (string)i["HyperLinkType"] == "Section" && !tabs.Any(t => (string)t["Section"] == (string)i["Section"]));
             var search = Api("api/v2/news/search?searchTerm=cycl");
             var city = (JObject)Api("api/v2/cities")["Cities"][1];
-            var briefing = (string)Api("api/v2/briefing")["BriefingItems"][0]["Text"];
+            var briefing = Api("api/v2/briefing")["BriefingItems"];
+            var replies = briefing.Where(i => (bool)i["Sender"]).Select(i => (string)i["Text"]).ToArray();
 
             var screens = RunHost(
                 "tap Sport", "tap Menu", "tap " + section["Name"], "back",
                 "type EditTextSearch cycl", "enter", "tap TagTextView", "back", "back",
                 "tap " + town["Name"], "tap " + city["Name"],
-                "tap Menu", "type EditTextSearch trigger=briefing", "enter");
+                "tap Menu", "type EditTextSearch trigger=briefing", "enter",
+                "tap " + replies[0], "tap " + replies[2], "tap briefingImage");
 
             Assert.All(Titles(Api("api/v2/page/channel/" + sport["Section"])["Widgets"]), title => Assert.Contains(title, screens[1], StringComparison.OrdinalIgnoreCase));
             Assert.All(menu.Select(i => (string)i["Name"]), name => Assert.Contains(name, screens[2]));
@@ -98,7 +101,39 @@ namespace OBDEZA.MobileApps.Tests
             Assert.Contains($"{city["Name"]} ({city["Zipcode"]})", screens[11]);
             Assert.All(Titles(Api((string)city["Url"])["Widgets"]), title => Assert.Contains(title, screens[11], StringComparison.OrdinalIgnoreCase));
             Assert.StartsWith("== BriefingActivity ==", screens[14]);
-            Assert.Contains(briefing, screens[14]);
+            Assert.Contains((string)briefing[0]["Text"], screens[14]);
+            Assert.Contains((string)briefing.Last()["Text"], screens[16]);
+            Assert.DoesNotContain(replies[3], screens[16]);
+            Assert.StartsWith("== LinkHandlerActivity ==", screens[17]);
+            Assert.Contains((string)briefing.First(i => i["LinkUrl"] != null)["Text"], screens[17]);
+        }
+
+        /// <summary>
+        /// Links from outside open the screen they name: a section's and a topic's deep link their
+        /// lists, a site link an article or a section, and a site path the API does not know home.
+        /// </summary>
+        [Fact]
+        public void LinksFromOutsideOpenTheScreenTheyName()
+        {
+            var sport = Tabs().First(t => (string)t["Name"] == "Sport");
+            var football = Menu("MARLIN_APP_MENU").First(i => (string)i["Name"] == "Football");
+            var sportTitles = Titles(new[] { Api("api/v2/news/section/" + sport["Section"]) });
+
+            var screens = RunHost(
+                "open renvolin-news-app://page/section/" + sport["Section"], "open renvolin-news-app://page/tag/" + football["Tag"],
+                "open https://www.newsbrand.example/cnt/10002", "open https://www.newsbrand.example/sport",
+                "open https://www.newsbrand.example/no/such/page");
+
+            foreach (var screen in new[] { screens[1], screens[4] })
+            {
+                Assert.StartsWith("== SectionOverviewPageActivity ==", screen);
+                Assert.All(sportTitles, title => Assert.Contains(title, screen, StringComparison.OrdinalIgnoreCase));
+            }
+            Assert.StartsWith("== TagOverviewPageActivity ==", screens[2]);
+            Assert.All(Titles(new[] { Api((string)football["Url"]) }), title => Assert.Contains(title, screens[2], StringComparison.OrdinalIgnoreCase));
+            Assert.StartsWith("== LinkHandlerActivity ==", screens[3]);
+            Assert.Contains((string)Api("api/v2/news/article/10002")["Title"], screens[3]);
+            Assert.StartsWith("== ChannelHomepageActivity ==", screens[5]);
         }
 
         private JObject Api(string path)
