@@ -46,9 +46,9 @@ namespace NewsApi
         {
             app.MapGet("/account/login", (HttpContext c) => LoginPage(c.Request.Query["returnUrl"].ToString(), null));
 
-            // A good e-mail and password starts a session: the cookies are set, handed to the app's
-            // SendSSOCookie and onConfirm bridges, and the page goes on to returnUrl. A client
-            // asking for JSON gets the cookie JSON the bridge would get.
+            // A good e-mail and password starts a session: the cookies are set, handed to those of
+            // the app's SendSSOCookie and onConfirm bridges that the page has, and the page goes on
+            // to returnUrl.
             app.MapPost("/account/login", async (HttpContext c) =>
             {
                 var form = await c.Request.ReadFormAsync();
@@ -63,13 +63,8 @@ namespace NewsApi
                 lock (store.Gate) store.Sessions[token] = user;
                 SetCookies(c.Response, token);
                 var sso = new { accountGuid = user.AccountId, cookies = CookieNames.Select(n => new { name = n, value = CookieValue(n, token), domain = "", path = "/" }).ToList() };
-                if (c.Request.Headers.Accept.ToString().Contains("application/json"))
-                {
-                    return Results.Json(sso);
-                }
-
                 var next = returnUrl.Length > 0 ? $"location.href = {JsonSerializer.Serialize(returnUrl)};" : "";
-                return Html("Signed in", $"<p>Signed in as {WebUtility.HtmlEncode(user.Email)}.</p><script>if (window.App) {{ App.SendSSOCookie({JsonSerializer.Serialize(sso)}); App.onConfirm(); }} {next}</script>");
+                return Html("Signed in", $"<p>Signed in as {WebUtility.HtmlEncode(user.Email)}.</p><script>if (window.App && App.SendSSOCookie) App.SendSSOCookie({JsonSerializer.Serialize(JsonSerializer.Serialize(sso))}); if (window.App && App.onConfirm) App.onConfirm(); {next}</script>");
             });
 
             // GetIdentityUrl: the account of the session the cookies carry, never subscribed.
