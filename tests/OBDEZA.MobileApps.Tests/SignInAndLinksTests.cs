@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.Webkit;
+using Android.Widget;
 using Autofac;
-using OBDEZA.MobileApps.Components.Android.Authentication;
 using OBDEZA.MobileApps.Components.Authentication;
-using OBDEZA.MobileApps.Components.Bridges;
+using OBDEZA.MobileApps.NewsApp.Android;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
+using OBDEZA.MobileApps.NewsApp.Android.Views.Activity;
 using OBDEZA.MobileApps.NewsApp.Helpers.UniversalLinking;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
@@ -18,7 +22,7 @@ using Xunit;
 namespace OBDEZA.MobileApps.Tests
 {
     /// <summary>
-    /// Signing in through the login page's bridges, metering for a signed-in reader, and the
+    /// Signing in on the login page, metering for a signed-in reader, and the
     /// universal link strategies, through the app's container against the fixture's NewsApi.
     /// </summary>
     [Collection(AppCollection.Name)]
@@ -37,22 +41,22 @@ namespace OBDEZA.MobileApps.Tests
         {
             await _app.Resolve<ISettingsService>().Initialize();
             var controller = _app.Resolve<IAuthenticationController>();
-            var login = _app.Resolve<BridgeLoginProvider>();
-            var signedIn = new TaskCompletionSource<bool>();
-            login.LoginSuccess += (s, e) => signedIn.TrySetResult(true);
-            login.LoginFailed += (s, e) => signedIn.TrySetResult(false);
 
-            // The login page hands its cookies to SendSSOCookie, then confirms.
-            var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["email"] = "testuser@example.com", ["password"] = "harbour-light-42" });
-            using var client = new HttpClient();
-            client.DefaultRequestHeaders.Accept.ParseAdd("application/json");
-            var cookies = await (await client.PostAsync(_fixture.BaseUrl + "/account/login", form)).Content.ReadAsStringAsync();
-            login.Bridges.OfType<SendSSOCookieBridge>().Single().HandleJavascriptBridgeAction(cookies);
-            login.Bridges.OfType<ConfirmLoginBridge>().Single().HandleJavascriptBridgeAction("{}");
+            // The reader types e-mail and password into LoginActivity's login page and presses enter.
+            var login = new LoginActivity();
+            ActivityHost.Attach(login, new Intent());
+            ActivityHost.PerformCreate(login, null);
+            var page = login.FindViewById<WebView>(Resource.Id.loginWebView);
+            Assert.True(SpinWait.SpinUntil(() => page.ChildCount == 3, 20_000));
+            var fields = Enumerable.Range(0, page.ChildCount).Select(page.GetChildAt).OfType<EditText>().ToList();
+            fields.Single(f => f.Hint == "E-mail").Text = "testuser@example.com";
+            fields.Single(f => f.Hint == "Password").Text = "harbour-light-42";
+            fields[1].OnEditorAction(fields[1].ImeOptions);
 
             try
             {
-                Assert.True(await signedIn.Task.WaitAsync(TimeSpan.FromSeconds(20)));
+                Assert.True(SpinWait.SpinUntil(() => login.IsFinishing, 20_000));
+                Assert.Equal(Result.Ok, login.ResultCode);
                 Assert.True(controller.IsAccountLoggedIn);
                 Assert.False(await controller.HasCurrentUserValidSubscription());
 
