@@ -5,6 +5,7 @@
 // metering and other hosts. Listens on 127.0.0.1 only:
 //   dotnet run --project stubs/NewsApi -- --urls http://127.0.0.1:5080 [--data <folder>]
 // (ASPNETCORE_URLS works too; port 0 picks a free port, printed as "Now listening on").
+// --store-version <version> replaces the data's AppVersion.StoreVersion: an app older than it is told to update.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,6 +17,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Rewrite;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
@@ -38,6 +40,9 @@ builder.Services.ConfigureHttpJsonOptions(o =>
 });
 var store = new Store(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data"));
 var app = builder.Build();
+// The app's section and tag deep links ask {base}//news/section/{id} and {base}//news/tags/{id}: the section's and the topic's lists.
+app.UseRewriter(new RewriteOptions().AddRewrite("^/*news/section/(.*)", "api/v2/news/section/$1", true).AddRewrite("^/*news/tags/(.*)", "api/v2/news/tag/$1", true));
+app.UseRouting();
 
 // The app's IRest<string> calls parse the answer as JSON, so "OK" goes out as a JSON string.
 IResult Ok() => Results.Json("OK");
@@ -53,11 +58,12 @@ app.MapPost("/api/v2/app/version", async (HttpContext c) =>
 {
     var body = await Json.Body(c.Request);
     var version = store.Settings["AppVersion"];
+    var storeVersion = app.Configuration["store-version"] ?? version["StoreVersion"].GetValue<string>();
     var code = int.TryParse(Json.Str(body, "VersionCode"), out var n) ? n : 0;
-    var older = Version.TryParse(Json.Str(body, "VersionName"), out var name) && name < Version.Parse(version["StoreVersion"].GetValue<string>());
+    var older = Version.TryParse(Json.Str(body, "VersionName"), out var name) && name < Version.Parse(storeVersion);
     return new
     {
-        StoreVersion = version["StoreVersion"].GetValue<string>(),
+        StoreVersion = storeVersion,
         UpdateType = code < version["MinimumVersionCode"].GetValue<int>() ? "Forced" : older ? "Suggested" : "None",
         Message = version["Message"].GetValue<string>(), UpdateText = version["UpdateText"].GetValue<string>(),
         UpdateLink = B(c) + "/web/store", PostponeText = version["PostponeText"].GetValue<string>(),
@@ -81,7 +87,7 @@ app.MapGet("/api/v2/page/extrapage/{id}", (string id, HttpContext c) =>
         ? Results.Json(new
         {
             Metadata = new { BackgroundColor = "#FFFFFF", Section = new { Id = id, Name = "Read later" } },
-            DataLayer = new Dictionary<string, string> { ["page_apppath"] = "/page/extrapage/readlater", ["page_type"] = "readlater" },
+            DataLayer = new Dictionary<string, string> { ["page_apppath"] = "/page/extrapage/readlater", ["page_type"] = "readlater", ["page_adv_sectiontree"] = "readlater" },
             Widgets = new[] { store.ReadLaterWidget(User(c), B(c)) }
         })
         : Results.NotFound());

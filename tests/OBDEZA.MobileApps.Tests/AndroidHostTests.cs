@@ -43,7 +43,8 @@ namespace OBDEZA.MobileApps.Tests
 
         /// <summary>
         /// Reading on the home screen: "Load more" adds the list's next page, an article opens
-        /// with its body, its image opens its video, and back returns step by step to home.
+        /// with its body (and a related header only with related stories), shares its text and
+        /// link, its image opens its video, and back returns step by step to home.
         /// </summary>
         [Fact]
         public void HomeLoadsMoreAndAnArticleOpensWithItsBodyAndVideo()
@@ -53,21 +54,24 @@ namespace OBDEZA.MobileApps.Tests
             var video = list["Articles"].Select(a => Api("api/v2/news/article/" + a["ArticleId"])).First(a => a["Video"]?.HasValues == true);
             var lastParagraph = Regex.Matches((string)video["Body"], "<p>(.*?)</p>").Last().Groups[1].Value;
 
-            var screens = RunHost("tap Load more", "tap " + video["Title"], "tap articleDetailParallaxImage", "back", "back");
+            var screens = RunHost("tap Load more", "tap " + video["Title"], "tap button_shareApp", "tap articleDetailParallaxImage", "back", "back");
 
             Assert.All(more, title => Assert.Contains(title, screens[1], StringComparison.OrdinalIgnoreCase));
             Assert.StartsWith("== ArticleDetailPagerActivity ==", screens[2]);
             Assert.Contains(WebUtility.HtmlDecode(lastParagraph), screens[2]);
-            Assert.StartsWith("== VideoActivity ==", screens[3]);
-            Assert.Contains("(video ", screens[3]);
-            Assert.StartsWith("== ArticleDetailPagerActivity ==", screens[4]);
-            Assert.StartsWith("== ChannelHomepageActivity ==", screens[5]);
+            Assert.Equal(video["RelatedArticles"].HasValues, screens[2].Contains("[articleDetailTagsRelatedArticles]"));
+            Assert.Contains($"to share \"Share article {video["ArticleWebUri"]}\"", screens[3]);
+            Assert.StartsWith("== VideoActivity ==", screens[4]);
+            Assert.Contains("(video ", screens[4]);
+            Assert.StartsWith("== ArticleDetailPagerActivity ==", screens[5]);
+            Assert.StartsWith("== ChannelHomepageActivity ==", screens[6]);
         }
 
         /// <summary>
         /// Finding one's way: a tab shows its section's page, the menu tab opens a section that is
         /// no tab as a list, the menu's search finds articles and topics and a topic opens its list,
-        /// the town tab shows a chosen town's articles, and the testers' code opens the briefing.
+        /// the town tab shows a chosen town's articles, and the testers' code opens the briefing,
+        /// which offers no replies once answered to the end and opens its articles in the app.
         /// </summary>
         [Fact]
         public void TabsMenuSearchTownAndBriefingCodeOpenTheirScreens()
@@ -79,13 +83,15 @@ namespace OBDEZA.MobileApps.Tests
             var section = menu.First(i => (string)i["HyperLinkType"] == "Section" && !tabs.Any(t => (string)t["Section"] == (string)i["Section"]));
             var search = Api("api/v2/news/search?searchTerm=cycl");
             var city = (JObject)Api("api/v2/cities")["Cities"][1];
-            var briefing = (string)Api("api/v2/briefing")["BriefingItems"][0]["Text"];
+            var briefing = Api("api/v2/briefing")["BriefingItems"];
+            var replies = briefing.Where(i => (bool)i["Sender"]).Select(i => (string)i["Text"]).ToArray();
 
             var screens = RunHost(
                 "tap Sport", "tap Menu", "tap " + section["Name"], "back",
                 "type EditTextSearch cycl", "enter", "tap TagTextView", "back", "back",
                 "tap " + town["Name"], "tap " + city["Name"],
-                "tap Menu", "type EditTextSearch trigger=briefing", "enter");
+                "tap Menu", "type EditTextSearch trigger=briefing", "enter",
+                "tap " + replies[0], "tap " + replies[2], "tap briefingImage");
 
             Assert.All(Titles(Api("api/v2/page/channel/" + sport["Section"])["Widgets"]), title => Assert.Contains(title, screens[1], StringComparison.OrdinalIgnoreCase));
             Assert.All(menu.Select(i => (string)i["Name"]), name => Assert.Contains(name, screens[2]));
@@ -98,7 +104,68 @@ namespace OBDEZA.MobileApps.Tests
             Assert.Contains($"{city["Name"]} ({city["Zipcode"]})", screens[11]);
             Assert.All(Titles(Api((string)city["Url"])["Widgets"]), title => Assert.Contains(title, screens[11], StringComparison.OrdinalIgnoreCase));
             Assert.StartsWith("== BriefingActivity ==", screens[14]);
-            Assert.Contains(briefing, screens[14]);
+            Assert.Contains((string)briefing[0]["Text"], screens[14]);
+            Assert.Contains((string)briefing.Last()["Text"], screens[16]);
+            Assert.DoesNotContain(replies[3], screens[16]);
+            Assert.StartsWith("== LinkHandlerActivity ==", screens[17]);
+            Assert.Contains((string)briefing.First(i => i["LinkUrl"] != null)["Text"], screens[17]);
+        }
+
+        /// <summary>
+        /// Links from outside open the screen they name: a section's and a topic's deep link their
+        /// lists, a site link an article or a section, and a site path the API does not know home.
+        /// </summary>
+        [Fact]
+        public void LinksFromOutsideOpenTheScreenTheyName()
+        {
+            var sport = Tabs().First(t => (string)t["Name"] == "Sport");
+            var football = Menu("MARLIN_APP_MENU").First(i => (string)i["Name"] == "Football");
+            var sportTitles = Titles(new[] { Api("api/v2/news/section/" + sport["Section"]) });
+
+            var screens = RunHost(
+                "open renvolin-news-app://page/section/" + sport["Section"], "open renvolin-news-app://page/tag/" + football["Tag"],
+                "open https://www.newsbrand.example/cnt/10002", "open https://www.newsbrand.example/sport",
+                "open https://www.newsbrand.example/no/such/page");
+
+            foreach (var screen in new[] { screens[1], screens[4] })
+            {
+                Assert.StartsWith("== SectionOverviewPageActivity ==", screen);
+                Assert.All(sportTitles, title => Assert.Contains(title, screen, StringComparison.OrdinalIgnoreCase));
+            }
+            Assert.StartsWith("== TagOverviewPageActivity ==", screens[2]);
+            Assert.All(Titles(new[] { Api((string)football["Url"]) }), title => Assert.Contains(title, screens[2], StringComparison.OrdinalIgnoreCase));
+            Assert.StartsWith("== LinkHandlerActivity ==", screens[3]);
+            Assert.Contains((string)Api("api/v2/news/article/10002")["Title"], screens[3]);
+            Assert.StartsWith("== ChannelHomepageActivity ==", screens[5]);
+        }
+
+        /// <summary>
+        /// Issue 16: with the store's version ahead of the app's, the home screen prompts for the
+        /// update; after "later" the next start (same install) does not prompt again.
+        /// </summary>
+        [Fact]
+        public void AnAppBehindTheStoreIsPromptedUntilTheUpdateIsPostponed()
+        {
+            var newsApi = AppFixture.StartNewsApi("--store-version 2.0", out var baseUrl);
+            var install = Directory.CreateTempSubdirectory("androidhost-").FullName;
+            string[] screens;
+            string restarted;
+            try
+            {
+                screens = RunHostOn(baseUrl, install, "tap Later");
+                restarted = RunHostOn(baseUrl, install)[0];
+            }
+            finally
+            {
+                newsApi.Kill(true);
+                newsApi.Dispose();
+                Directory.Delete(install, true);
+            }
+
+            Assert.Contains("[updateMessageTv] A new version of the app is ready.", screens[0]);
+            Assert.DoesNotContain("[updateMessageTv]", screens[1]);
+            Assert.StartsWith("== ChannelHomepageActivity ==", restarted);
+            Assert.DoesNotContain("[updateMessageTv]", restarted);
         }
 
         private JObject Api(string path)
@@ -116,11 +183,14 @@ namespace OBDEZA.MobileApps.Tests
         private static string[] Titles(System.Collections.Generic.IEnumerable<JToken> lists)
             => lists.Where(l => l["Articles"] != null).SelectMany(l => l["Articles"]).Select(a => (string)a["Title"]).ToArray();
 
+        private string[] RunHost(params string[] commands) => RunHostOn(_fixture.BaseUrl, null, commands);
+
         /// <summary>
-        /// Runs stubs/AndroidHost as a fresh install with the commands and gives back the screens
-        /// it printed: the first after the start, then one after each command.
+        /// Runs stubs/AndroidHost against the API at <paramref name="baseUrl"/>, in the install
+        /// folder given or else as a fresh install, with the commands and gives back the screens it
+        /// printed: the first after the start, then one after each command.
         /// </summary>
-        private string[] RunHost(params string[] commands)
+        private string[] RunHostOn(string baseUrl, string installFolder, params string[] commands)
         {
             var bin = new DirectoryInfo(AppContext.BaseDirectory);
             var root = bin;
@@ -129,8 +199,8 @@ namespace OBDEZA.MobileApps.Tests
                 root = root.Parent;
             }
 
-            // A fresh install: the host's settings, caches and app folders start empty.
-            var install = Directory.CreateTempSubdirectory("androidhost-").FullName;
+            // Without a folder given, a fresh install: the host's settings, caches and app folders start empty.
+            var install = installFolder ?? Directory.CreateTempSubdirectory("androidhost-").FullName;
             var start = new ProcessStartInfo("dotnet")
             {
                 RedirectStandardInput = true,
@@ -142,7 +212,7 @@ namespace OBDEZA.MobileApps.Tests
             {
                 start.ArgumentList.Add(command);
             }
-            start.Environment["NEWSAPP_API_BASE_URL"] = _fixture.BaseUrl;
+            start.Environment["NEWSAPP_API_BASE_URL"] = baseUrl;
             start.Environment["XDG_DATA_HOME"] = install;
             start.Environment["TMPDIR"] = install;
 
@@ -155,7 +225,10 @@ namespace OBDEZA.MobileApps.Tests
                 output = read.Result;
                 Assert.True(host.ExitCode == 0, output);
             }
-            Directory.Delete(install, true);
+            if (installFolder == null)
+            {
+                Directory.Delete(install, true);
+            }
 
             var screens = Regex.Split(output, "^> .*\r?\n", RegexOptions.Multiline);
             Assert.True(screens.Length == commands.Length + 1, output);
