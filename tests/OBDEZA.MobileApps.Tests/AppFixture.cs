@@ -1,9 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
+using Android.Content;
 using Android.Runtime;
+using Android.Webkit;
+using Android.Widget;
 using OBDEZA.MobileApps.NewsApp.Android;
+using OBDEZA.MobileApps.NewsApp.Android.Views.Activity;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -34,6 +40,25 @@ namespace OBDEZA.MobileApps.Tests
         }
 
         public string BaseUrl { get; }
+
+        /// <summary>
+        /// Signs the test reader in as a person does: types e-mail and password into LoginActivity's
+        /// login page and presses enter; gives back the activity once it has finished.
+        /// </summary>
+        public static LoginActivity SignIn()
+        {
+            var login = new LoginActivity();
+            Android.App.ActivityHost.Attach(login, new Intent());
+            Android.App.ActivityHost.PerformCreate(login, null);
+            var page = login.FindViewById<WebView>(Resource.Id.loginWebView);
+            Assert.True(SpinWait.SpinUntil(() => page.ChildCount == 3, 20_000));
+            var fields = Enumerable.Range(0, page.ChildCount).Select(page.GetChildAt).OfType<EditText>().ToList();
+            fields.Single(f => f.Hint == "E-mail").Text = "testuser@example.com";
+            fields.Single(f => f.Hint == "Password").Text = "harbour-light-42";
+            fields[1].OnEditorAction(fields[1].ImeOptions);
+            Assert.True(SpinWait.SpinUntil(() => login.IsFinishing, 20_000));
+            return login;
+        }
 
         /// <summary>Starts stubs/NewsApi with the options on a free loopback port; the caller ends it.</summary>
         public static Process StartNewsApi(string options, out string baseUrl)

@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
 using Autofac;
+using OBDEZA.MobileApps.Components.Authentication;
 using OBDEZA.MobileApps.NewsApp.Android;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;
@@ -127,12 +128,21 @@ namespace OBDEZA.MobileApps.Tests
             var tags = _app.Resolve<ITagManager>();
             var personalised = _app.Resolve<IPersonalisedService>();
 
-            await tags.AddOrUpdateTagToSelectorCache(theatre, selector);
-            Assert.True(await tags.GetSelectionStateForSelectorCache(theatre));
-            Assert.Contains(await personalised.FetchPersonalisedSelectedThemes(), t => t.ThemeId == Guid.Parse(theatre.Id));
+            AppFixture.SignIn();
+            try
+            {
+                await tags.AddOrUpdateTagToSelectorCache(theatre, selector);
+                Assert.True(await tags.GetSelectionStateForSelectorCache(theatre));
+                Assert.Contains(await personalised.FetchPersonalisedSelectedThemes(), t => t.ThemeId == Guid.Parse(theatre.Id));
+                Assert.DoesNotContain(theatre.Id, await AnotherReader("api/v2/personalised/data"));
 
-            await tags.RemoveTagFromSelectorCache(theatre, selector);
-            Assert.DoesNotContain(await personalised.FetchPersonalisedSelectedThemes(), t => t.ThemeId == Guid.Parse(theatre.Id));
+                await tags.RemoveTagFromSelectorCache(theatre, selector);
+                Assert.DoesNotContain(await personalised.FetchPersonalisedSelectedThemes(), t => t.ThemeId == Guid.Parse(theatre.Id));
+            }
+            finally
+            {
+                await _app.Resolve<IAuthenticationController>().Logout();
+            }
         }
 
         [Fact]
@@ -141,11 +151,20 @@ namespace OBDEZA.MobileApps.Tests
             var articles = _app.Resolve<ArticleDetailContainerController>();
             var ids = _app.Resolve<ReadLaterArticleIdListContainerController>();
 
-            await articles.PostArticle(new ArticleOverviewItemViewModel { ArticleId = "10011" });
-            Assert.Contains("10011", (await ids.LoadDataAsync()).ArticleIds);
+            AppFixture.SignIn();
+            try
+            {
+                await articles.PostArticle(new ArticleOverviewItemViewModel { ArticleId = "10011" });
+                Assert.Contains("10011", (await ids.LoadDataAsync()).ArticleIds);
+                Assert.DoesNotContain("10011", await AnotherReader("api/v2/news/readlaterarticleids"));
 
-            await articles.DeleteArticle("10011");
-            Assert.DoesNotContain("10011", (await ids.LoadDataAsync()).ArticleIds);
+                await articles.DeleteArticle("10011");
+                Assert.DoesNotContain("10011", (await ids.LoadDataAsync()).ArticleIds);
+            }
+            finally
+            {
+                await _app.Resolve<IAuthenticationController>().Logout();
+            }
         }
 
         [Fact]
@@ -182,6 +201,10 @@ namespace OBDEZA.MobileApps.Tests
             var page = await _app.Resolve<ChannelOverviewContainerController>().LoadDataAsync(section);
             return new PageOverviewRecyclerAdapter(_app, _app.Resolve<IAndroidPageOverviewConfiguration>(), activity.SupportFragmentManager, activity) { ChannelData = page };
         }
+
+        /// <summary>What a reader on another, signed-out device gets from the API.</summary>
+        private static Task<string> AnotherReader(string path)
+            => new System.Net.Http.HttpClient().GetStringAsync(Environment.GetEnvironmentVariable("NEWSAPP_API_BASE_URL") + "/" + path);
 
         /// <summary>The refresh a screen asks for: InvalidateCacheAndReload, answered through DataLoaded.</summary>
         private static Task<TViewModel> Reload<TModel, TViewModel>(BaseContainerController<TModel, TViewModel> controller)

@@ -1,17 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
-using Android.Content;
-using Android.Webkit;
-using Android.Widget;
 using Autofac;
 using OBDEZA.MobileApps.Components.Authentication;
-using OBDEZA.MobileApps.NewsApp.Android;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
-using OBDEZA.MobileApps.NewsApp.Android.Views.Activity;
 using OBDEZA.MobileApps.NewsApp.Helpers.UniversalLinking;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
@@ -42,20 +36,9 @@ namespace OBDEZA.MobileApps.Tests
             await _app.Resolve<ISettingsService>().Initialize();
             var controller = _app.Resolve<IAuthenticationController>();
 
-            // The reader types e-mail and password into LoginActivity's login page and presses enter.
-            var login = new LoginActivity();
-            ActivityHost.Attach(login, new Intent());
-            ActivityHost.PerformCreate(login, null);
-            var page = login.FindViewById<WebView>(Resource.Id.loginWebView);
-            Assert.True(SpinWait.SpinUntil(() => page.ChildCount == 3, 20_000));
-            var fields = Enumerable.Range(0, page.ChildCount).Select(page.GetChildAt).OfType<EditText>().ToList();
-            fields.Single(f => f.Hint == "E-mail").Text = "testuser@example.com";
-            fields.Single(f => f.Hint == "Password").Text = "harbour-light-42";
-            fields[1].OnEditorAction(fields[1].ImeOptions);
-
+            var login = AppFixture.SignIn();
             try
             {
-                Assert.True(SpinWait.SpinUntil(() => login.IsFinishing, 20_000));
                 Assert.Equal(Result.Ok, login.ResultCode);
                 Assert.True(controller.IsAccountLoggedIn);
                 Assert.False(await controller.HasCurrentUserValidSubscription());
