@@ -15,7 +15,10 @@ namespace Google.Android.Material.Snackbar
         void AnimateContentOut(int delay, int duration);
     }
 
-    /// <summary>A bar shown at the bottom of a view; with no screen, Show only marks it shown.</summary>
+    /// <summary>
+    /// A bar shown at the bottom of a view: Show adds it to its parent, and Dismiss, or the end of
+    /// its duration (posted to the main thread), removes it.
+    /// </summary>
     public abstract partial class BaseTransientBottomBar : Java.Lang.Object
     {
         public const int LengthIndefinite = -2;
@@ -45,9 +48,22 @@ namespace Google.Android.Material.Snackbar
             return this;
         }
 
-        public void Show() => IsShown = true;
+        public void Show()
+        {
+            if (IsShown)
+                return;
+            IsShown = true;
+            Parent.AddView(View);
+            if (Duration != LengthIndefinite)
+                new global::Android.OS.Handler().PostDelayed(Dismiss, Duration == LengthShort ? 1500 : Duration == LengthLong ? 2750 : Duration);
+        }
 
-        public void Dismiss() => IsShown = false;
+        public void Dismiss()
+        {
+            if (IsShown)
+                Parent.RemoveView(View);
+            IsShown = false;
+        }
     }
 
     public sealed partial class Snackbar : BaseTransientBottomBar
