@@ -1,5 +1,8 @@
-// Stands in for the Android platform: Android.Appwidget (no home screen: no widgets are placed).
+// Stands in for the Android platform: Android.Appwidget (the widgets a host places on its home
+// screen, with the views their provider last set for each).
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Widget;
 
@@ -13,14 +16,19 @@ namespace Android.Appwidget
 
         private static readonly AppWidgetManager Instance = new AppWidgetManager();
 
+        private readonly Dictionary<int, string> _providers = new Dictionary<int, string>();
+
         public static AppWidgetManager GetInstance(Context context) => Instance;
 
-        /// <summary>No widget of any provider is on a home screen.</summary>
-        public int[] GetAppWidgetIds(ComponentName provider) => new int[0];
+        /// <summary>The views of each placed widget, by id, as its provider last set them.</summary>
+        public Dictionary<int, RemoteViews> Views { get; } = new Dictionary<int, RemoteViews>();
 
-        public void UpdateAppWidget(int appWidgetId, RemoteViews views)
-        {
-        }
+        /// <summary>The home screen places a widget of <paramref name="provider"/> under that id.</summary>
+        public void Place(int appWidgetId, ComponentName provider) => _providers[appWidgetId] = provider.ClassName;
+
+        public int[] GetAppWidgetIds(ComponentName provider) => _providers.Where(p => p.Value == provider.ClassName).Select(p => p.Key).ToArray();
+
+        public void UpdateAppWidget(int appWidgetId, RemoteViews views) => Views[appWidgetId] = views;
 
         public void NotifyAppWidgetViewDataChanged(int[] appWidgetIds, int viewId)
         {

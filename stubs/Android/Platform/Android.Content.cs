@@ -236,6 +236,7 @@ namespace Android.Content
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, bool value) => Put(name, value);
         public Intent PutExtra(string name, int value) => Put(name, value);
+        public Intent PutExtra(string name, int[] value) => Put(name, value);
 
         public Intent PutExtras(Bundle extras)
         {

@@ -1,5 +1,6 @@
 // Stands in for the Android platform: Android.Widget (widgets keep what is set on them and hand it back).
 using System;
+using System.Collections.Generic;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -623,6 +624,7 @@ namespace Android.Widget
     }
 
     /// <summary>A home-screen widget layout description; nothing is shown, so the calls keep nothing.</summary>
+    /// <summary>The views of a widget or of one of its list rows: keeps the texts, the list's adapter and click intents it is given.</summary>
     public partial class RemoteViews : Java.Lang.Object
     {
         public RemoteViews(string packageName, int layoutId)
@@ -632,9 +634,19 @@ namespace Android.Widget
 
         public int LayoutId { get; }
 
-        public void SetTextViewText(int viewId, string text)
-        {
-        }
+        /// <summary>The texts set, by view id.</summary>
+        public Dictionary<int, string> Texts { get; } = new Dictionary<int, string>();
+
+        /// <summary>The intents a tap on a list row's view fills into the list's template, by view id.</summary>
+        public Dictionary<int, Intent> FillInIntents { get; } = new Dictionary<int, Intent>();
+
+        /// <summary>The intent of the RemoteViewsService that gives the list its rows.</summary>
+        public Intent RemoteAdapter { get; private set; }
+
+        /// <summary>The intent a tap on a list row sends, once the row's fill-in intent is merged into it.</summary>
+        public Android.App.PendingIntent PendingIntentTemplate { get; private set; }
+
+        public void SetTextViewText(int viewId, string text) => Texts[viewId] = text;
 
         public void SetViewVisibility(int viewId, ViewStates visibility)
         {
@@ -648,21 +660,15 @@ namespace Android.Widget
         {
         }
 
-        public void SetRemoteAdapter(int viewId, Intent intent)
-        {
-        }
+        public void SetRemoteAdapter(int viewId, Intent intent) => RemoteAdapter = intent;
 
         public void SetEmptyView(int viewId, int emptyViewId)
         {
         }
 
-        public void SetPendingIntentTemplate(int viewId, Android.App.PendingIntent pendingIntentTemplate)
-        {
-        }
+        public void SetPendingIntentTemplate(int viewId, Android.App.PendingIntent pendingIntentTemplate) => PendingIntentTemplate = pendingIntentTemplate;
 
-        public void SetOnClickFillInIntent(int viewId, Intent fillInIntent)
-        {
-        }
+        public void SetOnClickFillInIntent(int viewId, Intent fillInIntent) => FillInIntents[viewId] = fillInIntent;
     }
 
     public abstract partial class RemoteViewsService : Android.App.Service
