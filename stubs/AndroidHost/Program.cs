@@ -3,17 +3,23 @@
 // constructor), attaches it and runs its OnCreate to the end of App.Initialize, starts the activity
 // marked [Activity(MainLauncher = true)], drives the activities' lifecycle as the platform would
 // (create, start, resume; pause and stop when another comes in front; back finishes the one in
-// front and resumes the one below), follows each intent the app starts to the activity it names,
-// and prints what the screen in front shows: the activity, and the texts, images and list items of
-// its visible views, once the app's background work has settled.
+// front and resumes the one below), follows each intent the app starts to the activity it names
+// and each broadcast it sends to the receiver it names, and prints what the screen in front shows:
+// the activity, the texts, images and list items of its visible views, and the dialogs over it,
+// once the app's background work has settled.
 // A user does what a person would on the screen, with one command per argument or typed line:
 //   tap <id or text>       taps the view with that id or showing that text or image (a list item too)
 //   type <field> <text>    types the text into the field with that id or hint
 //   enter                  presses the keyboard's action key in the field typed into last
 //   open <link>            opens a link from outside the app (a browser, a mail), as Android
 //                          routes it by the intent filters of the app's manifest
+//   swipe left|right       swipes the pager in front to its next (left) or previous (right) page
+//   widget                 shows the home screen with the app's widget placed on it: its provider
+//                          is updated and its list shows the rows its factory builds; a tap on a
+//                          row sends the provider the row's click intent
 //   back                   presses back
 //   quit                   leaves the app
+// A dialog in front takes the taps on its buttons, a prompt's field what is typed, and back cancels it.
 // The app reads its content from NEWSAPP_API_BASE_URL (stubs/NewsApi), for example:
 //   NEWSAPP_API_BASE_URL=http://127.0.0.1:5080 dotnet run --project stubs/AndroidHost [-- "tap <text>" back]
 using System;
@@ -27,6 +33,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using Acr.UserDialogs;
 using Android.App;
+using Android.Appwidget;
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
@@ -64,6 +71,7 @@ namespace AndroidHost
         private int _activeRequests;
         private int _dialogsShown;
         private EditText _typedInto;
+        private (PendingIntent Template, List<RemoteViews> Rows)? _widget;
 
         private Program(TextWriter output)
         {
@@ -91,7 +99,7 @@ namespace AndroidHost
                 host.Show();
 
                 if (args.Length == 0 && !Console.IsInputRedirected)
-                    host._out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, open <link>, back, quit)");
+                    host._out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, open <link>, swipe left|right, widget, back, quit)");
                 var commands = args.Length > 0 ? args : ReadLines(Console.In);
                 foreach (var command in commands)
                 {
@@ -142,8 +150,11 @@ namespace AndroidHost
 
         void IActivityHost.Finish(Activity activity) => _system.Enqueue(() => Finish(activity));
 
+        /// <summary>A broadcast to a receiver of the app goes, on the main thread, to a new instance of it.</summary>
         void IActivityHost.SendBroadcast(Context context, Intent intent)
         {
+            if (typeof(BroadcastReceiver).IsAssignableFrom(intent.ComponentType))
+                _system.Enqueue(() => ((BroadcastReceiver)Activator.CreateInstance(intent.ComponentType)).OnReceive(Application.Context, intent));
         }
 
         private void Start(Context context, Intent intent, int? requestCode)
@@ -244,21 +255,46 @@ namespace AndroidHost
             var space = command.IndexOf(' ');
             var verb = space < 0 ? command : command.Substring(0, space);
             var rest = space < 0 ? string.Empty : command.Substring(space + 1).Trim();
+            var widget = _widget;
+            _widget = null;
+            var dialog = UserDialogs.Open.LastOrDefault();
             switch (verb.ToLowerInvariant())
             {
                 case "":
                     return true;
                 case "quit":
                     return false;
+                case "back" when dialog != null:
+                    dialog.Answer(null);
+                    return true;
                 case "back":
                     ActivityHost.PerformBackPressed(Top.Activity);
+                    return true;
+                case "tap" when widget != null:
+                    TapRow(widget.Value.Template, widget.Value.Rows, Unquote(rest));
+                    return true;
+                case "tap" when dialog != null:
+                    var button = dialog.Buttons.FirstOrDefault(b => string.Equals(b, Unquote(rest), StringComparison.OrdinalIgnoreCase));
+                    if (button == null)
+                        _out.WriteLine($"(the dialog has no button \"{Unquote(rest)}\")");
+                    else
+                        dialog.Answer(button);
                     return true;
                 case "tap":
                     Tap(Unquote(rest));
                     return true;
                 case "type":
                     var field = rest.StartsWith('"') ? rest.Substring(0, rest.IndexOf('"', 1) + 1) : rest.Split(' ')[0];
-                    Type(Unquote(field), rest.Substring(field.Length).Trim());
+                    if (dialog?.HasField == true)
+                        dialog.Text = rest.Substring(field.Length).Trim();
+                    else
+                        Type(Unquote(field), rest.Substring(field.Length).Trim());
+                    return true;
+                case "swipe":
+                    Swipe(rest.ToLowerInvariant());
+                    return true;
+                case "widget":
+                    Widget();
                     return true;
                 case "enter":
                     _typedInto?.OnEditorAction(_typedInto.ImeOptions);
@@ -267,7 +303,7 @@ namespace AndroidHost
                     Open(Unquote(rest));
                     return true;
                 default:
-                    _out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, open <link>, back, quit)");
+                    _out.WriteLine("(commands: tap <id or text>, type <field> <text>, enter, open <link>, swipe left|right, widget, back, quit)");
                     return true;
             }
         }
@@ -298,6 +334,55 @@ namespace AndroidHost
                 return;
             }
             Start(Application.Context, new Intent(Application.Context, type).SetAction(Intent.ActionView).SetData(Android.Net.Uri.Parse(link)).AddFlags(ActivityFlags.NewTask), null);
+        }
+
+        /// <summary>A swipe across the pager in front: dragged, it settles on the next (left) or previous (right) page, then rests.</summary>
+        private void Swipe(string direction)
+        {
+            var pager = Visible(Top?.Activity.Window.DecorView).OfType<ViewPager>().FirstOrDefault();
+            if (pager == null || (direction != "left" && direction != "right"))
+            {
+                _out.WriteLine($"(nothing on the screen swipes {direction})");
+                return;
+            }
+            pager.DispatchPageScrollStateChanged(ViewPager.ScrollStateDragging);
+            pager.DispatchPageScrollStateChanged(ViewPager.ScrollStateSettling);
+            pager.SetCurrentItem(pager.CurrentItem + (direction == "left" ? 1 : -1), true);
+            pager.DispatchPageScrollStateChanged(ViewPager.ScrollStateIdle);
+        }
+
+        /// <summary>
+        /// The home screen with one widget of the app placed on it: the receiver the app marks as a
+        /// widget provider gets APPWIDGET_UPDATE for its id; once the app has settled, the service
+        /// of the widget's list gives its factory, and the rows the factory builds are shown.
+        /// </summary>
+        private void Widget()
+        {
+            const int id = 1;
+            var provider = typeof(AppBootstrap).Assembly.GetTypes().Single(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && t.GetCustomAttributes<MetaDataAttribute>().Any(m => m.Name == "android.appwidget.provider"));
+            var manager = AppWidgetManager.GetInstance(Application.Context);
+            manager.Place(id, new ComponentName(Application.Context, provider.FullName));
+            Application.Context.SendBroadcast(new Intent(Application.Context, provider).SetAction(AppWidgetManager.ActionAppwidgetUpdate).PutExtra(AppWidgetManager.ExtraAppwidgetIds, new[] { id }));
+            Settle();
+
+            var adapter = manager.Views[id].RemoteAdapter;
+            var factory = ((RemoteViewsService)Activator.CreateInstance(adapter.ComponentType)).OnGetViewFactory(adapter);
+            factory.OnCreate();
+            factory.OnDataSetChanged();
+            _widget = (manager.Views[id].PendingIntentTemplate, Enumerable.Range(0, factory.Count).Select(factory.GetViewAt).ToList());
+        }
+
+        /// <summary>A tap on a widget's row sends the list's click intent with the row's fill-in intent merged into it, as the launcher does.</summary>
+        private void TapRow(PendingIntent template, List<RemoteViews> rows, string what)
+        {
+            var row = rows.FirstOrDefault(r => r.Texts.Values.Any(t => string.Equals(t?.Trim(), what, StringComparison.OrdinalIgnoreCase)))
+                ?? rows.FirstOrDefault(r => r.Texts.Values.Any(t => t?.Contains(what, StringComparison.OrdinalIgnoreCase) == true));
+            if (row == null)
+            {
+                _out.WriteLine($"(nothing on the widget shows \"{what}\")");
+                return;
+            }
+            Application.Context.SendBroadcast(new Intent(template.Intent).PutExtras(row.FillInIntents.Values.First()));
         }
 
         private void Tap(string what)
@@ -431,12 +516,24 @@ namespace AndroidHost
         private string Render()
         {
             var top = Top;
+            if (_widget != null)
+                return string.Join(Environment.NewLine, _widget.Value.Rows.Select((r, i) => "  " + (i + 1 + ".").PadRight(4) + string.Join(" ", r.Texts.Values)).Prepend("== home screen: widget ==")) + Environment.NewLine;
             if (top == null)
                 return "(the app has no screen open)" + Environment.NewLine;
             try
             {
                 var lines = new List<string> { "== " + top.Activity.GetType().Name + " ==" };
                 Render(top.Activity.Window.DecorView, "  ", lines);
+                lock (UserDialogs.Open)
+                {
+                    foreach (var dialog in UserDialogs.Open)
+                    {
+                        lines.Add("  (dialog) " + string.Join(": ", new[] { dialog.Title, dialog.Message }.Where(t => !string.IsNullOrEmpty(t))));
+                        if (dialog.HasField)
+                            lines.Add("    field: " + dialog.Text);
+                        lines.Add("    buttons: " + string.Join(" | ", dialog.Buttons));
+                    }
+                }
                 return string.Join(Environment.NewLine, lines) + Environment.NewLine;
             }
             catch (Exception e) when (e is InvalidOperationException || e is ArgumentException || e is NullReferenceException)

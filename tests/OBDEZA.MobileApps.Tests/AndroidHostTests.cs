@@ -168,6 +168,35 @@ namespace OBDEZA.MobileApps.Tests
             Assert.DoesNotContain("[updateMessageTv]", restarted);
         }
 
+        /// <summary>
+        /// Issue 17: an article of the home list swipes to the next and previous one of that list;
+        /// the widget lists the most-read articles and its row opens its article; the testers'
+        /// dfpdebug code shows its prompt until back cancels it; with the API down, the app's
+        /// connection message shows.
+        /// </summary>
+        [Fact]
+        public void SwipeWidgetPromptAndConnectionMessageReachTheScreen()
+        {
+            var list = Titles(Api("api/v2/page/channel/" + Tabs()[0]["Section"])["Widgets"].Where(w => (string)w["Type"] == "ArticleList" && (string)w["LayoutType"] == "Vertical"));
+
+            var screens = RunHost(
+                "tap " + list[2], "swipe left", "swipe right", "back", "widget", "tap " + list[2], "back",
+                "tap Menu", "type EditTextSearch trigger=dfpdebug", "enter", "back");
+
+            Assert.Contains("[articleDetailTitle] " + list[3], screens[2]);
+            Assert.Contains("[articleDetailTitle] " + list[2], screens[3]);
+            Assert.StartsWith("== home screen: widget ==", screens[5]);
+            Assert.All(Titles(new[] { Api("api/v2/news/mostread") }), title => Assert.Contains(title, screens[5]));
+            Assert.Contains("[articleDetailTitle] " + list[2], screens[6]);
+            Assert.Contains("(dialog) DFP Debug", screens[10]);
+            Assert.DoesNotContain("(dialog)", screens[11]);
+            var closed = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            var down = "http://" + closed.LocalEndpoint;
+            closed.Stop();
+            Assert.Contains("[notification_message] ", RunHostOn(down, null)[0]);
+        }
+
         private JObject Api(string path)
         {
             using (var http = new HttpClient())
