@@ -177,17 +177,20 @@ namespace OBDEZA.MobileApps.Tests
         [Fact]
         public void SwipeWidgetPromptAndConnectionMessageReachTheScreen()
         {
-            var list = Titles(Api("api/v2/page/channel/" + Tabs()[0]["Section"])["Widgets"].Where(w => (string)w["Type"] == "ArticleList" && (string)w["LayoutType"] == "Vertical"));
+            var widgets = Api("api/v2/page/channel/" + Tabs()[0]["Section"])["Widgets"];
+            var list = Titles(widgets.Where(w => (string)w["LayoutType"] == "Vertical"));
+            // An article with one before it that the top stories (a list of their own) do not show.
+            var i = Array.FindIndex(list, 1, t => !Titles(widgets.Where(w => (string)w["LayoutType"] == "Horizontal")).Contains(t));
 
             var screens = RunHost(
-                "tap " + list[2], "swipe left", "swipe right", "back", "widget", "tap " + list[2], "back",
+                "tap " + list[i], "swipe left", "swipe right", "back", "widget", "tap " + list[i], "back",
                 "tap Menu", "type EditTextSearch trigger=dfpdebug", "enter", "back");
 
-            Assert.Contains("[articleDetailTitle] " + list[3], screens[2]);
-            Assert.Contains("[articleDetailTitle] " + list[2], screens[3]);
+            Assert.Contains("[articleDetailTitle] " + list[i + 1], screens[2]);
+            Assert.Contains("[articleDetailTitle] " + list[i], screens[3]);
             Assert.StartsWith("== home screen: widget ==", screens[5]);
             Assert.All(Titles(new[] { Api("api/v2/news/mostread") }), title => Assert.Contains(title, screens[5]));
-            Assert.Contains("[articleDetailTitle] " + list[2], screens[6]);
+            Assert.Contains("[articleDetailTitle] " + list[i], screens[6]);
             Assert.Contains("(dialog) DFP Debug", screens[10]);
             Assert.DoesNotContain("(dialog)", screens[11]);
             var closed = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
