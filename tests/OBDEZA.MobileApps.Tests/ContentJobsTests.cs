@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using Acr.UserDialogs;
 using Android.Gms.Ads;
 using Android.Gms.Ads.AdManager;
 using Android.Views;
@@ -12,6 +14,7 @@ using OBDEZA.MobileApps.NewsApp.Android;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
+using OBDEZA.MobileApps.NewsApp.Android.Navigation;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Adapters;
 using OBDEZA.MobileApps.NewsApp.Managers;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
@@ -168,16 +171,22 @@ namespace OBDEZA.MobileApps.Tests
         }
 
         [Fact]
-        public async Task TappingAPodcastOnThePagePlaysIt()
+        public async Task APodcastPlaysWhenTappedOnThePageOrListenedToAfterItsLink()
         {
             var rows = await Rows(FrontPage);
             var podcast = rows.ChannelData.Widgets.OfType<ArticleListWidgetViewModel>().SelectMany(w => w.Articles).First(a => a.ArticleType == ArticleType.Podcast);
-            var playing = false;
-            _app.Resolve<IPodcastPlayerService<AppCompatActivity>>().OnPlaying = (s, e) => playing = true;
+            var playing = 0;
+            _app.Resolve<IPodcastPlayerService<AppCompatActivity>>().OnPlaying = (s, e) => Interlocked.Increment(ref playing);
 
             rows.OnArticleItemClicked(podcast, null);
+            Assert.Equal(1, playing);
 
-            Assert.True(playing);
+            // A podcast link asks first, and plays once the reader answers "listen".
+            var open = UserDialogs.Open.Count;
+            _app.Resolve<NavigationService>().PresentPodcastDialogAfterPush(podcast.ArticleId, string.Empty);
+            Assert.True(SpinWait.SpinUntil(() => UserDialogs.Open.Count > open, 10_000));
+            UserDialogs.Open.Last().Answer(UserDialogs.Open.Last().Buttons[0]);
+            Assert.True(SpinWait.SpinUntil(() => playing == 2, 10_000));
         }
 
         [Fact]
