@@ -179,8 +179,9 @@ namespace OBDEZA.MobileApps.Tests
         {
             var widgets = Api("api/v2/page/channel/" + Tabs()[0]["Section"])["Widgets"];
             var list = Titles(widgets.Where(w => (string)w["LayoutType"] == "Vertical"));
+            var topStories = Titles(widgets.Where(w => (string)w["LayoutType"] == "Horizontal"));
             // An article with one before it that the top stories (a list of their own) do not show.
-            var i = Array.FindIndex(list, 1, t => !Titles(widgets.Where(w => (string)w["LayoutType"] == "Horizontal")).Contains(t));
+            var i = Array.FindIndex(list, 1, t => !topStories.Contains(t));
 
             var screens = RunHost(
                 "tap " + list[i], "swipe left", "swipe right", "back", "widget", "tap " + list[i], "back",

@@ -168,12 +168,14 @@ namespace Android.Webkit
             using var response = await Http.SendAsync(request).ConfigureAwait(false);
             foreach (var cookie in response.Headers.TryGetValues("Set-Cookie", out var set) ? set : Enumerable.Empty<string>())
                 CookieManager.Instance.SetCookie(url.ToString(), cookie);
+            if (response.Headers.Location != null)
+            {
+                Post(() => Navigate(new Uri(url, response.Headers.Location).ToString()));
+                return;
+            }
             var html = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
             var document = await BrowsingContext.New().OpenAsync(r => r.Content(html).Address(url.ToString())).ConfigureAwait(false);
-            if (response.Headers.Location != null)
-                Post(() => Navigate(new Uri(url, response.Headers.Location).ToString()));
-            else
-                Post(() => Show(document));
+            Post(() => Show(document));
         }
 
         /// <summary>The page's text, its fields, buttons and links as views, then its inline scripts.</summary>
