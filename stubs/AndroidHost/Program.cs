@@ -53,8 +53,11 @@ namespace AndroidHost
     /// </summary>
     public sealed class Program : IActivityHost
     {
-        /// <summary>The screen counts as settled once it has stayed the same, with the app idle, for this long.</summary>
-        private static readonly TimeSpan QuietPeriod = TimeSpan.FromSeconds(1);
+        /// <summary>
+        /// The screen counts as settled once it has stayed the same, with the app idle, for this long:
+        /// longer than the short delays the app awaits (the briefing's second of typing), which the host cannot see.
+        /// </summary>
+        private static readonly TimeSpan QuietPeriod = TimeSpan.FromSeconds(2);
 
         /// <summary>The longest wait for the screen to settle.</summary>
         private static readonly TimeSpan SettleLimit = TimeSpan.FromSeconds(30);
