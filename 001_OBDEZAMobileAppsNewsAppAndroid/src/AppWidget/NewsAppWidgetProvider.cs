@@ -220,17 +220,25 @@ namespace OBDEZA.MobileApps.NewsApp.Android.AppWidget
                         currentActivity?.Finish();
                     }
 
-                    // Errors inside this continuation are not seen by the surrounding catch,
-                    // because it only covers the synchronous part.
+                    // The surrounding catch only covers the synchronous part, so the continuation
+                    // catches its own errors and hides the spinner.
                     App.Initialize().ContinueWith(loadTask =>
                     {
-                        var navigationService = App.Container.Resolve<NavigationService>();
-                        navigationService.OpenedExternally = true;
-                        PagerController.NavigateToArticleDetailPager(position, articles);
-                        SetProgressBarVisibility(context, manager, widgetIds, ViewStates.Gone);
-                        // Rebinding afterwards restores the widget views, and it may refresh the
-                        // data if the throttle period has passed.
-                        OnUpdate(context, manager, widgetIds);
+                        try
+                        {
+                            var navigationService = App.Container.Resolve<NavigationService>();
+                            navigationService.OpenedExternally = true;
+                            PagerController.NavigateToArticleDetailPager(position, articles);
+                            SetProgressBarVisibility(context, manager, widgetIds, ViewStates.Gone);
+                            // Rebinding afterwards restores the widget views, and it may refresh the
+                            // data if the throttle period has passed.
+                            OnUpdate(context, manager, widgetIds);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.Error($"An error occurred in NewsAppWidgetProvider: {ex.Message}", ex);
+                            SetProgressBarVisibility(context, manager, widgetIds, ViewStates.Gone);
+                        }
                     });
                 }
                 catch (Exception ex)
@@ -253,7 +261,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.AppWidget
                 for (int i = 0; i < appWidgetIds.Length; i++)
                 {
                     views.SetViewVisibility(Resource.Id.progressBar, visibility);
-                    appWidgetManager.UpdateAppWidget(appWidgetIds[i], views);
+                    appWidgetManager.PartiallyUpdateAppWidget(appWidgetIds[i], views);
                 }
             }
         }

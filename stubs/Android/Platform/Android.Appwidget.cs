@@ -30,6 +30,15 @@ namespace Android.Appwidget
 
         public void UpdateAppWidget(int appWidgetId, RemoteViews views) => Views[appWidgetId] = views;
 
+        /// <summary>Applies what <paramref name="views"/> sets to the views the widget holds; a widget with none keeps none.</summary>
+        public void PartiallyUpdateAppWidget(int appWidgetId, RemoteViews views)
+        {
+            if (!Views.TryGetValue(appWidgetId, out var current))
+                return;
+            foreach (var text in views.Texts)
+                current.Texts[text.Key] = text.Value;
+        }
+
         public void NotifyAppWidgetViewDataChanged(int[] appWidgetIds, int viewId)
         {
         }
