@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Android.Webkit;
 using Java.Interop;
 using Java.Lang;
@@ -26,8 +27,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 
 			// Text that does not parse becomes 0; the value is truncated to int, so "12.7" scrolls
 			// to 12.
-			float.TryParse(x.ToString(), out var targetX);
-			float.TryParse(y.ToString(), out var targetY);
+			float.TryParse(x.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var targetX);
+			float.TryParse(y.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var targetY);
 
 			HandleScrollTo?.Invoke(this, new BrooklynBridgeHandleScrollEventArgs()
 			{
