@@ -120,8 +120,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
             {
                 menuViewLayoutParams.Gravity = (int)GravityFlags.Left;
                 trendingViewLayoutParams.Gravity = (int)GravityFlags.Right;
-                LeftButton.SetImageDrawable(ContextCompat.GetDrawable(this, Resource.Drawable.icon_nieuws24_header_trending));
-                RightButton.SetImageDrawable(ContextCompat.GetDrawable(this, Resource.Drawable.icon_nieuws24_header_menu));
+                LeftButton.SetImageDrawable(ContextCompat.GetDrawable(this, Resource.Drawable.icon_nieuws24_header_menu));
+                RightButton.SetImageDrawable(ContextCompat.GetDrawable(this, Resource.Drawable.icon_nieuws24_header_trending));
             }
 
             // this is fix for TALDAVEX menu image which is wider then display
