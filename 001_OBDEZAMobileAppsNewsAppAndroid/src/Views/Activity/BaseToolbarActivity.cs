@@ -300,6 +300,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
         }
         private void RegisterEvents()
         {
+            this.Unsubscribe<RefreshViewEventArgs>(OnRefreshView);
             this.Subscribe<RefreshViewEventArgs>(OnRefreshView);
             switch (ToolbarType)
             {
