@@ -23,6 +23,7 @@ using OBDEZA.MobileApps.Services.Network;
 using OBDEZA.MobileApps.Utilities;
 using OBDEZA.MobileApps.Utilities.Helpers;
 using ExtendedWebView = OBDEZA.MobileApps.Components.Android.Views.ExtendedWebView;
+using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
 {
@@ -216,10 +217,15 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
         }
 
         /// <summary>
-        /// Back is ignored, so the page closes only through confirm or cancel.
+        /// Back is ignored while the page is shown, so it closes only through confirm or cancel;
+        /// when offline, back cancels.
         /// </summary>
         public override void OnBackPressed()
         {
+            if (_webview != null && _webview.Visibility == ViewStates.Gone)
+            {
+                CloseMeteringView(this, EventArgs.Empty);
+            }
         }
 
         protected override void Dispose(bool disposing)
