@@ -245,7 +245,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
             });
 
             TrackView();
-            OnDataLoaded();
+            _dispatcher.BeginInvoke(() => OnDataLoaded());
         }
 
         private void OnDataLoaded()
