@@ -30,6 +30,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         private readonly List<ArticleOverviewItemViewModel> _articles;
         private readonly List<TagViewModel> _tags;
         private readonly List<TagViewModel> _filledTags;
+        private SearchResultTagsViewHolder _filledTagsHolder;
         private readonly List<ViewType> _viewTypes;
         private readonly ArticleDetailPagerController _articleDetailPagerController;
         private readonly IViewTracker _overviewViewTracker;
@@ -222,10 +223,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
             }
             else if(holder is SearchResultTagsViewHolder tagsViewHolder)
             {
-                // The tags row is refilled only when the tag list has changed since the last bind.
+                // The tags row is refilled only when the holder or the tag list has changed since the last bind.
                 // This avoids rebuilding the tag views every time the row scrolls back into view.
-                if (!_filledTags.SequenceEqual(_tags))
+                if (tagsViewHolder != _filledTagsHolder || !_filledTags.SequenceEqual(_tags))
                 {
+                    _filledTagsHolder = tagsViewHolder;
                     _filledTags.Clear();
                     _filledTags.AddRange(_tags);
                     tagsViewHolder.SetData(_tags);
