@@ -49,7 +49,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
             if (holder is BriefingItemViewHolder briefingHolder)
             {
                 // The next queued item is only released when this item's typing animation
-                // finishes. An item without the indicator never triggers that release.
+                // finishes. An item without the indicator releases the next one when it is added.
                 if (_displayItems[position].ShouldShowTypingIndicator)
                 {
                     briefingHolder.AnimationFinished += HandleAnimationFinished;
@@ -104,6 +104,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
             // Set before adding, so items that arrive during the display are queued.
             _delayNextItem = true;
             AddDisplayItem(item);
+            if (!item.ShouldShowTypingIndicator)
+                ReleaseNextItem();
         }
 
         #endregion
@@ -126,12 +128,19 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
             // Cleanup this event
             ((BriefingItemViewHolder)sender).AnimationFinished -= HandleAnimationFinished;
 
+            ReleaseNextItem();
+        }
+
+        private void ReleaseNextItem()
+        {
             BriefingItemDisplayedEventArgs args;
+            BriefingItemViewModel next = null;
             // When animation is done, check if there is a queue and if so, display it. If not, allow next
             // message and send final message to indicate all messages have been displayed.
             if (_itemQueue.Count > 0)
             {
-                AddDisplayItem(_itemQueue.Dequeue());
+                next = _itemQueue.Dequeue();
+                AddDisplayItem(next);
                 args = new BriefingItemDisplayedEventArgs(false);
             } else
             {    // No queue anymore, all messages displayed
@@ -141,6 +150,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                 args = new BriefingItemDisplayedEventArgs(true);
             }
             ItemDisplayed?.Invoke(this, args);
+            // An item without the typing indicator has no animation to wait for.
+            if (next != null && !next.ShouldShowTypingIndicator)
+                ReleaseNextItem();
         }
         #endregion
 
