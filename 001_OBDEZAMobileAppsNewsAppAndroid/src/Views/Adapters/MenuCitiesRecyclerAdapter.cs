@@ -61,6 +61,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                 {
                     SelectSingleItem(viewHolder);
                 }
+                else
+                {
+                    viewHolder.ItemView.Selected = false;
+                }
             }
         }
 
