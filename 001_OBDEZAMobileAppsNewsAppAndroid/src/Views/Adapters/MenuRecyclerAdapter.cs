@@ -86,15 +86,20 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
             menuViewHolder.MenuItem = _menuItems[position];
 
-            // A rebound selected row re-applies its visual state; with no selection, the
-            // previously marked holder is cleared so a recycled view does not stay highlighted.
+            // A rebound selected row re-applies its visual state; every other row is drawn
+            // unselected, so a recycled view does not stay highlighted.
             if (position == _selectedPosition)
             {
                 SelectSingleItem(menuViewHolder);
             }
-            else if (_selectedPosition == NothingSelected)
+            else
             {
-                DeselectSingleItem();
+                if (_selectedPosition == NothingSelected)
+                {
+                    DeselectSingleItem();
+                }
+
+                menuViewHolder.SetVisualSelectedState(false);
             }
         }
 
