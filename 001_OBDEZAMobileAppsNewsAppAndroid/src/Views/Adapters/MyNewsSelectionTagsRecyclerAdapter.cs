@@ -295,7 +295,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                 // The subjects title gets its text when it is created, so only the suggestions
                 // title is set here, from the overview name.
                 case TagTitleViewHolder when !_searchMode && NonSearchingViewType(position) != MyNewsViewType.MySubjects:
-                    ((TagTitleViewHolder)holder).Title = _tagOverview.Name;
+                    ((TagTitleViewHolder)holder).Title = _tagOverview?.Name;
                     break;
                 
                 case TagViewHolder:
