@@ -192,6 +192,8 @@ namespace AndroidX.RecyclerView.Widget
 
             public void NotifyItemRangeChanged(int positionStart, int itemCount) => Changed();
 
+            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Changed();
+
             private void Changed()
             {
                 foreach (var recyclerView in RecyclerViews.ToArray())

@@ -824,7 +824,13 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                 _cellTypes.InsertRange(i, cellTypes);
                 _cellData.InsertRange(i, cellData);
 
-                _dispatcher.Invoke(() => NotifyItemRangeChanged(i, i + cellTypes.Count));
+                var position = i;
+                var insertedCount = cellTypes.Count;
+                _dispatcher.Invoke(() =>
+                {
+                    NotifyItemRemoved(position);
+                    NotifyItemRangeInserted(position, insertedCount);
+                });
             }
         }
 
@@ -1197,23 +1203,24 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         /// <summary>
         /// Removes every row of the widget's section and puts the rebuilt rows back where the
         /// section's first row was. sectionIndex is taken before removal, so it still points at
-        /// that first row after earlier sections are untouched. The section needs at least one
-        /// existing row to give a position. The lists are edited in place, because cellTypes and
+        /// that first row after earlier sections are untouched. A section with no existing rows is
+        /// placed before the first row of a later section, or before the closing footer. The
+        /// edition header and footers are never part of a section. The lists are edited in place, because cellTypes and
         /// _cellTypes are the same object. The reassignment at the end changes nothing.
         /// </summary>
         private void ReplaceSectionWithArticles(WidgetViewModel widget, WidgetViewModel newData)
         {
             var section = _channelData.Widgets.IndexOf(widget);
 
-            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => ct.Section == section);
-            var sectionIndex = _cellTypes.IndexOf(sectionTypeCell);
+            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => IsWidgetRow(ct, section));
+            var sectionIndex = sectionTypeCell != null ? _cellTypes.IndexOf(sectionTypeCell) : FindInsertPosition(section);
 
             var cellTypes = _cellTypes;
             var cellData = _cellData;
 
             for (var i = 0; i < cellTypes.Count; i++)
             {
-                if (cellTypes[i].Section != section)
+                if (!IsWidgetRow(cellTypes[i], section))
                     continue;
 
                 cellTypes.RemoveAt(i);
@@ -1244,15 +1251,15 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         {
             var section = _channelData.Widgets.IndexOf(widget);
 
-            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => ct.Section == section);
-            var sectionIndex = _cellTypes.IndexOf(sectionTypeCell);
+            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => IsWidgetRow(ct, section));
+            var sectionIndex = sectionTypeCell != null ? _cellTypes.IndexOf(sectionTypeCell) : FindInsertPosition(section);
 
             var cellTypes = _cellTypes;
             var cellData = _cellData;
 
             for (var i = 0; i < cellTypes.Count; i++)
             {
-                if (cellTypes[i].Section != section)
+                if (!IsWidgetRow(cellTypes[i], section))
                     continue;
 
                 cellTypes.RemoveAt(i);
@@ -1293,15 +1300,15 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         {
             var section = _channelData.Widgets.IndexOf(widget);
 
-            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => ct.Section == section);
-            var sectionIndex = _cellTypes.IndexOf(sectionTypeCell);
+            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => IsWidgetRow(ct, section));
+            var sectionIndex = sectionTypeCell != null ? _cellTypes.IndexOf(sectionTypeCell) : FindInsertPosition(section);
 
             var cellTypes = _cellTypes;
             var cellData = _cellData;
 
             for (var i = 0; i < cellTypes.Count; i++)
             {
-                if (cellTypes[i].Section != section)
+                if (!IsWidgetRow(cellTypes[i], section))
                     continue;
 
                 cellTypes.RemoveAt(i);
@@ -1321,6 +1328,19 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
             _cellData = cellData;
 
             _dispatcher.Invoke(NotifyDataSetChanged);
+        }
+
+        private static bool IsWidgetRow(SectionTypeCellHelper cellType, int section)
+        {
+            return cellType.Section == section
+                && cellType.CellType != CellType.ArticleFooter
+                && cellType.CellType != CellType.EditionHeader;
+        }
+
+        private int FindInsertPosition(int section)
+        {
+            var index = _cellTypes.FindIndex(ct => ct.Section > section);
+            return index >= 0 ? index : _cellTypes.Count - 1;
         }
 
         /// <summary>
