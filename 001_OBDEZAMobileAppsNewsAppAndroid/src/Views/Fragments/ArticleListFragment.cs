@@ -42,6 +42,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         private readonly NavigationService _navigationService;
         private readonly IAdsService<View> _adsService;
         private bool _dataLoaded;
+        private bool _reloadOnResume;
         /// <summary>
         /// Arguments key holding the list address; callers must put a string under it before the
         /// fragment's view is created, since every load reads it from Arguments.
@@ -134,11 +135,19 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // OnCreateView already registered them before the first resume.
             UnregisterEvents();
             RegisterEvents();
+
+            // A first load still running at pause time may have completed unheard, so load again.
+            if (_reloadOnResume)
+            {
+                _reloadOnResume = false;
+                RefreshChannel();
+            }
         }
 
         public override void OnPause()
         {
             base.OnPause();
+            _reloadOnResume = !_dataLoaded;
             UnregisterEvents();
         }
         
