@@ -1663,7 +1663,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                     AppConstants.AdConstants.ArticleDetail.AdBelowArticle.AdSizes,
                     AppConstants.AdConstants.ArticleDetail.AdBelowArticle.CustomTemplateIds,
                     ArticleDetailController.Data?.DataLayer,
-                    AppConstants.AdConstants.ArticleDetail.AdBottomPage.Slot,
+                    AppConstants.AdConstants.ArticleDetail.AdBelowArticle.Slot,
                     true,
                     _tcs.Token).ConfigureAwait(false);
 
