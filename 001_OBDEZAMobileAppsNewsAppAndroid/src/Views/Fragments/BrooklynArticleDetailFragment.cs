@@ -389,10 +389,20 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             UnregisterRelatedViewSubscriptions();
 
             base.OnDestroyView();
-            // Cleared afterwards so the PlusReminderTextView property looks the view up again in
-            // the next inflated layout.
+            // Cleared afterwards so the view properties look their views up again in the next
+            // inflated layout.
             PlusReminderTextView?.Dispose();
             _plusReminderTextView = null;
+            _inlineWallWebView = null;
+            _adContainerBottomPage = null;
+            _relatedArticlesLinearLayout = null;
+            _tagContainerView = null;
+            _softPorousBanner = null;
+            _softPorousView = null;
+            _softPorousTopBanner = null;
+            // The next inflated view has an empty web view, so OnResume must render the article
+            // again.
+            _articleLoaded = false;
         }
 
         public override void OnActivityResult(int requestCode, int resultCode, Intent data)
@@ -691,6 +701,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 _socialShareView.ArticleUrl = CurrentArticle.ArticleWebUri;
                 _socialShareView.ArticleTitle = CurrentArticle.Title;
 
+                FetchAndStyleSalesEntry();
+
                 // A new render may need a new inline wall, so the guard is cleared before
                 // RenderPorousViews calls SetupInlineWall.
                 _loadedInline = false;
@@ -925,8 +937,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         #region Paywall
 
         /// <summary>
-        /// Runs in OnCreateView; before the article is parsed into _articleDetailViewModel
-        /// GetSalesEntry returns an empty text.
+        /// Runs in OnCreateView and again when the article renders; before the article is parsed
+        /// into _articleDetailViewModel GetSalesEntry returns an empty text.
         /// </summary>
         private void FetchAndStyleSalesEntry()
         {
