@@ -167,6 +167,8 @@ namespace AndroidX.LocalBroadcastManager.Content
 
         public void RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => _receivers.Add((receiver, filter));
 
+        public void UnregisterReceiver(BroadcastReceiver receiver) => _receivers.RemoveAll(r => r.Receiver == receiver);
+
         public bool SendBroadcast(Intent intent)
         {
             var delivered = false;

@@ -143,17 +143,24 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             _recyclerView.SetAdapter(Adapter);
             _recyclerView.SetLayoutManager(_layoutManager);
 
+            if (_receiver != null)
+            {
+                LocalBroadcastManager.GetInstance(Context).UnregisterReceiver(_receiver);
+            }
+
             _receiver = new ExtendedBroadcastReceiver();
             // Registered once per view creation; the handler itself is attached only between
             // OnResume and OnPause.
             LocalBroadcastManager.GetInstance(Context).RegisterReceiver(_receiver, new IntentFilter("com.valnerio.channel.scrollToTop"));
 
+            _channelOverviewController.DataLoaded -= DataLoaded;
             _channelOverviewController.DataLoaded += DataLoaded;
             // Subscribed before LoadData so an immediate completion still reaches DataLoaded.
             _channelOverviewController.LoadData(CurrentSectionId.ToString());
 
             // Refresh requests published elsewhere reload this channel, even while it is not
             // resumed, until OnDestroy unsubscribes.
+            this.Unsubscribe<RefreshChannelEventArgs>(RefreshChannel);
             this.Subscribe<RefreshChannelEventArgs>(RefreshChannel);
 
             return _pullToRefreshView;
@@ -195,6 +202,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // not held after destruction.
             _channelOverviewController.DataLoaded -= DataLoaded;
             this.Unsubscribe<RefreshChannelEventArgs>(RefreshChannel);
+            if (_receiver != null)
+            {
+                LocalBroadcastManager.GetInstance(Context).UnregisterReceiver(_receiver);
+                _receiver = null;
+            }
             _adsService.Clear();
             _recyclerView?.Dispose();
             _recyclerView = null;
