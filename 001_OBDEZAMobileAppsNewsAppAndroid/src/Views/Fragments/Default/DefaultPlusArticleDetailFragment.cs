@@ -296,8 +296,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Default
             {
               return;
             }
-            ShowLoginModal(url);
-            _loginModalShownBefore = true;
+            _dispatcher.BeginInvoke(() =>
+            {
+              ShowLoginModal(url);
+              _loginModalShownBefore = true;
+            });
           }
           break;
       }
