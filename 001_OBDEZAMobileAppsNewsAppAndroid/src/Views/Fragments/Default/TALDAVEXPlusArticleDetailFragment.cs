@@ -21,6 +21,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments.Default
         public override global::Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             InflatedView = inflater.Inflate(Resource.Layout.fragment_taldavex_plus_articledetail, container, false);
+            _articleBodyWebViewPreviewOverlay = null;
             // The using only disposes the managed wrapper of the gradient view; the view stays in
             // the layout.
             using (global::Android.Views.View articleHeaderPlusGradient = InflatedView.FindViewById<global::Android.Views.View>(Resource.Id.article_header_plus_backgrond))
