@@ -136,6 +136,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 
         private void ResetViewState()
         {
+            _searchMode = false;
             _myNewsSelectionTagsRecyclerAdapter?.ClearSearchText();
             // Cancels a pending search so its late result cannot switch the page back to
             // suggestions.
