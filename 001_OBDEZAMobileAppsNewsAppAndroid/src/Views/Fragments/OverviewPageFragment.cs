@@ -141,6 +141,17 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 return null;
 
             _rootView = rootView;
+            _linearLayoutContent = null;
+            _linearLayoutHeader = null;
+            _pullToRefreshView = null;
+            _recyclerView = null;
+            _loadingBackgroundView = null;
+            _textViewHeaderLabel = null;
+            _textViewSavePersonalisedTheme = null;
+            _savePersonalisedThemeIcon = null;
+            _linearLayoutSavePersonalisedTheme = null;
+            _relativeLayoutCta = null;
+            _brandLogo = null;
 
             PullToRefreshView.SetBackgroundColor(_pageOverviewConfiguration.BackgroundColor.ToPlatformColor());
             _layoutManager = new DisableScrollLinearLayoutManager(Activity);
