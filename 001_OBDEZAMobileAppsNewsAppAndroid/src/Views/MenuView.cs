@@ -606,6 +606,28 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
                 LoginView.Click += LoginItemClicked;
             }
 
+            if (SectionAdapter != null)
+            {
+                SectionAdapter.ItemClicked -= SectionItemClicked;
+                SectionAdapter.ItemClicked += SectionItemClicked;
+                SectionAdapter.ItemDoubleClicked -= SectionItemDoubleClicked;
+                SectionAdapter.ItemDoubleClicked += SectionItemDoubleClicked;
+            }
+            if (_bottomMenuAdapter != null)
+            {
+                _bottomMenuAdapter.ItemClicked -= SectionItemClicked;
+                _bottomMenuAdapter.ItemClicked += SectionItemClicked;
+                _bottomMenuAdapter.ItemDoubleClicked -= SectionItemClicked;
+                _bottomMenuAdapter.ItemDoubleClicked += SectionItemClicked;
+            }
+            if (_subMenuAdapter != null)
+            {
+                _subMenuAdapter.ItemClicked -= SubSectionItemClicked;
+                _subMenuAdapter.ItemClicked += SubSectionItemClicked;
+                _subMenuAdapter.ItemDoubleClicked -= SubSectionItemClicked;
+                _subMenuAdapter.ItemDoubleClicked += SubSectionItemClicked;
+            }
+
             if (_menuConfiguration.ShowSocialButtons)
             {
                 TwitterImageView.Click += OpenTwitter;
