@@ -132,9 +132,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
 
         public void SetReadLaterIcon(bool saved)
         {
-            // This uses the field, not the lazy property. Before the icon's first lookup (on
-            // attach or SetReadLaterEnabled), the call does nothing.
-            _imageViewSocialReadLater?.SetImageResource(saved ? Resource.Drawable.icon_social_external_save_for_later_on : Resource.Drawable.icon_social_external_save_for_later_off);
+            // This uses the lazy property, so the icon is looked up here if it has not been yet.
+            ImageViewSocialReadLater?.SetImageResource(saved ? Resource.Drawable.icon_social_external_save_for_later_on : Resource.Drawable.icon_social_external_save_for_later_off);
         }
 
         public void SetReadLaterEnabled(bool enabled)
