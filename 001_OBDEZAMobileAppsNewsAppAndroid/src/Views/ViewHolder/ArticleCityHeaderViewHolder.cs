@@ -73,6 +73,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
             // culture.
             if (!_citiesViewConfig.ShowCustomCityTabName || _cityViewModel.Name.ToLower() == Mechelen)
                 _cityTv.Text =_cityViewModel.Name.ToUpper();
+            else
+                _cityTv.Text = _cityViewModel.Name;
             // A blank BaseColorHex falls back to the configured background colour.
             var headerColor = !string.IsNullOrWhiteSpace(_cityViewModel.BaseColorHex)
                 ? ColorConverter.ARGBFromHex(_cityViewModel.BaseColorHex).ToPlatformColor()
