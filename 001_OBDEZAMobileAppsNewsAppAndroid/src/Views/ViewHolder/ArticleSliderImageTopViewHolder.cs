@@ -122,8 +122,13 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
 		{
 			var widgetViewModel = (ArticleListWidgetViewModel) data;
 
-			// On the first bind no adapter exists yet, so the widget type and tracking info are
-			// not applied until the next SetData.
+			// The adapter is created on the first bind so the widget type and tracking info are
+			// applied from the start.
+			if (SliderAdapter == null)
+			{
+				_articlesRecycler.SetAdapter(new ArticleSliderImageTopRecyclerAdapter(_articleDetailPagerController, _eventTracker, _dataLayerFactory, _podcastPlayerService));
+			}
+
 			if (SliderAdapter != null)
 			{
 				switch ((object)widgetViewModel)
