@@ -154,6 +154,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
             // Set again on every bind because recycled holders may have been hidden by an earlier
             // article.
             ImageView.Visibility = ViewStates.Visible;
+            if (_frameLayoutListItemImageContainer != null)
+            {
+                _frameLayoutListItemImageContainer.Visibility = ViewStates.Visible;
+            }
 
             Image.SetImage(Article.Image, Article.OverlayType, Article.LinkedImagesCount, CdnImageHelper.Thumb);
         }
