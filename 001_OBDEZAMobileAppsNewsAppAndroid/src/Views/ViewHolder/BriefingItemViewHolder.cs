@@ -47,6 +47,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
         private WeakReference<RequestManager> _requestManagerGlide;
 
         private bool _disposed = false;
+
+        private int _revealVersion;
         #endregion
 
         #region Events
@@ -117,8 +119,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
 
             // Add artificial typing wait if needed
             var handler = new Handler(Looper.MainLooper);
+            var version = ++_revealVersion;
             var runnable = new Action(() =>
             {
+                if (_disposed || version != _revealVersion)
+                    return;
+
                 _typingIndicator.Visibility = ViewStates.Gone;
 
                 // Text
