@@ -48,6 +48,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
 			// Any data other than an HtmlWidgetViewModel throws on the next line.
 			var widgetViewModel = data as HtmlWidgetViewModel;
 
+			if (_recyclerView.TryGetTarget(out var recycler))
+			{
+				recycler.ViewTreeObserver.GlobalLayout -= AdjustLayoutParameters;
+			}
+
 			// Sort of hard coded code to all us scale the height to the width - this is because we can't scale it in xml.
 			if (widgetViewModel!.HeightUnit == WidgetHeightUnit.Fill)
 			{
