@@ -64,7 +64,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder.Menu
             base.SetVisualSelectedState(selected);
 
             // The background is set after the base call, which returns early for a disposed view,
-            // but this line still runs.
+            // so the same check is made here.
+            if (ItemView.IsDisposedOrNull())
+            {
+                return;
+            }
+
             ItemView.SetBackgroundColor(selected ? MenuConfiguration.SelectedBackgroundColor.ToPlatformColor() : MenuConfiguration.BackgroundColor.ToPlatformColor());
         }
     }
