@@ -66,6 +66,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
         public void SetData(object data)
         {
             var messagentRendererWidgetViewModel = data as MessagentContentRendererWidgetViewModel;
+            if (_recycler.TryGetTarget(out var boundRecycler))
+            {
+                boundRecycler.ViewTreeObserver.GlobalLayout -= AdjustLayoutParams;
+            }
             // The order of checks sets which height wins: fill-parent first, then ratio, then
             // fixed height. If none of them apply, the current layout parameters stay.
             if (messagentRendererWidgetViewModel != null && messagentRendererWidgetViewModel.HeightUnit == WidgetHeightUnit.FillParent)
@@ -74,7 +78,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
                 {
                     AdjustLayoutParams();
                     // The size is applied at once and again after each global layout, so the cell
-                    // follows recycler size changes. The listener is removed in Dispose.
+                    // follows recycler size changes. The listener is removed at the next SetData
+                    // and in Dispose.
                     recycler.ViewTreeObserver.GlobalLayout += AdjustLayoutParams;
                 }
             }
