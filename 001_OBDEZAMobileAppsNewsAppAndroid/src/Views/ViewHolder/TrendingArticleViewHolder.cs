@@ -156,10 +156,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
         {
             if (!string.IsNullOrWhiteSpace(Article.Label) && TrendingConfiguration.ShowTeaserLabel)
             {
-                // The label is offset by the spacers on plus articles, but the span starts at 0
-                // and counts only one extra character, so it ends one character early: for label
-                // "News" it covers indexes 0 to 4 of "  NEWS ...".
-                var labelLength = isPlusArticle ? Article.Label.Length + 1 : Article.Label.Length;
+                // The label is offset by the two spacers on plus articles and the span starts at 0,
+                // so it counts both spacers: for label "News" it covers indexes 0 to 5 of
+                // "  NEWS ...".
+                var labelLength = isPlusArticle ? Article.Label.Length + 2 : Article.Label.Length;
 
                 // Without an article label colour the label takes the title colour, so it does not
                 // stand out.
