@@ -80,6 +80,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.DRALEVAN
                 return;
             }
 
+            ArticleTile.Visibility = global::Android.Views.ViewStates.Visible;
+
             // Slider tiles allow more lines than list tiles (3, 3, 6 versus 1, 3, 4), matching
             // their larger area.
             TextTeaser.ResetViewData(Article, ArticleListItemViewStyle.Default, PlacedInSlider ? new ArticleListItemViewLineSettings(3, 3, 6) : new ArticleListItemViewLineSettings(1, 3, 4), 0, true, false);
