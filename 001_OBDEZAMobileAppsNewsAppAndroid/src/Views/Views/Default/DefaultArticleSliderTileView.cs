@@ -96,6 +96,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
                 return;
             }
 
+            Visibility = ViewStates.Visible;
+
             // The date counts as hidden when disabled or when the article has no date string.
             var hideDate = !ShowDate || String.IsNullOrEmpty(Article.ArticleDateTime);
             int maxLineCount;
