@@ -166,13 +166,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views
 
                     if (_displayMetrics != null)
                     {
-                        _displayMetrics.Dispose();
                         _displayMetrics = null;
                     }
 
                     if (_bitmapConfig != null)
                     {
-                        _bitmapConfig.Dispose();
                         _bitmapConfig = null;
                     }
 
