@@ -120,7 +120,6 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views
 
                     if (_bitmapConfig != null)
                     {
-                        _bitmapConfig.Dispose();
                         _bitmapConfig = null;
                     }
 
