@@ -98,7 +98,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.RENVOLIN
                 _subtitle.Visibility = ViewStates.Gone;
                 _textContainer.SetMaxLines(maxLineSettings.MaxTitleLines);
                 _textContainer.Text = _pageConfig.FullImageTitleAllCaps 
-                    ? article.Title.ToUpper() 
+                    ? article.Title?.ToUpper() 
                     : article.Title;
                 _textContainer.SetTextColor(_pageConfig.FullImageItemTitleColor.ToPlatformColor());
                 _textContainer.TextSize = _pageConfig.FullImageItemTitleFont.Size;
