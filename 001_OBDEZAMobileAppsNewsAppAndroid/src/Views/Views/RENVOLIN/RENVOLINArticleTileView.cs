@@ -84,6 +84,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.RENVOLIN
                 return;
             }
 
+            ArticleTile.Visibility = ViewStates.Visible;
             // The date is always hidden here. The slider gets more lines than the overview.
             TextTeaser.ResetViewData(Article, ArticleListItemViewStyle.Default, 
                 PlacedInSlider 
