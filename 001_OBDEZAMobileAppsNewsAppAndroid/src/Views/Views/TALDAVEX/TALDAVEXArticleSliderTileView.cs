@@ -69,6 +69,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.TALDAVEX
                 return;
             }
 
+            Visibility = ViewStates.Visible;
+
             // The date is hidden when the caller turns it off or the article has none, for example
             // ShowDate true with an empty ArticleDateTime.
             var hideDate = !ShowDate || string.IsNullOrEmpty(Article.ArticleDateTime);
