@@ -69,7 +69,7 @@ namespace OBDEZA.MobileApps.Components.Network
                 if (_reachable == null || reachable != _reachable)
                 {
                     _reachable = reachable;
-                    ReachabilityChanged(this, new OBDEZA.MobileApps.Services.ReachabilityChangedEventArgs()
+                    ReachabilityChanged?.Invoke(this, new OBDEZA.MobileApps.Services.ReachabilityChangedEventArgs()
                     {
                         RemoteIsReachable = reachable
                     });
