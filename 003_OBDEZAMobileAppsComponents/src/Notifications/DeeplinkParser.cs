@@ -65,10 +65,11 @@ namespace OBDEZA.MobileApps.Components.Notifications
                 return new DeeplinkParseResult(string.Empty, DeeplinkType.Unknown);
             }
 
-            // Skips the key plus one separator, counted from the start of the string rather than
-            // from where the key was found. "news/article/123" gives 13 and value "123". An exact
+            // Skips the key plus one separator, counted from where the key was found.
+            // "news/article/123" gives 13 and value "123". An exact
             // "news/article" is capped at 12 and gives an empty value.
-            var mappingLength = Math.Min(mapping.Key.Length + 1, deeplinkWithoutProtocol.Length);
+            var keyIndex = deeplinkWithoutProtocol.IndexOf(mapping.Key, StringComparison.Ordinal);
+            var mappingLength = Math.Min(keyIndex + mapping.Key.Length + 1, deeplinkWithoutProtocol.Length);
 
             var deeplinkValueWithoutKey = deeplinkWithoutProtocol.Substring(mappingLength);
             return new DeeplinkParseResult(deeplinkValueWithoutKey, mapping.Value);
