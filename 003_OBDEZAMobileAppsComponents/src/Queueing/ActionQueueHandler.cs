@@ -36,18 +36,18 @@ namespace OBDEZA.MobileApps.Components.Queueing
         /// </summary>
         public async void ExecuteNext()
         {
-            if (!Actions.Any()) return;
-
-            var taskToExecute = Actions.First();
-
-            // BeginInvoke only posts the action to the UI thread, so the entry is removed once it
-            // is dispatched, not once it completes.
-            await Task.Run(() => _dispatcher.BeginInvoke(taskToExecute.Value));
-
+            KeyValuePair<string, Action> taskToExecute;
             lock (_locker)
             {
+                if (!Actions.Any()) return;
+
+                taskToExecute = Actions.First();
                 Actions.Remove(taskToExecute.Key);
             }
+
+            // BeginInvoke only posts the action to the UI thread, so the entry is removed when it
+            // is taken for dispatch, not once it completes.
+            await Task.Run(() => _dispatcher.BeginInvoke(taskToExecute.Value));
 
             ExecuteNext();
         }
