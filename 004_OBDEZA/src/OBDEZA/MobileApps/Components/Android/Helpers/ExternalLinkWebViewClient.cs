@@ -23,8 +23,15 @@ namespace OBDEZA.MobileApps.Components.Android.Helpers
             if (url.Contains("navigation=external"))
             {
                 var intent = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(url));
-                // No activity may be able to handle the URL, in which case StartActivity throws.
-                view.Context.StartActivity(intent);
+                // No activity may be able to handle the URL, in which case StartActivity throws
+                // and the link is ignored.
+                try
+                {
+                    view.Context.StartActivity(intent);
+                }
+                catch (ActivityNotFoundException)
+                {
+                }
                 return true;
             }
             return false;
