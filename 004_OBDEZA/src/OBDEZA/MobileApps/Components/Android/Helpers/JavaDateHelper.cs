@@ -9,7 +9,7 @@ namespace OBDEZA.MobileApps.Components.Android.Helpers
         {
             // Milliseconds since the Unix epoch; fractions of a millisecond are truncated by the
             // cast to long.
-            return new Date((long)date.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds);
+            return new Date((long)(date.Kind == DateTimeKind.Local ? date.ToUniversalTime() : date).Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds);
         }
     }
 }
