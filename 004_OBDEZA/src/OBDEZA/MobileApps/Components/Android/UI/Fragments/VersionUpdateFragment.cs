@@ -70,21 +70,24 @@ namespace OBDEZA.MobileApps.Components.Android.UI.Fragments
             _postponeBtn = view.FindViewById<TextView>(Resource.Id.postponeBtn);
             _updateBtn = view.FindViewById<TextView>(Resource.Id.updateBtn);
 
-            _updateMessageTv.Typeface = _textFont.Typeface;
-            _updateMessageTv.TextSize = _textFont.Size;
-            _updateMessageTv.SetTextColor(Color.Black);
+            if (_textFont != null)
+            {
+                _updateMessageTv.Typeface = _textFont.Typeface;
+                _updateMessageTv.TextSize = _textFont.Size;
+                _updateMessageTv.SetTextColor(Color.Black);
 
-            _motivationTv.Typeface = _textFont.Typeface;
-            _motivationTv.TextSize = _textFont.Size;
-            _motivationTv.SetTextColor(Color.Black);
+                _motivationTv.Typeface = _textFont.Typeface;
+                _motivationTv.TextSize = _textFont.Size;
+                _motivationTv.SetTextColor(Color.Black);
 
-            _postponeBtn.Typeface = _textFont.Typeface;
-            _postponeBtn.TextSize = _textFont.Size;
-            _postponeBtn.SetTextColor(_textColor);
+                _postponeBtn.Typeface = _textFont.Typeface;
+                _postponeBtn.TextSize = _textFont.Size;
+                _postponeBtn.SetTextColor(_textColor);
 
-            _updateBtn.Typeface = _textFont.Typeface;
-            _updateBtn.TextSize = _textFont.Size;
-            _updateBtn.SetTextColor(_textColor);
+                _updateBtn.Typeface = _textFont.Typeface;
+                _updateBtn.TextSize = _textFont.Size;
+                _updateBtn.SetTextColor(_textColor);
+            }
 
             _updateContainter.SetBackgroundColor(Color.White);
 
