@@ -84,7 +84,7 @@ namespace OBDEZA.MobileApps.Components.Android.Views
 
         public override bool OnTouchEvent(MotionEvent e)
         {
-            if (_cancelButtonVisible && e.Action == MotionEventActions.Up && CancelButtonHit(e.RawX))
+            if (_cancelButtonVisible && e.Action == MotionEventActions.Up && CancelButtonHit(e.GetX()))
             {
                 // Clearing the text fires OnTextChanged, which hides the cancel button again.
                 Text = string.Empty;
@@ -115,9 +115,9 @@ namespace OBDEZA.MobileApps.Components.Android.Views
 
         private bool CancelButtonHit(float x)
         {
-            // RawX is in screen coordinates while Right is relative to the parent, so this matches
-            // only when the parent starts at the screen's left edge.
-            return x >= Right - GetCompoundDrawables()[_drawableRight].Bounds.Width();
+            // The x position and Width are both relative to this view, so this matches wherever
+            // the view sits on screen.
+            return x >= Width - GetCompoundDrawables()[_drawableRight].Bounds.Width();
         }
     }
 }
