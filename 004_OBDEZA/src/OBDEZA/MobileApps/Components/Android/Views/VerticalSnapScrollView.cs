@@ -97,7 +97,7 @@ namespace OBDEZA.MobileApps.Components.Android.Views
         private float CalculateEdgePosition(bool isSlidingDown)
         {
             // This is a fractional page index, e.g. ScrollY 900 with 400 px pages gives 2.25. The
-            // thresholds below compare this whole value, not just its fractional part.
+            // thresholds below compare only its fractional part, e.g. 0.25.
             var currentPage = (float)ScrollY / (float)PageHeight;
             int currentPagePosition = (int)currentPage;
 
@@ -105,7 +105,7 @@ namespace OBDEZA.MobileApps.Components.Android.Views
 
             if (isSlidingDown)
             {
-                if (currentPage < TresholdSwipeTop)
+                if (currentPage - currentPagePosition < TresholdSwipeTop)
                 {
                     edgePosition = CalculateResetPageMove(currentPagePosition);
                 }
@@ -116,7 +116,7 @@ namespace OBDEZA.MobileApps.Components.Android.Views
             }
             else
             {
-                if (currentPage > TresholdSwipeBottom)
+                if (currentPage - currentPagePosition > TresholdSwipeBottom)
                 {
                     edgePosition = CalculatePageMove(currentPagePosition);
                 }
