@@ -79,10 +79,9 @@ namespace OBDEZA.MobileApps.Components.Android.Integrations.PushNotifications
         public void Initialize(Context applicationContext)
         {
             _applicationContext = applicationContext;
-            // Adding the event here copies its current handler list, so handlers attached to
-            // OnPushTokenReceived after Initialize are never forwarded, and nothing is forwarded
-            // if none were attached yet.
-            _registeredCallback.PushTokenReceived += OnPushTokenReceived;
+            // The handler list of OnPushTokenReceived is read when a token arrives, so handlers
+            // attached after Initialize are forwarded as well.
+            _registeredCallback.PushTokenReceived += (sender, args) => OnPushTokenReceived?.Invoke(sender, args);
 
             // One try covers every step, so an exception in an early step skips all later ones,
             // including the open-count tag.
