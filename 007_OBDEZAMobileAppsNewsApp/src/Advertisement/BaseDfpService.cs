@@ -94,7 +94,7 @@ namespace OBDEZA.MobileApps.NewsApp.Advertisement
         public Task<TAdView> GetAdView(IAdViewModel adViewModel, bool checkAdViewAttached = true, CancellationToken cancellationToken = default(CancellationToken))
         {
             if (adViewModel == null)
-                return null;
+                return Task.FromResult<TAdView>(null);
 
             return GetAdView(adViewModel.AdvertisementType,
                              adViewModel.AdUnitId,
