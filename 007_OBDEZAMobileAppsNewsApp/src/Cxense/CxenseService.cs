@@ -132,8 +132,14 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
         {
             try
             {
+                if (!_gdprUserContractService.CxenseApproved)
+                {
+                    _segments = null;
+                    return null;
+                }
+
                 // UpdateUserSegments sets _segments to null on failure, empty response or missing
-                // approval, so the cache branch covers all three.
+                // approval; the cache branch covers the first two.
                 await UpdateUserSegments().ConfigureAwait(false);
                 if (_segments != null)
                 {
@@ -242,6 +248,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
             {
                 if (!_gdprUserContractService.CxenseApproved)
                 {
+                    _segments = null;
                     return;
                 }
 
