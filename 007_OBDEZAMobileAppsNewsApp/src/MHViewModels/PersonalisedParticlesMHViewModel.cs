@@ -120,7 +120,7 @@ namespace OBDEZA.MobileApps.NewsApp.MHViewModels
 
 		private void QuickSearch(string text)
 		{
-			Search(text, true);
+			Search(text, false);
 		}
 
 		private void ExtendedSearch(string text)
