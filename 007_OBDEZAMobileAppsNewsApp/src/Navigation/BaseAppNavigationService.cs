@@ -61,11 +61,10 @@ public abstract class BaseAppNavigationService {
 			return false;
 		}
 
-		// Host.Contains already covers an exact match, so subdomains of a supported site also
-		// count as supported.
+		// A host counts as supported when it equals a supported site or is a subdomain of one.
 		foreach (var url in AppConfig.SupportedWebsiteUrls)
 		{
-			if (parsedUri.Host.Contains(url) || parsedUri.Host.Equals(url))
+			if (parsedUri.Host.Equals(url, StringComparison.OrdinalIgnoreCase) || parsedUri.Host.EndsWith("." + url, StringComparison.OrdinalIgnoreCase))
 			{
 				return true;
 			}
