@@ -92,7 +92,7 @@ namespace OBDEZA.MobileApps.NewsApp
 
 			// Adds every type whose full name ends in "Data" as itself and as each interface it
 			// implements, so those types need no registration of their own below.
-			builder.RegisterTypes().Where(t => t.FullName.EndsWith("Data"))
+			builder.RegisterAssemblyTypes(ThisAssembly).Where(t => t.FullName.EndsWith("Data"))
 				.AsSelf()
 				.AsImplementedInterfaces();
 
