@@ -53,12 +53,12 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
 
         protected override ArticleOverviewViewModel ToViewModel (ArticleOverview data)
         {
-            // Unlike the other overview controllers this does not check data or its articles for
-            // null.
+            // Unlike the other overview controllers this does not check data for null; missing
+            // articles give an empty list.
             var articleOverviewViewModel = new ArticleOverviewViewModel
             { 
                 PublishedWidgetDefinitionId = data.PublishedWidgetDefinitionId,
-                Articles = data.Articles.Select(_articleOverviewItemMapper.MapToViewModel).ToList(),
+                Articles = (data.Articles ?? Enumerable.Empty<ArticleOverviewItem>()).Select(_articleOverviewItemMapper.MapToViewModel).ToList(),
                 PagingBehavior = data.PagingBehavior,
                 LoadMoreUrl = data.LoadMoreUrl,
                 AvailableSelectors = data.AvailableSelectors
