@@ -68,7 +68,7 @@ namespace OBDEZA.MobileApps.NewsApp.Models.ViewModels
         {
             if (AdSizeType != other.AdSizeType)
             {
-                return 0;
+                return AdSizeType.CompareTo(other.AdSizeType);
             }
 
             // Ordered by area. For example, 300x250 (75000) sorts after 320x50 (16000).
