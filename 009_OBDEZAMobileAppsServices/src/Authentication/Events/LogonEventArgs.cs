@@ -11,19 +11,19 @@ namespace OBDEZA.MobileApps.Services.Authentication.Events
         public LogonEventArgs(string logonUrl)
         {
             var query = new Uri(logonUrl);
-            // The whole query is decoded before it is split, so encoded '&' or '=' inside a value
-            // also split it.
-            var queryString = HttpUtility.UrlDecode(query.Query).Substring(1);
+            // The query is split before each part is decoded, so encoded '&' or '=' inside a value
+            // stay in it.
+            var queryString = query.Query.Substring(1);
             var queryParams = queryString.Split('&');
 
             foreach (var param in queryParams)
             {
-                var paramValues = param.Split('=');
-                if (paramValues[0].Equals("cookies", StringComparison.InvariantCultureIgnoreCase))
+                var paramValues = param.Split(new[] { '=' }, 2);
+                if (HttpUtility.UrlDecode(paramValues[0]).Equals("cookies", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    // Only the text up to the next '=' is kept, and the last "cookies" parameter
+                    // The whole text after the first '=' is kept, and the last "cookies" parameter
                     // wins.
-                    CookieJson = paramValues[1];
+                    CookieJson = HttpUtility.UrlDecode(paramValues[1]);
                 }
             }
         }
