@@ -92,10 +92,11 @@ namespace OBDEZA.MobileApps.Services.Authentication.Rest
 
             
             // With no account id, the request is retried with only the session-jwt cookies. The
-            // retry needs more than one cookie, so it ends once a single cookie or none is left.
+            // retry needs more than one cookie and one to drop, so it ends once a single cookie,
+            // none, or only session-jwt cookies are left.
             // If the session-jwt cookie is the only cookie, it returns normally without an account
             // id.
-            if (string.IsNullOrWhiteSpace(user.AccountId) && cookies.Count> 1)
+            if (string.IsNullOrWhiteSpace(user.AccountId) && cookies.Count> 1 && cookies.Any(c => !c.Name.Contains("session-jwt")))
             {
                 Logger.Warning("$RestAuthenticationClient.AuthenticateWithCookies.NoAccountData", BuildErrorDictionary(cookies, phoneId, accountGuid));
                 // Name matching is by substring and case-sensitive here, unlike the
