@@ -174,9 +174,9 @@ namespace OBDEZA.MobileApps.Services.Configuration
                     _settingCallbacks[setting] = new List<Action>();
                 }
 
-                // The value is cast again when the callback runs; an incompatible type throws
-                // inside that task.
-                _settingCallbacks[setting].Add(() => callbackOnChange((T)_loadedSettings[setting]));
+                // The value is converted again when the callback runs, in the same way as the
+                // return value below.
+                _settingCallbacks[setting].Add(() => callbackOnChange(GetSetting<T>(setting)));
             }
 
             // Missing data gives default(T), e.g. 0 or false, with no log entry.
