@@ -122,9 +122,9 @@ namespace OBDEZA.MobileApps.Services.Network
             }
             catch (Exception exc)
             {
-                // The tracker is given the raw URL, while the request was started under the
-                // enriched URL. The two keys differ whenever Enrich adds parameters.
-                _requestTracker.RequestEnded(RequestResultState.Error, requestUrl);
+                // The tracker is given the enriched URL, the same key the request was started
+                // under.
+                _requestTracker.RequestEnded(RequestResultState.Error, sanitized);
                 Logger.Warning(exc, "GetAndReadResponse ", new Dictionary<string, object> { { "requestUrl", requestUrl }, { "ExceptionType", exc.GetType().ToString() } });
                 throw;
             }
