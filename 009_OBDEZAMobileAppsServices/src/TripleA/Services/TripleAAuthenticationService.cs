@@ -75,6 +75,7 @@ namespace OBDEZA.MobileApps.Services.TripleA.Services
 			if (await IsLoggedIn())
 			{
 				CurrentUser = null;
+				CurrentUserToken = null;
 				_authenticationCookieRepository.ClearWebViewCookies();
 
 				await _persistentCache.InvalidateCache();
