@@ -111,8 +111,8 @@ namespace AlraRen.Didomi.Android {
 		}
 
 		/// <summary>
-		/// The constructor stores the dismissal flag in a private field, and no member of this
-		/// class returns it.
+		/// The constructor stores the dismissal flag in a private field, which the P0 property
+		/// returns.
 		/// </summary>
 		public class PurposesDismissedEventArgs : global::System.EventArgs {
 
@@ -122,6 +122,10 @@ namespace AlraRen.Didomi.Android {
 			}
 
 			bool p0;
+
+			public bool P0 {
+				get { return p0; }
+			}
 		}
 
 		[global::Android.Runtime.Register ("mono/io/didomi/sdk/PurposesFragment_OnPurposesDismissedListenerImplementor")]
