@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Cybetor.Sdk.Internal.Communication {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.cybetor.sdk.internal.communication']/interface[@name='ResponseParser']"
-	[Register ("com/cybetor/sdk/internal/communication/IResponseParser", "", "Com.Cybetor.Sdk.Internal.Communication.IResponseParserInvoker")]
+	[Register ("com/cybetor/sdk/internal/communication/ResponseParser", "", "Com.Cybetor.Sdk.Internal.Communication.IResponseParserInvoker")]
 	public partial interface IResponseParser : IJavaObject, IDisposable {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.internal.communication']/interface[@name='ResponseParser']/method[@name='parse' and count(parameter)=1 and parameter[1][@type='java.net.HttpURLConnection']]"
