@@ -156,6 +156,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             PullToRefreshView.SetBackgroundColor(_pageOverviewConfiguration.BackgroundColor.ToPlatformColor());
             _layoutManager = new DisableScrollLinearLayoutManager(Activity);
             _adapter = new PageOverviewRecyclerAdapter(LifetimeScope, _pageOverviewConfiguration, ChildFragmentManager, Context);
+            if (_receiver != null)
+            {
+                LocalBroadcastManager.GetInstance(Context).UnregisterReceiver(_receiver);
+            }
+
             _receiver = new ExtendedBroadcastReceiver();
             // The receiver listens for the scroll-to-top broadcast. It only acts once
             // IntentReceived is attached in OnResume.
@@ -174,7 +179,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 BrandLogo.Visibility = ViewStates.Gone;
             }
 
+            _overviewPageContainerController.DataLoaded -= OnDataLoaded;
             _overviewPageContainerController.DataLoaded += OnDataLoaded;
+            this.Unsubscribe<RefreshChannelEventArgs>(RefreshChannel);
             this.Subscribe<RefreshChannelEventArgs>(RefreshChannel);
 
             // After recreation, the page parameter saved in OnSaveInstanceState is reloaded. On
@@ -246,6 +253,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 
             this.Unsubscribe<RefreshChannelEventArgs>(RefreshChannel);
             _overviewPageContainerController.DataLoaded -= OnDataLoaded;
+            if (_receiver != null)
+            {
+                LocalBroadcastManager.GetInstance(Context).UnregisterReceiver(_receiver);
+                _receiver = null;
+            }
         }
 
         public void UpdatePersonalisedData(PersonalisedArticleListWidgetViewModel vm)
