@@ -858,8 +858,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                         // Without a modal URL nothing opens and the shown-before flag stays false.
                         if (string.IsNullOrEmpty(url)) return;
 
-                        ShowLoginModal(url);
-                        _loginModalShownBefore = true;
+                        _dispatcher.BeginInvoke(() =>
+                        {
+                            ShowLoginModal(url);
+                            _loginModalShownBefore = true;
+                        });
                     }
 
                     break;
