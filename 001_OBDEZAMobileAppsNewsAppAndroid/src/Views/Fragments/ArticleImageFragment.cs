@@ -50,7 +50,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         protected override void InitializeLabelAndTitle()
         {
             var title = MainView.FindViewById<TextView>(Resource.Id.authorTextView);
-            title.Text = CurrentArticle.Article.Title.ToUpper();
+            title.Text = CurrentArticle.Article.Title?.ToUpper();
             title.SetTextColor(PageOverviewConfiguration.HorizontalImageTop100ItemTitleColor.ToPlatformColor());
             title.TextSize = PageOverviewConfiguration.HorizontalImageTop100ItemTitleFont.Size;
             title.Typeface = PageOverviewConfiguration.HorizontalImageTop100ItemTitleFont.ToPlatformFont();
