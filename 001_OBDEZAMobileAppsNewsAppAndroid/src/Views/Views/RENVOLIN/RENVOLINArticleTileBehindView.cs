@@ -56,6 +56,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.RENVOLIN
                 return;
             }
 
+            ArticleTile.Visibility = global::Android.Views.ViewStates.Visible;
+
             // No subtitle lines here. Titles get 6 lines in a slider and 4 elsewhere.
             TextTeaser.ResetViewData(Article, ArticleListItemViewStyle.TileImageBehind, PlacedInSlider
                 ? new ArticleListItemViewLineSettings(0, 6, 6)
