@@ -590,7 +590,6 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
             {
                 _disposed = true;
 
-                _bitmapConfig.Dispose();
                 _bitmapConfig = null;
                 // The click listener is cleared so the view no longer refers back to this disposed
                 // holder.
