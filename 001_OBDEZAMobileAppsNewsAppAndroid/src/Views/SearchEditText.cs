@@ -56,7 +56,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
         {
             // Only the finger-up event clears the text, and consuming it stops the base class from
             // moving the cursor.
-            if (_cancelButtonVisible && e.Action == MotionEventActions.Up && CancelButtonHit(e.RawX))
+            if (_cancelButtonVisible && e.Action == MotionEventActions.Up && CancelButtonHit(e.GetX()))
             {
                 Text = String.Empty;
                 return true;
@@ -67,9 +67,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
 
         private bool CancelButtonHit(float x)
         {
-            // RawX is a screen coordinate while Right is relative to the parent, so the test only
-            // holds when the parent starts at the left edge of the screen.
-            return x >= (Right - GetCompoundDrawables()[_drawableRight].Bounds.Width());
+            // The x position and Width are both relative to this view, so the test holds wherever
+            // the view sits on screen.
+            return x >= (Width - GetCompoundDrawables()[_drawableRight].Bounds.Width());
         }
     }
 }
