@@ -51,7 +51,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
         {
             var articleOverviewViewModel = new ArticleOverviewViewModel
             {
-                Articles = data.Articles.Select(article => _articleOverviewItemMapper.MapToViewModel(article)).ToList(),
+                Articles = (data.Articles ?? Enumerable.Empty<ArticleOverviewItem>()).Select(article => _articleOverviewItemMapper.MapToViewModel(article)).ToList(),
                 PagingBehavior = data.PagingBehavior,
                 LoadMoreUrl = data.LoadMoreUrl,
                 AvailableSelectors = data.AvailableSelectors

@@ -63,8 +63,8 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
 
             var articleOverviewViewModel = new ArticleOverviewViewModel
             { 
-                Articles = data.Articles.Select(_articleOverviewItemMapper.MapToViewModel).ToList(),
-                Tags = data.Tags.Select(_tagViewModelMapper.MapToViewModel).ToList(),
+                Articles = (data.Articles ?? Enumerable.Empty<ArticleOverviewItem>()).Select(_articleOverviewItemMapper.MapToViewModel).ToList(),
+                Tags = (data.Tags ?? Enumerable.Empty<Tag>()).Select(_tagViewModelMapper.MapToViewModel).ToList(),
                 LoadMoreUrl = data.LoadMoreUrl
             }; 
 

@@ -53,7 +53,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
         {
             var overview = new ArticleOverviewViewModel
             {
-                Articles = data.Articles.Select(_articleOverviewItemMapper.MapToViewModel).ToList(),
+                Articles = (data.Articles ?? Enumerable.Empty<ArticleOverviewItem>()).Select(_articleOverviewItemMapper.MapToViewModel).ToList(),
                 PagingBehavior = data.PagingBehavior,
                 LoadMoreUrl = data.LoadMoreUrl,
                 AvailableSelectors = data.AvailableSelectors,
