@@ -189,6 +189,22 @@ namespace AlraRen.Didomi.Android {
 				this.p2 = p2;
 				this.p3 = p3;
 			}
+
+			public global::System.Collections.Generic.ICollection<IVendor> P0 {
+				get { return p0; }
+			}
+
+			public global::System.Collections.Generic.ICollection<IVendor> P1 {
+				get { return p1; }
+			}
+
+			public global::System.Collections.Generic.ICollection<IVendor> P2 {
+				get { return p2; }
+			}
+
+			public global::System.Collections.Generic.ICollection<IVendor> P3 {
+				get { return p3; }
+			}
 		}
 
 		/// <summary>
