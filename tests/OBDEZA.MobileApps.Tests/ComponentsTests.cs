@@ -63,6 +63,8 @@ namespace OBDEZA.MobileApps.Tests
             var live = parser.Parse("renvolin-news-app://news/article/sportwereld/live/42");
             Assert.Equal((DeeplinkType.LiveSportsArticle, "42"), (live.LinkType, live.DeeplinkValue));
             Assert.Equal(DeeplinkType.ArticleDetail, parser.Parse("renvolin-news-app://news/article/7").LinkType);
+            // A menu's relative link: the value starts after the key, wherever the key stands.
+            Assert.Equal((DeeplinkType.Briefing, "abc"), (parser.Parse("/page/briefing/abc").LinkType, parser.Parse("/page/briefing/abc").DeeplinkValue));
             Assert.Equal(DeeplinkType.Unknown, parser.Parse("renvolin-news-app://").LinkType);
         }
 

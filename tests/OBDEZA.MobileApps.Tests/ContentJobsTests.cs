@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -16,9 +17,11 @@ using OBDEZA.MobileApps.NewsApp.Android.Configuration;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Adapters;
+using OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder;
 using OBDEZA.MobileApps.NewsApp.Managers;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.Models.ViewModels;
+using OBDEZA.MobileApps.NewsApp.Models.ViewModels.Briefing;
 using OBDEZA.MobileApps.NewsApp.Personalised;
 using OBDEZA.MobileApps.NewsApp.PodcastService;
 using OBDEZA.MobileApps.NewsApp.Polls;
@@ -201,6 +204,57 @@ namespace OBDEZA.MobileApps.Tests
             var request = (AdManagerAdRequest)AdLoader.Loads.Last(l => l.AdUnitId == "/0000/newsapp-stand-in/news").Request;
             Assert.All(rows.ChannelData.DataLayer, e => Assert.Equal(e.Value, request.CustomTargeting.GetString(e.Key)));
             Assert.Equal(ViewStates.Gone, ad.ItemView.FindViewById(Resource.Id.FrameLayout1).Visibility);
+        }
+
+        [Fact]
+        public async Task MyNewsFilledInPlaceKeepsThePagesOtherRows()
+        {
+            var page = await _app.Resolve<ChannelOverviewContainerController>().LoadDataAsync(NewsSection);
+            // My news before the first widget and after the last, each still without rows.
+            var first = new PersonalisedArticleListWidgetViewModel { PublishedWidgetDefinitionId = Guid.NewGuid() };
+            var last = new PersonalisedArticleListWidgetViewModel { PublishedWidgetDefinitionId = Guid.NewGuid() };
+            page.Widgets.Insert(0, first);
+            page.Widgets.Add(last);
+            var activity = new AppCompatActivity();
+            var rows = new PageOverviewRecyclerAdapter(_app, _app.Resolve<IAndroidPageOverviewConfiguration>(), activity.SupportFragmentManager, activity) { ChannelData = page };
+            CellType[] Types() => Enumerable.Range(0, rows.ItemCount).Select(i => (CellType)rows.GetItemViewType(i)).ToArray();
+            var before = Types();
+
+            foreach (var widget in new[] { first, last })
+                rows.UpdatePersonalisedWidget(new PersonalisedArticleListWidgetViewModel { PublishedWidgetDefinitionId = widget.PublishedWidgetDefinitionId, CallToActionViewModel = new PersonalisedCallToActionViewModel() });
+
+            var after = Types();
+            Assert.Equal(new[] { CellType.Personalised, CellType.Personalised }, after.Where(t => t == CellType.Personalised));
+            Assert.Equal(before, after.Where(t => t != CellType.Personalised));
+            Assert.Equal(CellType.Personalised, after[^2]);
+        }
+
+        [Fact]
+        public void TiledRowShowsBothTilesAgainAfterARowWithOneArticle()
+        {
+            var view = LayoutInflater.From(new AppCompatActivity()).Inflate(Resource.Layout.CellHorizontalListTile, null, false);
+            var row = new ArticleTiledViewHolder(view);
+            var article = new ArticleOverviewItemViewModel { ArticleId = "10001", Title = "One" };
+
+            row.SetData(new List<ArticleOverviewItemViewModel> { article });
+            row.SetData(new List<ArticleOverviewItemViewModel> { article, new ArticleOverviewItemViewModel { ArticleId = "10002", Title = "Two" } });
+
+            Assert.Equal(ViewStates.Visible, view.FindViewById(Resource.Id.articleViewRight).Visibility);
+        }
+
+        [Fact]
+        public void BriefingShowsAMessageShownBeforeAndThenTheNextOne()
+        {
+            var briefing = new BriefingAdapter(null);
+            var allShown = false;
+            briefing.ItemDisplayed += (s, e) => allShown = e.LastItemFromQueue;
+
+            // A message already shown once has no typing indicator left to wait for.
+            briefing.AddBriefingItem(new BriefingItemViewModel { ShouldShowTypingIndicator = false });
+            Assert.True(allShown);
+            briefing.AddBriefingItem(new BriefingItemViewModel { ShouldShowTypingIndicator = true });
+
+            Assert.Equal(3, briefing.ItemCount);
         }
 
         /// <summary>A page's rows, as its screen's adapter makes them from the page.</summary>

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Android.Runtime;
 using Autofac;
 using Autofac.Core;
 using OBDEZA.MobileApps.NewsApp.Android;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
+using OBDEZA.MobileApps.NewsApp.Android.Helpers;
+using OBDEZA.MobileApps.NewsApp.Events;
 using Xunit;
 
 namespace OBDEZA.MobileApps.Tests
@@ -42,6 +45,27 @@ namespace OBDEZA.MobileApps.Tests
             }
 
             Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
+        }
+
+        [Fact]
+        public void ArticleScriptScrollOffsetsReadTheSameUnderTheDutchLocale()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
+            try
+            {
+                var bridge = new BrooklynArticleJavascriptBridge();
+                BrooklynBridgeHandleScrollEventArgs scroll = null;
+                bridge.HandleScrollTo += (s, e) => scroll = e;
+
+                bridge.scrollTo(new Java.Lang.String("0"), new Java.Lang.String("12.7"));
+
+                Assert.Equal(12, scroll.TargetY);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

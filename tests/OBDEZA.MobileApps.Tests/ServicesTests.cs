@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Autofac;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;
+using OBDEZA.MobileApps.Services.Authentication;
 using OBDEZA.MobileApps.Services.Configuration;
 using OBDEZA.MobileApps.Services.Configuration.Storage;
 using OBDEZA.MobileApps.Services.Models;
@@ -86,6 +87,20 @@ namespace OBDEZA.MobileApps.Tests
             Assert.True(restarted.GetFeature(FeatureIdentifier.ShowTagsOnSearch));
         }
 
+        [Fact]
+        public async Task SignInWithoutAnAccountIdAsksTheIdentityHostAgainOnlyWhileACookieCanBeDropped()
+        {
+            using var api = new ScriptedApi();
+            api.Url("www.newsportal.example/account/getappidentity", (200, "{\"Email\":\"reader@example.com\"}"));
+            var client = App.Container.Resolve<IAuthenticationClient>();
+            var cookies = new List<Cookie> { new Cookie("session-jwt", "a", "/", "newsportal.example"), new Cookie("session-jwt", "b", "/", "www.newsportal.example") };
+
+            var result = await api.ServingAsync(() => client.AuthenticateWithCookies(cookies, "phone", null));
+
+            Assert.Equal("reader@example.com", result.UserAccount.Email);
+            Assert.Equal(1, api.Hits["www.newsportal.example/account/getappidentity"]);
+        }
+
         /// <summary>
         /// A loopback HTTP listener that answers each path with its scripted status codes and bodies
         /// in turn (the last one repeats; 503 where nothing is scripted) and counts the requests per path.
@@ -123,6 +138,21 @@ namespace OBDEZA.MobileApps.Tests
                 try
                 {
                     return make();
+                }
+                finally
+                {
+                    System.Environment.SetEnvironmentVariable("NEWSAPP_API_BASE_URL", api);
+                }
+            }
+
+            /// <summary>Runs what the app does, for at most 10 s, while its API base URL points at this listener.</summary>
+            public async Task<T> ServingAsync<T>(Func<Task<T>> run)
+            {
+                var api = System.Environment.GetEnvironmentVariable("NEWSAPP_API_BASE_URL");
+                System.Environment.SetEnvironmentVariable("NEWSAPP_API_BASE_URL", _prefix.TrimEnd('/'));
+                try
+                {
+                    return await run().WaitAsync(TimeSpan.FromSeconds(10));
                 }
                 finally
                 {

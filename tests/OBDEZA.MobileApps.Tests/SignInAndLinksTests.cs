@@ -6,6 +6,7 @@ using Android.App;
 using Autofac;
 using OBDEZA.MobileApps.Components.Authentication;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
+using OBDEZA.MobileApps.NewsApp.Android.Navigation;
 using OBDEZA.MobileApps.NewsApp.Helpers.UniversalLinking;
 using OBDEZA.MobileApps.NewsApp.Models.ApiModels;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
@@ -71,6 +72,11 @@ namespace OBDEZA.MobileApps.Tests
             var article = await Handle(UniversalLinkType.Default, "https://www.newsbrand.example/cnt/10002");
             Assert.Equal((HyperlinkTypeEnum.ArticleDetail, "https://www.newsbrand.example/cnt/10002"), (article.HyperlinkType, article.FullUrl.ToString()));
             Assert.Equal(HyperlinkTypeEnum.InteractivePage, (await Handle(UniversalLinkType.InteractiveDeeplink, "https://interactief.newsbrand.example/app/quiz")).HyperlinkType);
+
+            // Only the brand's own sites and their subdomains open in the app.
+            var navigation = _app.Resolve<NavigationService>();
+            Assert.True(navigation.ShouldHandleUrl(false, "https://www.newsbrand.example/cnt/10002"));
+            Assert.False(navigation.ShouldHandleUrl(false, "https://newsbrand.example.elsewhere.test/cnt/10002"));
 
             // Newsletter links are only translated when the TranslateDeeplinks feature is on.
             Assert.Equal(HyperlinkTypeEnum.Undefined, (await Handle(UniversalLinkType.NewsLetterDeeplink, "https://interactief.newsbrand.example/app-newsletter/x")).HyperlinkType);
