@@ -21,7 +21,7 @@ namespace OBDEZA.MobileApps.Tests
         }
 
         /// <summary>
-        /// Issue 10: the start. stubs/AndroidHost launches the app, freshly installed, against
+        /// The start. stubs/AndroidHost launches the app, freshly installed, against
         /// stubs/NewsApi, and the home screen it prints shows the article titles of the first
         /// channel's article list.
         /// </summary>
@@ -140,7 +140,7 @@ namespace OBDEZA.MobileApps.Tests
         }
 
         /// <summary>
-        /// Issue 16: with the store's version ahead of the app's, the home screen prompts for the
+        /// With the store's version ahead of the app's, the home screen prompts for the
         /// update; after "later" the next start (same install) does not prompt again.
         /// </summary>
         [Fact]
@@ -169,7 +169,7 @@ namespace OBDEZA.MobileApps.Tests
         }
 
         /// <summary>
-        /// Issue 17: an article of the home list swipes to the next and previous one of that list;
+        /// An article of the home list swipes to the next and previous one of that list;
         /// the widget lists the most-read articles and its row opens its article; the testers'
         /// dfpdebug code shows its prompt until back cancels it; with the API down, the app's
         /// connection message shows.

@@ -35,7 +35,7 @@ using Xunit;
 namespace OBDEZA.MobileApps.Tests
 {
     /// <summary>
-    /// Issue 9: the app's jobs through its own controllers and services, wired by its container,
+    /// The app's jobs through its own controllers and services, wired by its container,
     /// against the stubs/NewsApi of the fixture (its data in stubs/NewsApi/data).
     /// </summary>
     [Collection(AppCollection.Name)]

@@ -14,7 +14,7 @@ namespace OBDEZA.MobileApps.Tests
     public class LayoutsTests
     {
         /// <summary>
-        /// Issue 8: every layout the code inflates or sets, inflated through the app's own Resource
+        /// Every layout the code inflates or sets, inflated through the app's own Resource
         /// ids, has each view the code looks up in it, of the type the code casts it to
         /// (LayoutViews.tsv: layout, id or "(root)" for the top view, type, its full name).
         /// </summary>

@@ -17,7 +17,7 @@ namespace OBDEZA.MobileApps.Tests
     public class NewsAppAndroidTests
     {
         /// <summary>
-        /// Issue 7: the container the app builds from its two registration modules can build every
+        /// The container the app builds from its two registration modules can build every
         /// service they register.
         /// </summary>
         [Fact]

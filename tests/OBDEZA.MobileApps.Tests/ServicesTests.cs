@@ -25,7 +25,7 @@ using Xunit;
 namespace OBDEZA.MobileApps.Tests
 {
     /// <summary>
-    /// Issue 2: RestService&lt;T&gt; and the settings service as the app's container wires them.
+    /// RestService&lt;T&gt; and the settings service as the app's container wires them.
     /// </summary>
     [Collection(AppCollection.Name)]
     public class ServicesTests
