@@ -101,8 +101,8 @@ namespace Com.Cybetor.Sdk.Stream {
 		}
 
 		/// <summary>
-		/// Java still owns native_p0, so it is read without taking ownership; the setter is only
-		/// reachable from Java overrides, since this wrapper exposes no managed setter.
+		/// Java still owns native_p0, so it is read without taking ownership; Java calls this to
+		/// reach the managed setter, so a managed override of the property is used.
 		/// </summary>
 		static void n_SetCurrentDomain_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{

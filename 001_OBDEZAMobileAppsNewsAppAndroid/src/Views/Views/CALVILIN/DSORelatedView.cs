@@ -97,8 +97,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 
         private void SetImage()
         {
-            // TeaserText tiles hide the image. Nothing sets it back to visible later, so a reused
-            // view stays hidden.
+            // TeaserText tiles hide the image. The image view's SetImage makes it visible again.
             if (_relatedArticle.Layout == ArticleListItemStyle.TeaserText)
             {
                 ((View)_imageView).Visibility = ViewStates.Gone;

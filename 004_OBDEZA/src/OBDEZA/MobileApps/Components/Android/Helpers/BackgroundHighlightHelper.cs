@@ -65,11 +65,11 @@ namespace OBDEZA.MobileApps.Components.Android.Helpers
             var colors = new[] { (int)GetRippleColor(backgroundColor) };
             var colorStateList = new ColorStateList(states, colors);
 
-            // The mask limits the ripple to the view's bounds. With a null content layer the
-            // drawable paints no base colour, so the background colour is not drawn.
-            var mask = new ColorDrawable(backgroundColor);
+            // The colour drawable is the content layer and paints the background; with no mask
+            // layer the ripple is clipped to that content, which fills the view's bounds.
+            var content = new ColorDrawable(backgroundColor);
 
-            return new RippleDrawable(colorStateList, mask, null);
+            return new RippleDrawable(colorStateList, content, null);
         }
 
         /// <summary>
