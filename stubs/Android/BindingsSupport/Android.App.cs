@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.App types, as far as the Java bindings (010-015) name them: each
+// Stand-in for Mono.Android's Android.App types, as far as the Java bindings name them: each
 // with its peer constructor only. The Android platform part of the stand-in fills them out.
 using System;
 using Android.Runtime;

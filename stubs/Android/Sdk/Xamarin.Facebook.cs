@@ -1,4 +1,4 @@
-// Stands in for the Facebook SDK types the app uses that the 011 binding lacks (app events, app
+// Stands in for the Facebook SDK types the app uses that the Xamarin.Facebook binding lacks (app events, app
 // links, sharing): nothing is sent; no deferred app link exists.
 using System;
 using Android.App;
