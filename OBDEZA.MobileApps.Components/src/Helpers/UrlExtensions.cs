@@ -51,8 +51,7 @@ namespace OBDEZA.MobileApps.Components.Helpers
 
             var queryStringFromUrl = new QueryStringBuilder(link);
             queryStringFromUrl.Append("origin", "app");
-            link = queryStringFromUrl.Result;
-            return link;
+            return queryStringFromUrl.Result;
         }
 
         public static string AddPaywallAttributes(this string link, string source, string articlePath)
@@ -64,8 +63,7 @@ namespace OBDEZA.MobileApps.Components.Helpers
             queryStringFromUrl.Append("utm_source", source);
             queryStringFromUrl.Append("utm_medium", "paywall");
             queryStringFromUrl.Append("utm_term", articlePath);
-            link = queryStringFromUrl.Result;
-            return link;
+            return queryStringFromUrl.Result;
         }
 
         public static string AddHeaderForAuthentication(this string link, IDeviceInformation deviceInfo)

@@ -200,8 +200,7 @@ namespace OBDEZA.MobileApps.Services.Configuration
                             System.Globalization.DateTimeStyles.None,
                             out DateTime dateValue))
                     {
-                       var result = (T)Convert.ChangeType(dateValue, typeof(T));
-                        return result;
+                        return (T)Convert.ChangeType(dateValue, typeof(T));
                     }
                     else
                     {

@@ -14,16 +14,9 @@ namespace OBDEZA.MobileApps.Services.Network
         private readonly Lazy<HttpClient> _client;
 
         private readonly Func<IHttpClientFactory, HttpMessageHandler, HttpClient> createClientWithCustomHandler = (c, handler) =>
-        {
-            var httpClient = handler != null ? c.Build(handler) : c.Build();
-            return httpClient;
-        };
+            handler != null ? c.Build(handler) : c.Build();
 
-        private readonly Func<IHttpClientFactory, HttpClient> createClient = (c) =>
-        {
-            var httpClient = c.Build();
-            return httpClient;
-        };
+        private readonly Func<IHttpClientFactory, HttpClient> createClient = (c) => c.Build();
 
         protected BaseHttpClientService(IHttpClientFactory httpClientFactory)
         {

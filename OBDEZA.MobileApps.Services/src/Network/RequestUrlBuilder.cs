@@ -30,9 +30,7 @@ namespace OBDEZA.MobileApps.Services.Network
                 && requestUrl.StartsWith(_appConfig.ApiBaseURL, StringComparison.OrdinalIgnoreCase)
             )
             {
-                var urlBuilder = new QueryStringBuilder(requestUrl);
-                var enriched = urlBuilder.Append("app", _appConfig.ApiApplicationCode).Append("deviceformat", DeviceFormat).Result;
-                return enriched;
+                return new QueryStringBuilder(requestUrl).Append("app", _appConfig.ApiApplicationCode).Append("deviceformat", DeviceFormat).Result;
             }
 
             return requestUrl;

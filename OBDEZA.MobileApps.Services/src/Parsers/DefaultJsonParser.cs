@@ -23,9 +23,7 @@ namespace OBDEZA.MobileApps.Services.Parsers
                 // afterwards.
                 var serializerSettings = settings ?? new JsonSerializerSettings();
                 serializerSettings.NullValueHandling = NullValueHandling.Ignore;
-                var jsonObject = JsonConvert.DeserializeObject<TJsonObject>(json, serializerSettings);
-
-                return jsonObject;
+                return JsonConvert.DeserializeObject<TJsonObject>(json, serializerSettings);
 
             }
             catch (Exception ex)
@@ -47,9 +45,7 @@ namespace OBDEZA.MobileApps.Services.Parsers
                     return default(TJsonObject);
                 }
 
-                var jsonObj = JsonConvert.DeserializeObject<TJsonObject>(json, converter);
-
-                return jsonObj;
+                return JsonConvert.DeserializeObject<TJsonObject>(json, converter);
             }
             catch (Exception ex)
             {

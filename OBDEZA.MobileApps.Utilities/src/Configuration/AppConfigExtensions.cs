@@ -21,8 +21,7 @@ namespace OBDEZA.MobileApps.Utilities.Configuration
             // A null or blank url leaves the result ending in "/", as in "a/". A null ApiBaseURL
             // throws.
             string relativeUrl = !string.IsNullOrWhiteSpace(url) ? url.Trim('/') : null;
-            string cleanUrl = baseApiUrl + "/" + relativeUrl;
-            return cleanUrl;
+            return baseApiUrl + "/" + relativeUrl;
         }
 
         public static string BuildAuthorizationUrl(this IAppConfig appConfig, string productCode, string editionCode, string bookcode, string date)
@@ -43,8 +42,7 @@ namespace OBDEZA.MobileApps.Utilities.Configuration
             string baseApiUrl = appConfig.ApiBaseURL.TrimEnd('/');
             // Segments are concatenated without escaping, and date is neither checked nor trimmed.
             string relativeUrl = "api/v2/authorization/publication/" + productCode + "/" + editionCode + "/" + bookcode + "/" + date;
-            string cleanUrl = baseApiUrl + "/" + relativeUrl;
-            return cleanUrl;
+            return baseApiUrl + "/" + relativeUrl;
         }
         #endregion
     }

@@ -8,7 +8,7 @@ namespace OBDEZA.MobileApps.Components.Integrations.PushNotifications
         {
             // Fixed analytics data for the push settings screen. It is built once per instance and
             // can be replaced through the public setter.
-            var getDataLayer = new Dictionary<string, string>
+            DataLayer = new Dictionary<string, string>
             {
                 {"event_category", "settings"},
                 {"event_action", "ChangeSetting"},
@@ -21,7 +21,6 @@ namespace OBDEZA.MobileApps.Components.Integrations.PushNotifications
                 {"page_secure", "false"},
                 {"access_loginshown", "false"},
             };
-            DataLayer = getDataLayer;
         }
 
         public IDictionary<string, string> DataLayer { get; set; }

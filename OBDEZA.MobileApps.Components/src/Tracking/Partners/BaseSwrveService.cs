@@ -32,16 +32,12 @@ namespace OBDEZA.MobileApps.Components.Tracking.Partners
 
         public override Task TrackEvent(IDataLayer dataLayer, ISessionInfo sessionInfo, INavigationInfo navigationInfo, object obj)
         {
-            Task task = Track(dataLayer);
-
-            return task;
+            return Track(dataLayer);
         }
 
         public override Task TrackView(IDataLayer dataLayer, ISessionInfo sessionInfo, INavigationInfo navigationInfo, object obj)
         {
-            Task task = Track(dataLayer);
-
-            return task;
+            return Track(dataLayer);
         }
 
         public abstract Task Track(string eventName, IDataLayer dataLayer);

@@ -150,9 +150,7 @@ namespace OBDEZA.MobileApps.Services.Authentication.Rest
             // logged and skipped.
             if (amountOfCookies == 1)
             {
-                var cookie = cookiesDetail.Single(x => x.name.Contains(cookieName, StringComparison.OrdinalIgnoreCase));
-
-                return cookie;
+                return cookiesDetail.Single(x => x.name.Contains(cookieName, StringComparison.OrdinalIgnoreCase));
             }
 
             if (amountOfCookies > 1)
