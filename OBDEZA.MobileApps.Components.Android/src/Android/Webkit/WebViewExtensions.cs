@@ -28,7 +28,7 @@ namespace Android.Webkit
             web.Settings.DefaultTextEncodingName = "utf-8";
 
             // MixedContentMode only exists from API 21, so older devices keep their default.
-            if ((int)Build.VERSION.SdkInt >= 21) {
+            if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.Lollipop) {
                 web.Settings.MixedContentMode = MixedContentHandling.CompatibilityMode;
             }
 

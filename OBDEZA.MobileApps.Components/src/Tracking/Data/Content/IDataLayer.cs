@@ -268,7 +268,7 @@ namespace OBDEZA.MobileApps.Components.Tracking.Data.Content
         string DownloadPublicationSizeBytes { get; }
 
         /// <summary>
-        /// (this.context as IDownload).Publication.PageCount, NEWS-4106
+        /// (this.context as IDownload).Publication.PageCount
         /// tracked with clientEpaperTotalPageNumbers
         /// </summary>
         string DownloadPublicationTotalPageNumbers { get; }

@@ -21,7 +21,7 @@ namespace OBDEZA.MobileApps.Components.Android.Authentication
         {
             // API 21 and newer remove cookies directly; older versions need the sync manager
             // around the removal so it is persisted.
-            if ((int)global::Android.OS.Build.VERSION.SdkInt >= 21)
+            if ((int)global::Android.OS.Build.VERSION.SdkInt >= (int)global::Android.OS.BuildVersionCodes.Lollipop)
             {
                 CookieManager.Instance.RemoveAllCookies(null);
             }
