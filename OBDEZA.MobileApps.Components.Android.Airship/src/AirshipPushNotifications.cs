@@ -56,7 +56,7 @@ namespace OBDEZA.MobileApps.Components.Android.Integrations.PushNotifications
             OnPushTokenReceived?.Invoke(this, e);
         }
 
-        public void AddJavascriptInterface(Java.Lang.Object bridge, string v) { }
+        public void AddJavascriptInterface(Java.Lang.Object bridge, string name) { }
 
         public void ClearBadges() { }
         

@@ -167,10 +167,10 @@ namespace OBDEZA.MobileApps.Components.Android.Integrations.PushNotifications
         /// </summary>
         public static void MuteByRingerMode()
         {
-            var env = Application.Context.GetSystemService(Context.AudioService) as AudioManager;
+            var audioManager = Application.Context.GetSystemService(Context.AudioService) as AudioManager;
             // Every mode other than Normal, such as silent or vibrate, turns notification sound
             // off.
-            switch (env.RingerMode)
+            switch (audioManager.RingerMode)
             {
                 case RingerMode.Normal:
                     PushwooshNotificationSettings.SetSoundNotificationType(SoundType.DefaultMode);
@@ -300,7 +300,7 @@ namespace OBDEZA.MobileApps.Components.Android.Integrations.PushNotifications
             PushNotificationsManager.Instance.SendTags(builder.Build());
         }
 
-        public void AddJavascriptInterface(Java.Lang.Object bridge, string v)
+        public void AddJavascriptInterface(Java.Lang.Object bridge, string name)
         {
             PushwooshInApp.Instance.AddJavascriptInterface(bridge, "App");
         }

@@ -24,15 +24,14 @@ namespace OBDEZA.MobileApps.Components.Settings
             get
             {
                 // A missing key yields an empty string; what that parses to is left to the parser.
-                var postponedUpdate = _settingsStorage.Get(SettingsKey, string.Empty);
-                var result = _jsonParser.ParseJson<PostponedUpdate>(postponedUpdate);
-                return result;
+                var postponedUpdateJson = _settingsStorage.Get(SettingsKey, string.Empty);
+                return _jsonParser.ParseJson<PostponedUpdate>(postponedUpdateJson);
             }
 
             set
             {
-                var VersionInfoData = _jsonParser.SerializeObject(value, null);
-                _settingsStorage.AddOrUpdate(SettingsKey, VersionInfoData);
+                var postponedUpdateJson = _jsonParser.SerializeObject(value, null);
+                _settingsStorage.AddOrUpdate(SettingsKey, postponedUpdateJson);
             }
         }
     }

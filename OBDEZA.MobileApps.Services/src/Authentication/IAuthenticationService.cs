@@ -16,7 +16,7 @@ namespace OBDEZA.MobileApps.Services.Authentication
         bool IsUserSubscribed { get; }
 
         Task<UserAccount> AuthenticateExistingUser();
-        Task<AuthenticationResult> AuthenticateWithCookies(AuthenticationInformation accountGuid);
+        Task<AuthenticationResult> AuthenticateWithCookies(AuthenticationInformation authenticationInformation);
         void Logout();
         /// <summary>
         /// Replaces the stored sign-in cookies of the current user.

@@ -22,11 +22,11 @@ namespace OBDEZA.MobileApps.Services.Helpers
 
 			var uri = new System.Uri(domainUrl);
 
-			CookieCollection responseCookies = currentUser.Cookies.GetCookies(uri);
+			CookieCollection domainCookies = currentUser.Cookies.GetCookies(uri);
 
 			var cookies = new Dictionary<string, string>();
 
-			foreach(Cookie cookie in responseCookies)
+			foreach(Cookie cookie in domainCookies)
 			{
 				// When a name appears twice, the last value wins. For example, two "sid" cookies
 				// give one sid entry.

@@ -74,13 +74,13 @@ namespace OBDEZA.MobileApps.Services.Network
             // Success always dismisses. A failure shows a message only when this call removed the
             // entry, so a request that was already ended (for example by the timeout) does not
             // report twice.
-            var result = RequestsInFlight.TryRemove(url, out var requestInFlight);
+            var wasInFlight = RequestsInFlight.TryRemove(url, out var requestInFlight);
 
             if (resultState == RequestResultState.Success)
             {
                 DismissMessage();
             }
-            else if (result) // failure and takes time
+            else if (wasInFlight) // failure and takes time
             {
                 // Error maps to ReConnecting, and any other failed state such as Timeout maps to
                 // NotReachable.

@@ -313,9 +313,8 @@ namespace OBDEZA.MobileApps.Services.Network
                 Logger.Warning(message.ToString());
 
                 //log the non-authenticated call to the Membership/IsMemberSessionActive (this call will return 401 for a not logged in user)
-                var hasResponse = wex.Response as System.Net.WebResponse;
                 // Handles the expected 401 from the session check for a user who is not logged in.
-                if (hasResponse != null && wex.Response.GetResponseStream() != null)
+                if (wex.Response != null && wex.Response.GetResponseStream() != null)
                 {
                     using (var reader = new System.IO.StreamReader(wex.Response.GetResponseStream()))
                     {

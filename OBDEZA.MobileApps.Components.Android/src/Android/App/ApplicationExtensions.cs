@@ -30,25 +30,25 @@ namespace Android.App
                 Java.Lang.Reflect.Field activitiesField = activityThreadClass.GetDeclaredField("mActivities");
                 activitiesField.Accessible = true;
 
-                Object tmp = activitiesField.Get(activityThread);
+                Object activitiesMap = activitiesField.Get(activityThread);
                 // The type of mActivities differs across platform versions, so each known map type
                 // is handled.
-                if (tmp is Runtime.JavaDictionary)
+                if (activitiesMap is Runtime.JavaDictionary)
                 {
-                    activities = new List<Object>(((Runtime.JavaDictionary)tmp).Values.Cast<Object>().ToList());
+                    activities = new List<Object>(((Runtime.JavaDictionary)activitiesMap).Values.Cast<Object>().ToList());
                 }
-                else if (tmp is ArrayMap)
+                else if (activitiesMap is ArrayMap)
                 {
-                    activities = new List<Object>(((ArrayMap)tmp).Values().Cast<Object>().ToList());
+                    activities = new List<Object>(((ArrayMap)activitiesMap).Values().Cast<Object>().ToList());
                 }
-                else if (tmp is Java.Util.IMap)
+                else if (activitiesMap is Java.Util.IMap)
                 {
                     activities = new List<Object>(((Java.Util.IMap)activitiesField.Get(activityThread)).Values().Cast<Object>().ToList());
                 }
                 else
                 {
                     // An unknown type leaves the list null, so the method returns null.
-                    Logger.Error("GetCurrentActivity failed: unknown activity fields type", tmp.GetType().ToString());
+                    Logger.Error("GetCurrentActivity failed: unknown activity fields type", activitiesMap.GetType().ToString());
                 }
 
                 if (activities != null && activities.Any())

@@ -31,8 +31,8 @@ namespace OBDEZA.MobileApps.Components.Tracking.SessionTracker
         /// 11 or more rank "loyal", anything fewer is "flyby".
         /// </summary>
         private const int DefaultMaxDays = 7;
-        private const int DefaultMinDaysRank3 = 11;
-        private const int DefaultMinDaysRank2 = 2;
+        private const int DefaultMinSessionsRank3 = 11;
+        private const int DefaultMinSessionsRank2 = 2;
 
         private const string SessionTrackerRank1Name = "flyby";
         private const string SessionTrackerRank2Name = "returning";
@@ -128,11 +128,11 @@ namespace OBDEZA.MobileApps.Components.Tracking.SessionTracker
 
             // Thresholds are checked from highest to lowest, so the first match wins; an empty
             // list ranks as rank 1 under the defaults.
-            if (SessionCount >= _settingsService.GetSetting<int>(SettingIdentifier.TrackingMinSessionRank3, DefaultMinDaysRank3))
+            if (SessionCount >= _settingsService.GetSetting<int>(SettingIdentifier.TrackingMinSessionRank3, DefaultMinSessionsRank3))
             {
                 Rank = _settingsService.GetSetting<string>(SettingIdentifier.TrackingMinSessionRank3Name, SessionTrackerRank3Name);
             }
-            else if (SessionCount >= _settingsService.GetSetting<int>(SettingIdentifier.TrackingMinSessionRank2, DefaultMinDaysRank2))
+            else if (SessionCount >= _settingsService.GetSetting<int>(SettingIdentifier.TrackingMinSessionRank2, DefaultMinSessionsRank2))
             {
                 Rank = _settingsService.GetSetting<string>(SettingIdentifier.TrackingMinSessionRank2Name, SessionTrackerRank2Name);
             }

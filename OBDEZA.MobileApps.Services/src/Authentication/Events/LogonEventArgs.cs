@@ -10,10 +10,10 @@ namespace OBDEZA.MobileApps.Services.Authentication.Events
         /// </summary>
         public LogonEventArgs(string logonUrl)
         {
-            var query = new Uri(logonUrl);
+            var logonUri = new Uri(logonUrl);
             // The query is split before each part is decoded, so encoded '&' or '=' inside a value
             // stay in it.
-            var queryString = query.Query.Substring(1);
+            var queryString = logonUri.Query.Substring(1);
             var queryParams = queryString.Split('&');
 
             foreach (var param in queryParams)

@@ -27,7 +27,7 @@ namespace OBDEZA.MobileApps.Components.Android.Views
             Initialize();
         }
 
-        public BounceScrollView(IntPtr a, global::Android.Runtime.JniHandleOwnership b) : base(a, b)
+        public BounceScrollView(IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
         {
             Initialize();
         }

@@ -20,7 +20,7 @@ namespace OBDEZA.MobileApps.Components.Android.Views
         public HtmlTextView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) =>
             initialize();
 
-        public HtmlTextView(IntPtr a, global::Android.Runtime.JniHandleOwnership b) : base(a, b) => initialize();
+        public HtmlTextView(IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) => initialize();
 
         /// <summary>
         /// Without LinkMovementMethod, anchor tags in the HTML render as links but do not respond

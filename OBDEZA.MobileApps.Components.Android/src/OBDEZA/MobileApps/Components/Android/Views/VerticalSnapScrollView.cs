@@ -19,7 +19,7 @@ namespace OBDEZA.MobileApps.Components.Android.Views
         private const float TresholdSwipeTop = 0.85f;
         private const float TresholdSwipeBottom = 0.15f;
 
-        public VerticalSnapScrollView(Context c, IAttributeSet s) : base(c, s)
+        public VerticalSnapScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
 

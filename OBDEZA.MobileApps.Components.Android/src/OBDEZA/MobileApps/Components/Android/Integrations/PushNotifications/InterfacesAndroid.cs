@@ -62,7 +62,7 @@ namespace OBDEZA.MobileApps.Components.Android.Integrations.PushNotifications
         /// <summary>
         /// Registers a script bridge object under the given name on push rich-media pages.
         /// </summary>
-        void AddJavascriptInterface(Java.Lang.Object bridge, string v);
+        void AddJavascriptInterface(Java.Lang.Object bridge, string name);
 
         bool IsRichMediaWebActivity(Activity activity);
 

@@ -19,7 +19,7 @@ namespace OBDEZA.MobileApps.Components.Android.UI.Fragments
         public const string KeyVersion = "com.valnerio.keyversion";
 
         private readonly VersionUpdateInfo _versionInfo;
-        private readonly IVersionInfoService _versionInfoController;
+        private readonly IVersionInfoService _versionInfoService;
         private readonly AndroidFont _textFont;
         private readonly Color _textColor;
         private readonly Color _buttonColor;
@@ -42,14 +42,14 @@ namespace OBDEZA.MobileApps.Components.Android.UI.Fragments
 
         public VersionUpdateFragment(
             VersionUpdateInfo versionInfo,
-            IVersionInfoService versionInfoController,
+            IVersionInfoService versionInfoService,
             AndroidFont textFont,
             Color textColor,
             Color buttonColor,
             Func<ImageView, string, Task> loadImageUrl)
         {
             _versionInfo = versionInfo;
-            _versionInfoController = versionInfoController;
+            _versionInfoService = versionInfoService;
             _textFont = textFont;
             _buttonColor = buttonColor;
             _textColor = textColor;
@@ -220,7 +220,7 @@ namespace OBDEZA.MobileApps.Components.Android.UI.Fragments
 
         private void PostponeBtnClicked(object sender, EventArgs e)
         {
-            _versionInfoController.PostponeUpdate(_versionInfo.StoreVersion);
+            _versionInfoService.PostponeUpdate(_versionInfo.StoreVersion);
             Dismiss();
         }
 
