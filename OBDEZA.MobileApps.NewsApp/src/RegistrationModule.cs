@@ -152,10 +152,10 @@ namespace OBDEZA.MobileApps.NewsApp
 				.As<ILocalBrooklynAssets>()
 				.SingleInstance();
 
-			// Singleton, so the ICxsenseConfiguration, authentication service and GDPR contract
+			// Singleton, so the ICxenseConfiguration, authentication service and GDPR contract
 			// service resolved here stay fixed for the app's lifetime.
 			builder.Register(c => new CxenseService(
-				c.Resolve<ICxsenseConfiguration>(),
+				c.Resolve<ICxenseConfiguration>(),
 				c.Resolve<IDeviceInformation>(),
 				c.Resolve<IAuthenticationService>(),
 				c.Resolve<ISettingsStorage>(),
@@ -251,13 +251,13 @@ namespace OBDEZA.MobileApps.NewsApp
 				   .As<IPollConfiguration>().SingleInstance();
 
 			// Resolves configurations that are registered further down, including
-			// ICxsenseConfiguration. This works because the lambda runs only when the blacklist is
+			// ICxenseConfiguration. This works because the lambda runs only when the blacklist is
 			// first resolved.
-			builder.Register(c => new HttpRequestTrackerUrlBlacklist(c.Resolve<IAuthenticationConfiguration>(), c.Resolve<IAppConfig>(), c.Resolve<ICxsenseConfiguration>()))
+			builder.Register(c => new HttpRequestTrackerUrlBlacklist(c.Resolve<IAuthenticationConfiguration>(), c.Resolve<IAppConfig>(), c.Resolve<ICxenseConfiguration>()))
 				   .As<Services.Network.IHttpRequestTrackerUrlBlacklist>().SingleInstance();
 
 			builder.Register(c => new Models.Configs.CxenseConfiguration())
-				   .As<ICxsenseConfiguration>()
+				   .As<ICxenseConfiguration>()
 				   .SingleInstance();
 
 			builder.Register(c => new Models.Configs.ArticleTeaserConfiguration())
@@ -696,8 +696,7 @@ namespace OBDEZA.MobileApps.NewsApp
 				.As<IHyperlinkHandler>()
 				.SingleInstance();
 
-			// The lambda parameter name cw has no effect and is the same as c elsewhere.
-			builder.Register(cw => new ExtraPageUrlParser()).As<IExtraPageUrlParser>().SingleInstance();
+			builder.Register(c => new ExtraPageUrlParser()).As<IExtraPageUrlParser>().SingleInstance();
 		}
 
 		private void RegisterPushNotification(ContainerBuilder builder)

@@ -5,7 +5,7 @@ namespace OBDEZA.MobileApps.NewsApp.Models.Configs
     /// <summary>
     /// Access to the Cxense reader-analytics service.
     /// </summary>
-    public class CxenseConfiguration : ICxsenseConfiguration
+    public class CxenseConfiguration : ICxenseConfiguration
     {
         /// <summary>
         /// Event tracking uses a separate host over plain HTTP, while the API uses HTTPS.

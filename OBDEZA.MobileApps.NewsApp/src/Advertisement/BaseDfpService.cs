@@ -59,7 +59,7 @@ namespace OBDEZA.MobileApps.NewsApp.Advertisement
 
         protected KeyValuePair<string, string> PreviewTargeting { get; } = new KeyValuePair<string, string>("preview", "true");
 
-        protected ICxsenseConfiguration CxenseConfiguration { get; }
+        protected ICxenseConfiguration CxenseConfiguration { get; }
 
         protected string BuildAdKey(string advertisementType, string adUnitId = null, string slot = null)
         {

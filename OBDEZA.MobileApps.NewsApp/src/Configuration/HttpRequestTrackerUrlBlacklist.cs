@@ -13,7 +13,7 @@ namespace OBDEZA.MobileApps.NewsApp.Configuration
         public HttpRequestTrackerUrlBlacklist(
 			IAuthenticationConfiguration authenticationConfiguration,
 			IAppConfig appConfig,
-			ICxsenseConfiguration cxsenseConfiguration)
+			ICxenseConfiguration cxenseConfiguration)
         {
             var urls = new List<string>();
 
@@ -34,8 +34,8 @@ namespace OBDEZA.MobileApps.NewsApp.Configuration
             urls.Add(appConfig.ElneroHeartBeatTrackerPreviewUrl);
             urls.Add(appConfig.MhHeartBeatTrackerProductionUrl);
             urls.Add(appConfig.ElneroHeartBeatTrackerProductionUrl);
-            urls.Add(cxsenseConfiguration.CxenseBaseUrl);
-            urls.Add(cxsenseConfiguration.EventBaseUrl);
+            urls.Add(cxenseConfiguration.CxenseBaseUrl);
+            urls.Add(cxenseConfiguration.EventBaseUrl);
 
             // The list is fixed at construction; later changes to configuration are not seen.
             Urls = urls;

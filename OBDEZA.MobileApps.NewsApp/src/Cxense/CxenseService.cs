@@ -35,7 +35,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
         private const string SiteIdParameter = "sid";
         private const string LocationParameter = "loc";
         private const string SessionCookieParameter = "cks";
-        private const string PresistentCookieParameter = "ckp";
+        private const string PersistentCookieParameter = "ckp";
         private const string UserIdParameter = "eid0";
         private const string UserIdTypeParameter = "eit0";
         private const string RandomParameter = "rnd";
@@ -50,7 +50,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
         /// views from this instance share one session.
         /// </summary>
         private readonly Guid _sessionCookieGuid;
-        private readonly ICxsenseConfiguration _cxsenseConfiguration;
+        private readonly ICxenseConfiguration _cxenseConfiguration;
         private readonly IDeviceInformation _deviceInformation;
         private readonly IAuthenticationService _authenticationService;
         private readonly ISettingsStorage _settingsStorage;
@@ -78,7 +78,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
             }
         }
 
-        public CxenseService(ICxsenseConfiguration cxsenseConfiguration,
+        public CxenseService(ICxenseConfiguration cxenseConfiguration,
                              IDeviceInformation deviceInformation,
                              IAuthenticationService authenticationService,
                              ISettingsStorage settingsStorage,
@@ -86,7 +86,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
                              IGDPRUserContractService gdprUserContractService,
                              IIDFAService idfaService)
         {
-            _cxsenseConfiguration = cxsenseConfiguration;
+            _cxenseConfiguration = cxenseConfiguration;
             _deviceInformation = deviceInformation;
             _authenticationService = authenticationService;
             _settingsStorage = settingsStorage;
@@ -111,12 +111,12 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
 
                 var cxenseLoginModel = new CxenseLoginModel()
                 {
-                    SiteId = _cxsenseConfiguration.SiteId
+                    SiteId = _cxenseConfiguration.SiteId
                 };
 
                 // The signed header is built fresh for each call because the signature covers the
                 // current time.
-                await _restService.Post(_cxsenseConfiguration.CxenseBaseUrl + "/site", cxenseLoginModel, false, false, DefaultCxenseHeader()).ConfigureAwait(false);
+                await _restService.Post(_cxenseConfiguration.CxenseBaseUrl + "/site", cxenseLoginModel, false, false, DefaultCxenseHeader()).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -174,7 +174,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
 
                 // The page path is appended to the app domain and URL-encoded as a whole, so its
                 // slashes and query characters survive as one parameter value.
-                var encodeURl = WebUtility.UrlEncode(_appConfig.DomainURL + locationUrl);
+                var encodedUrl = WebUtility.UrlEncode(_appConfig.DomainURL + locationUrl);
                 // The advertising id is sent as the persistent cookie, unlike UserId, which would
                 // use the device id.
                 var userIdfa = await _idfaService.RequestIdfa().ConfigureAwait(false);
@@ -185,12 +185,12 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
                                                            VersionParameter,
                                                            TypeParameter,
                                                            SiteIdParameter,
-                                                           _cxsenseConfiguration.SiteId,
+                                                           _cxenseConfiguration.SiteId,
                                                            LocationParameter,
-                                                           encodeURl,
+                                                           encodedUrl,
                                                            SessionCookieParameter,
                                                            _sessionCookieGuid,
-                                                           PresistentCookieParameter,
+                                                           PersistentCookieParameter,
                                                            userIdfa,
                                                            RandomParameter,
                                                            RandomNumberCxenseString(),
@@ -204,7 +204,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
                     cxenseEventUri += $"&{UserIdParameter}={_authenticationService.CurrentUser.AccountId}&{UserIdTypeParameter}={ValnerioUserKey}";
                 }
 
-                await _restService.Get(_cxsenseConfiguration.EventBaseUrl + cxenseEventUri, false).ConfigureAwait(false);
+                await _restService.Get(_cxenseConfiguration.EventBaseUrl + cxenseEventUri, false).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -230,7 +230,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
         private Dictionary<string, string> DefaultCxenseHeader()
         {
             var date = DateTime.UtcNow.ToString("o");
-            var cxenseKeyBytes = Encoding.UTF8.GetBytes(_cxsenseConfiguration.CxenseApiKey);
+            var cxenseKeyBytes = Encoding.UTF8.GetBytes(_cxenseConfiguration.CxenseApiKey);
             var hmac = new HMACSHA256(cxenseKeyBytes);
 
             var dateBytes = Encoding.UTF8.GetBytes(date);
@@ -239,7 +239,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
             // Uppercase hex, two characters per byte, so 32 hash bytes give 64 characters.
             string hash = result.Aggregate(new StringBuilder(32), (sb, b) => sb.Append(b.ToString("X2"))).ToString();
 
-            return new Dictionary<string, string> { { "X-cXense-Authentication", "username=" + _cxsenseConfiguration.CxenseUserName + " date=" + date + " hmac-sha256-hex=" + hash } };
+            return new Dictionary<string, string> { { "X-cXense-Authentication", "username=" + _cxenseConfiguration.CxenseUserName + " date=" + date + " hmac-sha256-hex=" + hash } };
         }
 
         public async Task UpdateUserSegments()
@@ -252,7 +252,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
                     return;
                 }
 
-                var cxenseBaseUrl = _cxsenseConfiguration.CxenseBaseUrl;
+                var cxenseBaseUrl = _cxenseConfiguration.CxenseBaseUrl;
                 var cxenseUrl = "/profile/user/segment";
                 // Logged-in users are identified by account id with type "mhu"; everyone else by
                 // advertising id with type "cx".
@@ -264,7 +264,7 @@ namespace OBDEZA.MobileApps.NewsApp.Cxense
                 {
                     Id = userId,
                     Type = userType,
-                    SiteGroupIds = new[] { _cxsenseConfiguration.CxenseGroupId },
+                    SiteGroupIds = new[] { _cxenseConfiguration.CxenseGroupId },
                 };
 
                 var result = await _restService.Post(cxenseBaseUrl + cxenseUrl, cxenseSegmentUser, false, true, DefaultCxenseHeader()).ConfigureAwait(false);

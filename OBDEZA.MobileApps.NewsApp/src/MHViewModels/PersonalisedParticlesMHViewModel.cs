@@ -23,7 +23,7 @@ namespace OBDEZA.MobileApps.NewsApp.MHViewModels
 		protected readonly IEventTracker _eventTracker;
 		protected readonly IViewTracker _viewTracker;
 		protected readonly ThemesSearchOverviewContainerController ThemeSearchOverviewContainerController;
-		private PersonalisedArticleListWidgetViewModel _pal;
+		private PersonalisedArticleListWidgetViewModel _personalisedArticleListWidgetVm;
 		private ICommand _tagFollowCommand;
 		private ICommand _searchCommand;
 		private ICommand _extendedSearchCommand;
@@ -43,8 +43,8 @@ namespace OBDEZA.MobileApps.NewsApp.MHViewModels
 
 		public PersonalisedArticleListWidgetViewModel PersonalisedArticleListWidgetVm
 		{
-			get => _pal;
-			set => SetProperty(ref _pal, value);
+			get => _personalisedArticleListWidgetVm;
+			set => SetProperty(ref _personalisedArticleListWidgetVm, value);
 		}
 
 		/// <summary>

@@ -110,8 +110,7 @@ namespace OBDEZA.MobileApps.NewsApp.MHViewModels
 				var userData = await _authenticationController.GetUserAccount().ConfigureAwait(false);
 				if (userData != null)
 				{
-					IDictionary<string, string> infoDictionary = userData.ToDictionary();
-					_items[UserInfoKey] = infoDictionary;
+					_items[UserInfoKey] = userData.ToDictionary();
 				}
 				else
 				{

@@ -14,7 +14,7 @@ namespace OBDEZA.MobileApps.NewsApp.Mappers
     {
         public AdWidgetViewModel MapToViewModel(AdWidget model)
         {
-            var vm = new AdWidgetViewModel
+            return new AdWidgetViewModel
             {
                 PublishedWidgetDefinitionId = model.PublishedWidgetDefinitionId,
                 IsFluid = model.IsFluid,
@@ -24,7 +24,6 @@ namespace OBDEZA.MobileApps.NewsApp.Mappers
                 Slot = model.AdvertisementSlotId,
                 AdUnitId = model.AdvertisementUnitId,
             };
-            return vm;
         }
     }
 }

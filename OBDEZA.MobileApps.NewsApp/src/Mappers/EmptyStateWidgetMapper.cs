@@ -27,7 +27,7 @@ namespace OBDEZA.MobileApps.NewsApp.Mappers
             if (model == null)
                 return null;
 
-            var result = new EmptyStateViewModel
+            return new EmptyStateViewModel
             {
                 SelectorId = model.SelectorId,
                 Header = model.Header,
@@ -36,8 +36,6 @@ namespace OBDEZA.MobileApps.NewsApp.Mappers
                 ForegroundColor = ColorConverter.ARGBFromHex(model.ForegroundColor),
                 StyleConfiguration = _styleConfigMapper.MapToViewModel(model.StyleConfiguration)
             };
-
-            return result;
         }
     }
 }

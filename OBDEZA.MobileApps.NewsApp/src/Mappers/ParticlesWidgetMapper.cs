@@ -34,7 +34,7 @@ namespace OBDEZA.MobileApps.NewsApp.Mappers
 
             // When consent for this widget is not given, Articles is an empty list rather than
             // null, so views can bind it without a null check.
-            var result = new ParticlesWidgetViewModel
+            return new ParticlesWidgetViewModel
             {
                 PublishedWidgetDefinitionId = model.PublishedWidgetDefinitionId,
                 ShowIntro = model.ShowIntro,
@@ -51,8 +51,6 @@ namespace OBDEZA.MobileApps.NewsApp.Mappers
                 RequestId = model.RequestId,
                 RequestSource = model.RequestSource
             };
-
-            return result;
         }
     }
 }

@@ -102,9 +102,9 @@ namespace OBDEZA.MobileApps.NewsApp.Menu
 				{
 					if (response.IsSuccessStatusCode)
 					{
-						var pictures = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+						var documentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
-						var fileNameWithPath = Path.Combine(pictures, fileName);
+						var fileNameWithPath = Path.Combine(documentsFolder, fileName);
 
 						var content = response.Content;
 						using (var fileStream = new FileStream(fileNameWithPath, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -130,9 +130,7 @@ namespace OBDEZA.MobileApps.NewsApp.Menu
 		private async Task DownloadIcons(MenuViewModel menuViewModel)
 		{
 			// Skips all work when this menu date has already been handled.
-			var nieuw = CheckDateNewData(menuViewModel.LastModifiedDate);
-
-			if (!nieuw)
+			if (!CheckDateNewData(menuViewModel.LastModifiedDate))
 				return;
 
 			for (int i = 0; i < menuViewModel.MenuItems.Count; ++i)

@@ -13,9 +13,8 @@ namespace OBDEZA.MobileApps.NewsApp.Navigation
 
 		public void OnNavigationChanged(object sender, MenuItemViewModel selectedMenuItem)
 		{
-			var nci = new NavigationChangedEventArgs(selectedMenuItem);
 			// With no subscribers the change is simply dropped.
-			NavigationChanged?.Invoke(sender, nci);
+			NavigationChanged?.Invoke(sender, new NavigationChangedEventArgs(selectedMenuItem));
 		}
 	}
 }

@@ -119,8 +119,7 @@ namespace OBDEZA.MobileApps.NewsApp.Personalised
         private List<PersonalisedTag> MapTagToPersonalisedTags(TagViewModel tag)
         {
             // Wraps the one tag in a list, because the request always carries a list.
-            var personalisedTag = new List<PersonalisedTag> { new PersonalisedTag { Type = tag.Type, Id = tag.Id, Name = tag.Name } };
-            return personalisedTag;
+            return new List<PersonalisedTag> { new PersonalisedTag { Type = tag.Type, Id = tag.Id, Name = tag.Name } };
         }
     }
 }

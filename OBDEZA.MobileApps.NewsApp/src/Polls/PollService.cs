@@ -30,16 +30,16 @@ namespace OBDEZA.MobileApps.NewsApp.Polls
         private readonly Dictionary<Guid, ViewModels.PollResultsViewModel> _submittedPollResults;
         private List<Guid> _votedQuestions;
         private readonly IJsonParser _jsonParser;
-        private readonly ISettingsStorage _stored;
+        private readonly ISettingsStorage _settingsStorage;
 
         public PollService(
             IRest<PollResults> restService, 
             ICachedRestService<PollResults> cachedRestService,
-            IAppConfig appConfig, ISettingsStorage stored,
+            IAppConfig appConfig, ISettingsStorage settingsStorage,
             IJsonParser jsonParser)
         {
             _jsonParser = jsonParser;
-            _stored = stored;
+            _settingsStorage = settingsStorage;
             _cachedRestService = cachedRestService;
             _appConfig = appConfig;
             _restService = restService;
@@ -112,7 +112,7 @@ namespace OBDEZA.MobileApps.NewsApp.Polls
 
             Task.Run(async () =>
                     {
-                        _stored.AddOrUpdate(_settingKey, _jsonParser.SerializeObject(VotedQuestions));
+                        _settingsStorage.AddOrUpdate(_settingKey, _jsonParser.SerializeObject(VotedQuestions));
                         await SubmitAnswerToApi(pollViewModel, answerViewModel).ConfigureAwait(false);
                     });
         }
@@ -174,7 +174,7 @@ namespace OBDEZA.MobileApps.NewsApp.Polls
             if (_votedQuestions.Contains(pollViewModel.QuestionId)) return result;
 
             _votedQuestions.Add(pollViewModel.QuestionId);
-            _stored.AddOrUpdate(_settingKey, _jsonParser.SerializeObject(VotedQuestions));
+            _settingsStorage.AddOrUpdate(_settingKey, _jsonParser.SerializeObject(VotedQuestions));
 
             return result;
         }
@@ -190,7 +190,7 @@ namespace OBDEZA.MobileApps.NewsApp.Polls
         /// </summary>
         private List<Guid> RetrieveFromStorage()
         {
-            var content = _stored.Get(_settingKey, string.Empty);
+            var content = _settingsStorage.Get(_settingKey, string.Empty);
 
             return !string.IsNullOrEmpty(content)
                 ? _jsonParser.ParseJson<List<Guid>>(content) 

@@ -63,8 +63,8 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking
 
             if (_idfv == null)
             {
-                var vendorIdentifierKey = _deviceInformation.GetVendorId();
-                _idfv = vendorIdentifierKey.ToMD5Hash().Truncate(16);
+                var vendorId = _deviceInformation.GetVendorId();
+                _idfv = vendorId.ToMD5Hash().Truncate(16);
             }
 
             // The tags are rebuilt on every view. Subclasses read TrackViewTags after this base

@@ -93,11 +93,9 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking
 
                 // The advertisement id is requested on every call, unlike the NOBO tracker, which
                 // caches it.
-                string deviceAdvertisementId = await _idfaService.RequestIdfa().ConfigureAwait(false);
-                clonedDataLayer.DeviceAdvertisementId = deviceAdvertisementId;
+                clonedDataLayer.DeviceAdvertisementId = await _idfaService.RequestIdfa().ConfigureAwait(false);
 
-                var vendorIdentifierKey = _deviceInfo.GetVendorId();
-                clonedDataLayer.DeviceVendorId = vendorIdentifierKey;
+                clonedDataLayer.DeviceVendorId = _deviceInfo.GetVendorId();
 
                 var dl = clonedDataLayer.ToDataLayerObject();
 

@@ -10,21 +10,21 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking
 {
     public class CxenseTracker : ITrackingPartner
     {
-        private readonly ICxsenseConfiguration _cxsenseConfiguration;
+        private readonly ICxenseConfiguration _cxenseConfiguration;
         private readonly ICxenseService _cxenseService;
 
         public CxenseTracker(
-            ICxsenseConfiguration cxsenseConfiguration,
+            ICxenseConfiguration cxenseConfiguration,
             ICxenseService cxenseService)
         {
-            _cxsenseConfiguration = cxsenseConfiguration;
+            _cxenseConfiguration = cxenseConfiguration;
             _cxenseService = cxenseService;
         }
 
         public Dictionary<string, string> Configuration { get; }
         public bool Enabled { get; set; }
         public bool HandleTrackEvent => false;
-        public bool HandleTrackView => _cxsenseConfiguration.IsEnabled;
+        public bool HandleTrackView => _cxenseConfiguration.IsEnabled;
 
         /// <summary>
         /// The authenticate task is started and not awaited, so Init returns at once and its

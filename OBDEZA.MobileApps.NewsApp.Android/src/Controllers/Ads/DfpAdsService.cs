@@ -72,11 +72,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
     /// </summary>
     public class DfpAdsService : BaseDfpService<View?, AdManagerAdRequest>
     {
-        private readonly ICxsenseConfiguration _cxenseConfiguration;
+        private readonly ICxenseConfiguration _cxenseConfiguration;
         private readonly IGDPRUserContractService _gdprUserContractService;
         private readonly NativeAdViewFactory _nativeAdViewFactory;
 
-        public DfpAdsService(IDeviceInformation deviceInformation, IDispatchOnUIThread dispatcher, IAuthenticationService authenticationService, ISettingsService settingsService, ICxsenseConfiguration cxenseConfiguration, IGDPRUserContractService gdprUserContractService, ICxenseService cxenseService, Components.IDFA.IIDFAService idfaService)
+        public DfpAdsService(IDeviceInformation deviceInformation, IDispatchOnUIThread dispatcher, IAuthenticationService authenticationService, ISettingsService settingsService, ICxenseConfiguration cxenseConfiguration, IGDPRUserContractService gdprUserContractService, ICxenseService cxenseService, Components.IDFA.IIDFAService idfaService)
             : base(deviceInformation, dispatcher, authenticationService, settingsService, cxenseService, idfaService)
         {
             _cxenseConfiguration = cxenseConfiguration;

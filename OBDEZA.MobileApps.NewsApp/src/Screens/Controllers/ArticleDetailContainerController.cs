@@ -88,7 +88,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             return _restService.Delete<string>(CreateRequestUrl(articleId));
         }
 
-        protected override async Task<Article> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override async Task<Article> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             // With authentication disabled the subscription is treated as invalid without asking
             // the authentication controller.

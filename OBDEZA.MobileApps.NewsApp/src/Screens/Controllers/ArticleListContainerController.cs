@@ -32,7 +32,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _metadataViewModelMapper = metadataViewModelMapper;
         }
 
-        protected override Task<SectionOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<SectionOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             return _sectionOverviewService.InvalidateCacheAndGetNewDataAsync(CreateRequestUrl(apiParameter));
         }

@@ -34,7 +34,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
         /// </summary>
         protected override string ApiMethod => "";
 
-        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             return _cachedLoadMoreOverviewService.InvalidateCacheAndGetNewDataAsync(CreateRequestUrl (apiParameter), true);
         }

@@ -30,7 +30,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
 
         protected abstract Task<TModel> FetchData(string apiParameter, CancellationToken token = default(CancellationToken));
         
-        protected abstract Task<TModel> InvalidateCacheAndFetchNewDate(string apiParameter);
+        protected abstract Task<TModel> InvalidateCacheAndFetchNewData(string apiParameter);
 
         /// <summary>
         /// Parameters starting with "api" go straight onto ApiBaseURL; others go under
@@ -43,7 +43,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             {
                 return AppConfiguration.ApiBaseURL.TrimEnd('/') + "/" + apiParameter;
             }
-            var graphqlUrl = AppConfiguration.ApiVersionURL.TrimEnd('/');
+            var apiVersionUrl = AppConfiguration.ApiVersionURL.TrimEnd('/');
             var apiMethod = ApiMethod.Trim('/');
             var pagetype = string.IsNullOrWhiteSpace(apiParameter) ? null : apiParameter.Trim('/');
             if (!string.IsNullOrEmpty(pagetype))
@@ -52,16 +52,16 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
                 // slash appears before "?" or doubles after the base.
                 if (pagetype[0].Equals('?') || string.IsNullOrEmpty(apiMethod))
                 {
-                    return graphqlUrl + "/" + apiMethod + pagetype;
+                    return apiVersionUrl + "/" + apiMethod + pagetype;
                 }
                 else
                 {
-                    return graphqlUrl + "/" + apiMethod + "/" + pagetype;
+                    return apiVersionUrl + "/" + apiMethod + "/" + pagetype;
                 }
             }
             else
             {
-                return graphqlUrl + "/" + apiMethod;
+                return apiVersionUrl + "/" + apiMethod;
             }
         }
 
@@ -343,7 +343,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             {
                 // The token is not passed on, so the invalidate-and-fetch itself cannot be
                 // cancelled; only delivery of its result is suppressed.
-                var result = await InvalidateCacheAndFetchNewDate(apiParameter);
+                var result = await InvalidateCacheAndFetchNewData(apiParameter);
                 if (result != null && !token.IsCancellationRequested)
                 {
                     _aggregateService.UIDispatcher.BeginInvoke(() =>
@@ -383,7 +383,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
                 await Task.Delay(delay, token).ConfigureAwait(false);
                 if (!token.IsCancellationRequested)
                 {
-                    var result = await InvalidateCacheAndFetchNewDate(apiParameter).ConfigureAwait(false);
+                    var result = await InvalidateCacheAndFetchNewData(apiParameter).ConfigureAwait(false);
                     if (result != null && !token.IsCancellationRequested)
                     {
                         _aggregateService.UIDispatcher.BeginInvoke(() =>

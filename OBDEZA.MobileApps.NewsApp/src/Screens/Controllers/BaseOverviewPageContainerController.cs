@@ -74,9 +74,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
                 case WidgetType.Particles:
                     return widgetViewModel as ArticleListWidgetViewModel;
                 case WidgetType.Personalised:
-                    var personalisedArticleList =
-                        (PersonalisedArticleListWidgetViewModel) widgetViewModel;
-                    return personalisedArticleList.ArticleListWidgetViewModel;
+                    return ((PersonalisedArticleListWidgetViewModel) widgetViewModel).ArticleListWidgetViewModel;
                 case WidgetType.ReadLater:
                     return ((ReadLaterWidgetViewModel) widgetViewModel).ArticleListWidget;
                 default:
@@ -91,19 +89,19 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
         public int UpdateChannelOverviewModel(ArticleOverviewViewModel articleOverview, int section)
         {
             var startOffset = 0;
-            var targetPlaylist = Data.Widgets.FirstOrDefault(w =>
+            var targetWidget = Data.Widgets.FirstOrDefault(w =>
                 w.PublishedWidgetDefinitionId == articleOverview.PublishedWidgetDefinitionId);
 
-            if (targetPlaylist == null)
+            if (targetWidget == null)
             {
                 return -1;
             }
 
             // Swaps the matched widget for its inner article list. The result may be null, and
             // then nothing is appended.
-            targetPlaylist = GetLoadMoreCompatibleWidget(targetPlaylist);
+            targetWidget = GetLoadMoreCompatibleWidget(targetWidget);
 
-            if (targetPlaylist is ArticleListWidgetViewModel articleListWidgetViewModel)
+            if (targetWidget is ArticleListWidgetViewModel articleListWidgetViewModel)
             {
                 startOffset = articleListWidgetViewModel.Articles.Count - 1;
                 articleListWidgetViewModel.Articles.AddRange(articleOverview.Articles);
@@ -132,7 +130,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             return pageOverview;
         }
 
-        protected override async Task<PageOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override async Task<PageOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             var requestUrl = new System.Uri(CreateRequestUrl(apiParameter));
             var pageOverview = await _pageOverviewService.InvalidateCacheAndGetNewDataAsync(requestUrl
@@ -151,7 +149,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
                 return null;
             }
 
-            var extraPageOverview = new PageOverviewViewModel
+            var pageOverviewViewModel = new PageOverviewViewModel
             {
                 Metadata = _metadataViewModelMapper.MapToViewModel(data.Metadata),
                 Widgets = _widgetViewModelMapper.MapToViewModel(data.Widgets)
@@ -161,10 +159,10 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             {
                 // The data layer is copied so later changes to the view model leave the API model
                 // untouched.
-                extraPageOverview.DataLayer = new Dictionary<string, string>(data.DataLayer);
+                pageOverviewViewModel.DataLayer = new Dictionary<string, string>(data.DataLayer);
             }
 
-            return extraPageOverview;
+            return pageOverviewViewModel;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _settingsStorage = settingsStorage;
         }
 
-        protected override Task<BriefingCollection> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<BriefingCollection> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             var fetchApiCall = CreateRequestUrl(apiParameter);
             return _briefingService.InvalidateCacheAndGetNewDataAsync(fetchApiCall, false);

@@ -38,7 +38,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _regionConfiguration = regionConfiguration;
         }
 
-        protected override Task<CityList> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<CityList> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             return _regionListService.InvalidateCacheAndGetNewDataAsync(CreateRequestUrl(apiParameter), false);
         }

@@ -28,7 +28,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _articleOverviewItemMapper = articleOverviewItemMapper;
         }
 
-        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             return _articlesOverviewService.InvalidateCacheAndGetNewDataAsync(CreateRequestUrl(apiParameter), false);
         }
@@ -49,7 +49,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
                 return null;
             }
 
-            var extraPageOverview = new HighlightsOverviewViewModel
+            var highlightsOverview = new HighlightsOverviewViewModel
             {
                 Articles = data.Articles
                     .Select(article => _articleOverviewItemMapper.MapToViewModel(article)).ToList()
@@ -58,10 +58,10 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             if (data.DataLayer != null)
             {
                 // The data layer is copied so the view model does not share the API dictionary.
-                extraPageOverview.DataLayer = new System.Collections.Generic.Dictionary<string, string>(data.DataLayer);
+                highlightsOverview.DataLayer = new System.Collections.Generic.Dictionary<string, string>(data.DataLayer);
             }
 
-            return extraPageOverview;
+            return highlightsOverview;
         }
     }
 }

@@ -31,7 +31,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _menuService = menuService;
         }
 
-        protected override Task<MenuCollection> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<MenuCollection> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             var url = CreateRequestUrl(apiParameter);
             return _menuService.InvalidateCacheAndGetNewDataAsync(url);

@@ -24,7 +24,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
 			_myNewsSelectionSettings = myNewsSelectionSettings;
 		}
 
-		protected override Task<ArticleOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+		protected override Task<ArticleOverview> InvalidateCacheAndFetchNewData(string apiParameter)
 		{
 			// Reload and first fetch share one path; there is no separate cache invalidation step
 			// here.

@@ -37,7 +37,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
 
         protected override string ApiMethod => "news/tags";
 
-        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             return PostTagsAndReturnArticles(CreateRequestUrl(apiParameter));
         }

@@ -56,7 +56,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
         /// The cache key is the full request URL, device id included, so the invalidation must use
         /// exactly the URL the fetch uses.
         /// </summary>
-        protected override async Task<PageOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override async Task<PageOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             var requestUri = new Uri(CreateRequestUrl(apiParameter));
             _cache.Invalidate<PageOverview>(requestUri.ToString());

@@ -34,10 +34,10 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
         /// </summary>
         protected override Task<ParticlesArticleListModel> FetchData(string apiParameter, CancellationToken token = default(CancellationToken))
         {
-            return  InvalidateCacheAndFetchNewDate(apiParameter);
+            return  InvalidateCacheAndFetchNewData(apiParameter);
         }
 
-        protected override Task<ParticlesArticleListModel> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ParticlesArticleListModel> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             return _cachedRestService.InvalidateCacheAndGetNewDataAsync(CreateRequestUrl(apiParameter), true);
         }

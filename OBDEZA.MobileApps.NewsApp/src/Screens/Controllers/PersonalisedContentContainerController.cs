@@ -35,7 +35,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             return _personalisedArticleService.Get(CreateRequestUrl(apiParameter), _authController.IsAccountLoggedIn);
         }
 
-        protected override Task<PersonalisedArticleListWidget> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<PersonalisedArticleListWidget> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             if (string.IsNullOrWhiteSpace(apiParameter)) return Task.FromResult<PersonalisedArticleListWidget>(null);
 

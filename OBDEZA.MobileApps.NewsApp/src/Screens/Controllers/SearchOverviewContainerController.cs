@@ -33,7 +33,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _tagViewModelMapper = tagViewModelMapper;
         }
 
-        protected override Task<SearchResult> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<SearchResult> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             if (string.IsNullOrWhiteSpace(apiParameter))
                 return Task.FromResult<SearchResult>(null);

@@ -26,7 +26,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _metaDataViewModelMapper = metaDataViewModelMapper;
         }
 
-        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             var fetchApiCall = CreateRequestUrl(apiParameter);
             return _tagOverviewService.InvalidateCacheAndGetNewDataAsync(fetchApiCall, false);

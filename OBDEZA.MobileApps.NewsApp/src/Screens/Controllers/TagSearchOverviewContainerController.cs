@@ -27,7 +27,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _tagItemMapper = tagItemMapper;
         }
 
-        protected override Task<SearchResult> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<SearchResult> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             if (string.IsNullOrWhiteSpace(apiParameter))
             {
@@ -62,18 +62,18 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
         /// </summary>
         protected override TagSearchOverviewViewModel ToViewModel(SearchResult data)
         {
-            var extraPageOverview = new TagSearchOverviewViewModel
+            var tagSearchOverview = new TagSearchOverviewViewModel
             {
                 Tags = data.Tags
-                    .Select(article => _tagItemMapper.MapToViewModel(article)).ToList()
+                    .Select(tag => _tagItemMapper.MapToViewModel(tag)).ToList()
             };
 
             if (data.DataLayer != null)
             {
-                extraPageOverview.DataLayer = new System.Collections.Generic.Dictionary<string, string>(data.DataLayer);
+                tagSearchOverview.DataLayer = new System.Collections.Generic.Dictionary<string, string>(data.DataLayer);
             }
 
-            return extraPageOverview;
+            return tagSearchOverview;
         }
 
         /// <summary>

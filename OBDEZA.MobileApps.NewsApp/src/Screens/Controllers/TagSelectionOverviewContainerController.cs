@@ -26,7 +26,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _tagOverviewItemMapper = tagOverviewItemMapper;
         }
 
-        protected override Task<TagSelectionOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<TagSelectionOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             return _tagSelectionOverviewService.InvalidateCacheAndGetNewDataAsync(CreateRequestUrl(apiParameter), false);
         }

@@ -29,7 +29,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _themeSearchOverviewService = themeSearchOverviewService;
         }
 
-        protected override Task<ThemeSearchResult> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ThemeSearchResult> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             if (string.IsNullOrWhiteSpace(apiParameter)) return Task.FromResult<ThemeSearchResult>(null);
 

@@ -27,7 +27,7 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.Controllers
             _articleOverviewItemMapper = articleOverviewItemMapper;
         }
 
-        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ArticleOverview> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             return _trendingArticlesOverviewService.InvalidateCacheAndGetNewDataAsync(CreateRequestUrl (apiParameter), false);
         }

@@ -33,10 +33,10 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.ReadLater
         {
             // Always bypasses the cache, because the saved article ids must reflect the latest add
             // or remove action rather than a stored copy.
-            return InvalidateCacheAndFetchNewDate(apiParameter);
+            return InvalidateCacheAndFetchNewData(apiParameter);
         }
 
-        protected override Task<ReadLaterArticleIdListModel> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ReadLaterArticleIdListModel> InvalidateCacheAndFetchNewData(string apiParameter)
 		{
 			var fetchApiCall = CreateRequestUrl(apiParameter);
 			return _cachedRestService.InvalidateCacheAndGetNewDataAsync(fetchApiCall, true);

@@ -27,12 +27,12 @@ namespace OBDEZA.MobileApps.NewsApp.Screens.ReadLater
         protected override Task<ReadLaterModel> FetchData(string apiParameter, CancellationToken token = default(CancellationToken))
         {
             var fetchApiCall = CreateRequestUrl(apiParameter);
-            // Goes through the cache; use InvalidateCacheAndFetchNewDate when the list has
+            // Goes through the cache; use InvalidateCacheAndFetchNewData when the list has
             // changed, for example after adding or removing an article.
             return _cachedRestService.Get(fetchApiCall, true, "application/json", true);
         }
 
-        protected override Task<ReadLaterModel> InvalidateCacheAndFetchNewDate(string apiParameter)
+        protected override Task<ReadLaterModel> InvalidateCacheAndFetchNewData(string apiParameter)
         {
             var fetchApiCall = CreateRequestUrl(apiParameter);
             return _cachedRestService.InvalidateCacheAndGetNewDataAsync(fetchApiCall, true);

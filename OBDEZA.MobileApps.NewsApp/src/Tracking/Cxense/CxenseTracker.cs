@@ -33,7 +33,7 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
         private const string SiteIdParameter = "sid";
         private const string LocationParameter = "loc";
         private const string SessionCookieParameter = "cks";
-        private const string PresistentCookieParameter = "ckp";
+        private const string PersistentCookieParameter = "ckp";
         private const string UserIdParameter = "eid0";
         private const string UserIdTypeParameter = "eit0";
         private const string RandomParameter = "rnd";
@@ -41,7 +41,7 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
         private const string CxenseStorageKey = "CxenseSegementStorage";
 
         private readonly Guid _sessionCookieGuid;
-        private readonly ICxsenseConfiguration _cxsenseConfiguration;
+        private readonly ICxenseConfiguration _cxenseConfiguration;
         private readonly IDeviceInformation _deviceInformation;
         private readonly IAuthenticationService _authenticationService;
         private readonly ISettingsStorage _settingsStorage;
@@ -67,9 +67,9 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
             }
         }
 
-        public CxenseTracker(ICxsenseConfiguration cxsenseConfiguration, IDeviceInformation deviceInformation, IAuthenticationService authenticationService, ISettingsStorage settingsStorage, IRest restService, IGDPRUserContractService gdprUserContractService)
+        public CxenseTracker(ICxenseConfiguration cxenseConfiguration, IDeviceInformation deviceInformation, IAuthenticationService authenticationService, ISettingsStorage settingsStorage, IRest restService, IGDPRUserContractService gdprUserContractService)
         {
-            _cxsenseConfiguration = cxsenseConfiguration;
+            _cxenseConfiguration = cxenseConfiguration;
             _deviceInformation = deviceInformation;
             _authenticationService = authenticationService;
             _settingsStorage = settingsStorage;
@@ -89,7 +89,7 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
 
         public bool HandleTrackEvent => false;
 
-        public bool HandleTrackView => _cxsenseConfiguration.IsEnabled;
+        public bool HandleTrackView => _cxenseConfiguration.IsEnabled;
 
         public void Init(object application)
         {
@@ -128,10 +128,10 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
 
                 CxenseLoginModel login = new CxenseLoginModel
                 {
-                    SiteId = _cxsenseConfiguration.SiteId
+                    SiteId = _cxenseConfiguration.SiteId
                 };
 
-                await _restService.SendAsync<CxenseLoginModel>(_cxsenseConfiguration.CxenseBaseUrl + "/site", HttpMethod.Post, login, false, DefaultCxenseHeader(), "application/json");
+                await _restService.SendAsync<CxenseLoginModel>(_cxenseConfiguration.CxenseBaseUrl + "/site", HttpMethod.Post, login, false, DefaultCxenseHeader(), "application/json");
             }
             catch (Exception e)
             {
@@ -149,9 +149,9 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
 
                 // The site domain is prefixed and the whole address encoded, because it travels as
                 // a single query value.
-                var encodeURl = WebUtility.UrlEncode(_appConfig.DomainURL + locationUrl);
+                var encodedUrl = WebUtility.UrlEncode(_appConfig.DomainURL + locationUrl);
                 var googleId = await _deviceInformation.GetAdvertisingIdAsync();
-                var url = $"/Repo/rep.html?{VersionParameter}=1&{TypeParameter}=pgv&{SiteIdParameter}={_cxsenseConfiguration.SiteId}&{LocationParameter}={encodeURl}&{SessionCookieParameter}={_sessionCookieGuid}&{PresistentCookieParameter}={googleId}&{RandomParameter}={RandomNumberCxenseString()}&{CustomOriginParameter}={_appConfig.ApplicationType}";
+                var url = $"/Repo/rep.html?{VersionParameter}=1&{TypeParameter}=pgv&{SiteIdParameter}={_cxenseConfiguration.SiteId}&{LocationParameter}={encodedUrl}&{SessionCookieParameter}={_sessionCookieGuid}&{PersistentCookieParameter}={googleId}&{RandomParameter}={RandomNumberCxenseString()}&{CustomOriginParameter}={_appConfig.ApplicationType}";
 
                 if (_authenticationService.IsAccountLoggedIn)
                 {
@@ -162,7 +162,7 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
 
                 // Sent once with no retry, so a failed view is lost rather than duplicated; errors
                 // are only logged.
-                await _restService.GetWithoutRetry(_cxsenseConfiguration.EventBaseUrl + url, false, "application/json");
+                await _restService.GetWithoutRetry(_cxenseConfiguration.EventBaseUrl + url, false, "application/json");
             }
             catch (Exception e)
             {
@@ -190,16 +190,15 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
             {
                 return _segments.Segments;
             }
-            var segment = _settingsStorage.Get(CxenseStorageKey, string.Empty);
+            var storedSegments = _settingsStorage.Get(CxenseStorageKey, string.Empty);
 
-            if (string.IsNullOrEmpty(segment))
+            if (string.IsNullOrEmpty(storedSegments))
             {
                 return null;
             }
             // The stored copy is the raw response text saved by UpdateUserSegments, so it
             // deserializes to the same shape.
-            var _cacheSegment = JsonConvert.DeserializeObject<CxenseSegments>(segment);
-            return _cacheSegment.Segments;
+            return JsonConvert.DeserializeObject<CxenseSegments>(storedSegments).Segments;
         }
 
         /// <summary>
@@ -210,12 +209,12 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
         private Dictionary<string, string> DefaultCxenseHeader()
         {
             var timeStamp = DateTime.UtcNow.ToString("o");
-            var hmac = new HMACSHA256(Encoding.UTF8.GetBytes(_cxsenseConfiguration.CxenseApiKey));
-            var date = hmac.ComputeHash(Encoding.UTF8.GetBytes(timeStamp))
+            var hmac = new HMACSHA256(Encoding.UTF8.GetBytes(_cxenseConfiguration.CxenseApiKey));
+            var hash = hmac.ComputeHash(Encoding.UTF8.GetBytes(timeStamp))
                            .Aggregate(new StringBuilder(32), (sb, b) => sb.Append(b.ToString("X2")))
                            .ToString();
             return new Dictionary<string, string> {
-                { "X-cXense-Authentication" , "username=" + _cxsenseConfiguration.CxenseUserName + " date=" + timeStamp + " hmac-sha256-hex=" + date }
+                { "X-cXense-Authentication" , "username=" + _cxenseConfiguration.CxenseUserName + " date=" + timeStamp + " hmac-sha256-hex=" + hash }
             };
         }
 
@@ -231,17 +230,17 @@ namespace OBDEZA.MobileApps.NewsApp.Tracking.Cxense
                 CxenseUser user = new CxenseUser();
                 user.Id = UserId;
                 user.Type = "mhu";
-                user.SiteGroupIds = new[] { _cxsenseConfiguration.CxenseGroupId };
+                user.SiteGroupIds = new[] { _cxenseConfiguration.CxenseGroupId };
 
-                string _segement = await _restService.SendAsync<CxenseUser>(_cxsenseConfiguration.CxenseBaseUrl + url, HttpMethod.Post, user,
+                string response = await _restService.SendAsync<CxenseUser>(_cxenseConfiguration.CxenseBaseUrl + url, HttpMethod.Post, user,
                     false, DefaultCxenseHeader(), "application/json");
 
                 // Only a non-empty response replaces the stored copy; an empty response or an
                 // error clears the in-memory value but keeps the stored one as a fallback.
-                if (!string.IsNullOrEmpty(_segement))
+                if (!string.IsNullOrEmpty(response))
                 {
-                    _segments = JsonConvert.DeserializeObject<CxenseSegments>(_segement);
-                    _settingsStorage.AddOrUpdate(CxenseStorageKey, _segement);
+                    _segments = JsonConvert.DeserializeObject<CxenseSegments>(response);
+                    _settingsStorage.AddOrUpdate(CxenseStorageKey, response);
                 }
                 else
                 {

@@ -1,6 +1,6 @@
 namespace OBDEZA.MobileApps.NewsApp.Models.Configuration
 {
-    public interface ICxsenseConfiguration
+    public interface ICxenseConfiguration
     {
         string SiteId { get; }
         /// <summary>
