@@ -119,14 +119,14 @@ namespace OBDEZA.MobileApps.NewsApp.Android.AppWidget
         {
             var view = GetLayoutAndContentAt(position);
 
-            var fillInIntent = new Bundle();
-            fillInIntent.PutInt("com.valnerio.mobileapps.newsapp.WIDGET_ARTICLE_POSITION", position);
+            var fillInExtras = new Bundle();
+            fillInExtras.PutInt("com.valnerio.mobileapps.newsapp.WIDGET_ARTICLE_POSITION", position);
             // The whole list is serialised into every row so the click handler can open the pager
             // without reading the cache again.
-            fillInIntent.PutString("com.valnerio.mobileapps.newsapp.ARTICLES", JsonConvert.SerializeObject(Articles));
+            fillInExtras.PutString("com.valnerio.mobileapps.newsapp.ARTICLES", JsonConvert.SerializeObject(Articles));
 
             var clickIntent = new Intent();
-            clickIntent.PutExtras(fillInIntent);
+            clickIntent.PutExtras(fillInExtras);
 
             view.SetOnClickFillInIntent(Resource.Id.ItemLayout, clickIntent);
 

@@ -46,7 +46,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Bootstrap
         private static readonly SemaphoreSlim _initializeAsyncLockObject = new SemaphoreSlim(1, 1);
         private static readonly object _initializeContainerLock = new object();
         private static bool _initialized;
-        private static bool _externalInitialized;
+        private static bool _loggingInitialized;
         private static IContainer _container;
         private static IReadLaterManager _readLaterManager;
         private static ITagManager _tagManager;
@@ -131,10 +131,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Bootstrap
 
                 // Logging is started at most once, by whichever of Initialize and
                 // ExternalInitialize gets here first.
-                if (!_externalInitialized)
+                if (!_loggingInitialized)
                 {
                     InitializeLogging();
-                    _externalInitialized = true;
+                    _loggingInitialized = true;
                 }
 
                 var appConfig = new AppConfig();
@@ -177,12 +177,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Bootstrap
             {
                 // After a full Initialize this does nothing, because Initialize has already
                 // started logging.
-                if (_initialized || _externalInitialized)
+                if (_initialized || _loggingInitialized)
                 {
                     return;
                 }
 
-                _externalInitialized = true;
+                _loggingInitialized = true;
                 InitializeLogging();
             }
             finally

@@ -163,9 +163,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.GDPR
                     return _gdprUserContractService?.GetLocalUserConsentForVendor(vendorId) ?? false;
                 }
                 
-                var required = Didomi.Instance.GetUserConsentStatusForVendorAndRequiredPurposes(vendorId);
+                var consentStatus = Didomi.Instance.GetUserConsentStatusForVendorAndRequiredPurposes(vendorId);
                 // A null status counts as not allowed, and so does any exception below.
-                return required != null && required.BooleanValue();
+                return consentStatus != null && consentStatus.BooleanValue();
             }
             catch (Exception e)
             {
@@ -203,8 +203,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.GDPR
                     return _gdprUserContractService?.GetLocalUserConsentForPurpose(purposeId) ?? false;
                 }
 
-                var requiredPurposes = Didomi.Instance.GetUserConsentStatusForPurpose(purposeId);
-                return requiredPurposes != null && requiredPurposes.BooleanValue();
+                var consentStatus = Didomi.Instance.GetUserConsentStatusForPurpose(purposeId);
+                return consentStatus != null && consentStatus.BooleanValue();
             }
             catch (Exception e)
             {

@@ -44,8 +44,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Handlers
 
             // The trace starts before the deep link is queued so it covers the navigation.
             Tracking.PerformanceMonitoring.Service.StartTrace(MHTrace.FromPushNotification);
-            var deeplink = notification.Deeplink;
-            _deeplinkManager.AddDeeplink(deeplink);
+            _deeplinkManager.AddDeeplink(notification.Deeplink);
             _deeplinkManager.CheckAndHandleDeeplink();
         }
     }

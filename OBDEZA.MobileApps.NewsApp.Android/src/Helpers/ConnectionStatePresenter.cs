@@ -21,8 +21,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 		private readonly IDispatchOnUIThread _dispatcher;
 
 		private ConnectionSnackBar _currentSnackbar;
-		private Timer _updateRetryCountdown;
-		private DateTime? _currentNextAttemptCountdown;
+		private Timer _retryCountdownTimer;
+		private DateTime? _nextAttemptTime;
 
 		private static View CurrentView => NewsAppApplication.Instance.CurrentRootView;
 
@@ -42,7 +42,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 		{
 			// Stored before the message is built, because the text depends on the next attempt
 			// time.
-			_currentNextAttemptCountdown = nextAttempt;
+			_nextAttemptTime = nextAttempt;
 
 			string message = GetCorrespondingMessage(connectionState);
 
@@ -75,11 +75,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 
 			// Only one timer at a time; a new next-attempt time just replaces what the running
 			// timer reads.
-			if (_currentNextAttemptCountdown.HasValue && _updateRetryCountdown == null)
+			if (_nextAttemptTime.HasValue && _retryCountdownTimer == null)
 			{
-				_updateRetryCountdown = new Timer(TimerIntervalInMs) { AutoReset = true };
-				_updateRetryCountdown.Elapsed += RetryCountDown;
-				_updateRetryCountdown.Start();
+				_retryCountdownTimer = new Timer(TimerIntervalInMs) { AutoReset = true };
+				_retryCountdownTimer.Elapsed += RetryCountDown;
+				_retryCountdownTimer.Start();
 			}
 		}
 
@@ -88,7 +88,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 			// The timer stops before the time is cleared so no tick brings back a countdown
 			// message.
 			StopTimer();
-			_currentNextAttemptCountdown = null;
+			_nextAttemptTime = null;
 			_dispatcher.BeginInvoke(() =>
 			{
 				if (_currentSnackbar != null && _currentSnackbar.IsShownOrQueued)
@@ -119,18 +119,18 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 						"Verbindingsprobleem. Opnieuw proberen over {0} seconden...");
 					// Above 1 second the count is rounded up: 3.2 seconds left shows "4", 1.5
 					// shows "2".
-					if (!string.IsNullOrEmpty(tryingOverMessageFormatted) && _currentNextAttemptCountdown.HasValue &&
-					    _currentNextAttemptCountdown.Value.Subtract(DateTime.Now).TotalSeconds > 1)
+					if (!string.IsNullOrEmpty(tryingOverMessageFormatted) && _nextAttemptTime.HasValue &&
+					    _nextAttemptTime.Value.Subtract(DateTime.Now).TotalSeconds > 1)
 					{
-						message = string.Format(tryingOverMessageFormatted, Math.Ceiling(_currentNextAttemptCountdown.Value.Subtract(DateTime.Now).TotalSeconds));
+						message = string.Format(tryingOverMessageFormatted, Math.Ceiling(_nextAttemptTime.Value.Subtract(DateTime.Now).TotalSeconds));
 					}
-					else if (_currentNextAttemptCountdown.HasValue &&
-					         _currentNextAttemptCountdown.Value.Subtract(DateTime.Now).TotalSeconds > 0)
+					else if (_nextAttemptTime.HasValue &&
+					         _nextAttemptTime.Value.Subtract(DateTime.Now).TotalSeconds > 0)
 					{
 						message = _settingsService.GetWord(WordIdentifier.ConnectionWarningRequestFailTryAgainSecond,
 							"Verbindingsprobleem. Opnieuw proberen over 1 seconde...");
 					}
-					else if (!_currentNextAttemptCountdown.HasValue)
+					else if (!_nextAttemptTime.HasValue)
 					{
 						message = _settingsService.GetWord(WordIdentifier.ConnectionWarningRequestFailPleaseCheckSettings,
 							"Verbindingsprobleem. Bekijk je netwerkinstellingen en probeer opnieuw.");
@@ -162,7 +162,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 			var message = GetCorrespondingMessage(InternetConnectionState.RetryingTimerStarted);
 
 			// A cleared next attempt time or an empty message stops the timer.
-			if (_currentNextAttemptCountdown.HasValue && !string.IsNullOrEmpty(message))
+			if (_nextAttemptTime.HasValue && !string.IsNullOrEmpty(message))
 			{
 				_dispatcher.BeginInvoke(() => { _currentSnackbar?.SetText(message); });
 				return;
@@ -173,16 +173,16 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 
 		private void StopTimer()
 		{
-			if (_updateRetryCountdown != null)
+			if (_retryCountdownTimer != null)
 			{
 				// Unhooked first so a tick already queued does not use a timer that is being
 				// closed.
-				_updateRetryCountdown.Elapsed -= RetryCountDown;
+				_retryCountdownTimer.Elapsed -= RetryCountDown;
 			}
-			_updateRetryCountdown?.Stop();
-			_updateRetryCountdown?.Close();
-			_updateRetryCountdown?.Dispose();
-			_updateRetryCountdown = null;
+			_retryCountdownTimer?.Stop();
+			_retryCountdownTimer?.Close();
+			_retryCountdownTimer?.Dispose();
+			_retryCountdownTimer = null;
 		}
 	}
 }

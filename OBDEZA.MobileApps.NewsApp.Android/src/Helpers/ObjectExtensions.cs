@@ -8,8 +8,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Helpers
 		{
 			// A Java wrapper whose handle is zero has been disposed and must not be used.
 			var handle = objectValue?.Handle;
-			var empty = System.IntPtr.Zero;
-			return handle == null || handle == empty;
+			return handle == null || handle == System.IntPtr.Zero;
 		}
 	}
 }

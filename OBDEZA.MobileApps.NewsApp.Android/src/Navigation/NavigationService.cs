@@ -372,8 +372,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                 AddReferrerInfo(actualUrl.Query, hyperlinkTypeInformation);
                 // The authentication header parameters are added to the URL passed on. That URL is
                 // what the paywall check and the Undefined fallback see.
-                var urlBuilder = new QueryStringBuilder(actualUrl.ToString()).AddHeaderForAuthentication(_deviceInfo).ToString();
-                await NavigateTo(hyperlinkTypeInformation, urlBuilder);
+                var authenticatedUrl = new QueryStringBuilder(actualUrl.ToString()).AddHeaderForAuthentication(_deviceInfo).ToString();
+                await NavigateTo(hyperlinkTypeInformation, authenticatedUrl);
             }
             else
             {
@@ -531,10 +531,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                 if (enterAnim.HasValue && exitAnim.HasValue)
                     ((Activity)ActivityStartContext).OverridePendingTransition(enterAnim.Value, exitAnim.Value);
             }
-            catch (ActivityNotFoundException cnfe)
+            catch (ActivityNotFoundException notFoundException)
             {
                 DialogService.ShowToast(SettingsService.GetWord(WordIdentifier.ShareNoApp));
-                Logger.Error(cnfe, "Failed to open activity, because it cannot be found");
+                Logger.Error(notFoundException, "Failed to open activity, because it cannot be found");
             }
             catch (Exception ex)
             {
@@ -668,7 +668,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                 return;
             }
 
-            var appNavMenu = MenuController.Data.Menus["MARLIN_APP_CHANNELNAVIGATION"].MenuItems[channelIndex];
+            var channelMenuItem = MenuController.Data.Menus["MARLIN_APP_CHANNELNAVIGATION"].MenuItems[channelIndex];
 
             var indexInMainMenu = GetAppMainMenuIndexFromChannelIndex(channelIndex);
             if (indexInMainMenu < 0)
@@ -677,8 +677,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             // The selection is replaced when nothing with a section is selected, or when the
             // channel's section differs from the selected one.
             if (CurrentSelectedAppMainMenuItem?.SectionId == null
-                || (appNavMenu.SectionId != null
-                    && !appNavMenu.SectionId.Value.Equals(CurrentSelectedAppMainMenuItem.SectionId.Value)
+                || (channelMenuItem.SectionId != null
+                    && !channelMenuItem.SectionId.Value.Equals(CurrentSelectedAppMainMenuItem.SectionId.Value)
                     && MenuController.Data.Menus.ContainsKey("MARLIN_APP_MENU")))
             {
                 CurrentSelectedAppMainMenuItem = MenuController.Data.Menus["MARLIN_APP_MENU"].MenuItems[indexInMainMenu];
@@ -704,8 +704,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                 return -1;
             }
 
-            var appNavMenu = MenuController.Data.Menus["MARLIN_APP_CHANNELNAVIGATION"].MenuItems[channelIndex];
-            return MenuController.GetIndexOfMenuItem("MARLIN_APP_MENU", appNavMenu);
+            var channelMenuItem = MenuController.Data.Menus["MARLIN_APP_CHANNELNAVIGATION"].MenuItems[channelIndex];
+            return MenuController.GetIndexOfMenuItem("MARLIN_APP_MENU", channelMenuItem);
         }
 
         public int GetCurrentAppMainMenuIndex()
@@ -846,10 +846,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
         /// </summary>
         public string GetIntentString(Activity activity)
         {
-            var pages = GetPagesForActivity(activity).Select(GetKeyForPage).Distinct().ToList();
+            var pageKeys = GetPagesForActivity(activity).Select(GetKeyForPage).Distinct().ToList();
 
             string val = null;
-            foreach (var key in pages)
+            foreach (var key in pageKeys)
             {
                 var extra = activity.Intent.GetStringExtra(key);
                 if (extra != null)
@@ -867,10 +867,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
         /// </summary>
         public int GetIntentInt(Activity activity, int defaultValue, Intent intent = null)
         {
-            var pages = GetPagesForActivity(activity).Select(GetKeyForPage).Distinct().ToList();
+            var pageKeys = GetPagesForActivity(activity).Select(GetKeyForPage).Distinct().ToList();
 
             int? val = null;
-            foreach (var key in pages)
+            foreach (var key in pageKeys)
             {
                 var extra = (intent ?? activity.Intent).GetIntExtra(key, int.MinValue);
                 if (extra != int.MinValue)
@@ -985,7 +985,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             NavigateTo(NavigationPage.ImagePager, JsonParser.SerializeObject(article));
         }
 
-        public void SetHomepageFragmentsNeedRefresh()
+        public void ClearHomepageFragmentsNeedRefresh()
         {
             HomepageFragmentsNeedRefresh = false;
         }
@@ -1042,9 +1042,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                     Logger.Error("Article id is empty in a podcast push message. Message: " + articleId);
                     return;
                 }
-                var podcastController = App.Container.Resolve<IPodcastPlayerService<AndroidX.AppCompat.App.AppCompatActivity>>();
+                var podcastPlayerService = App.Container.Resolve<IPodcastPlayerService<AndroidX.AppCompat.App.AppCompatActivity>>();
 
-                podcastController.PlayItem(article.ToOverViewItem());
+                podcastPlayerService.PlayItem(article.ToOverViewItem());
             }
             catch(Exception ex)
             {

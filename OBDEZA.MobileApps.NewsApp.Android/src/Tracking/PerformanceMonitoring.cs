@@ -9,7 +9,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Tracking
 
     public class PerformanceMonitoring : BasePerformanceMonitoring
     {
-        static IPerformanceMonitoringService CreateDispatcher()
+        static IPerformanceMonitoringService CreateInstance()
         {
             return new PerformanceMonitoring();
         }
@@ -18,7 +18,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Tracking
         /// PublicationOnly lets racing threads each build an instance, but only one is kept and
         /// returned to every caller.
         /// </summary>
-        private static readonly Lazy<IPerformanceMonitoringService> Implementation = new Lazy<IPerformanceMonitoringService>(CreateDispatcher, System.Threading.LazyThreadSafetyMode.PublicationOnly);
+        private static readonly Lazy<IPerformanceMonitoringService> Implementation = new Lazy<IPerformanceMonitoringService>(CreateInstance, System.Threading.LazyThreadSafetyMode.PublicationOnly);
 
         public static IPerformanceMonitoringService Service => Implementation.Value;
 

@@ -104,9 +104,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
             try
             {
                 var adRequest = await BuildAdRequest(customTargeting, advertisementType, slot, cancellationToken).ConfigureAwait(false);
-                var adView = await LoadAd(Application.Context, adUnitId, adRequest, adSizes, customTemplateIds, cancellationToken).ConfigureAwait(false);
-                
-                return adView;
+                return await LoadAd(Application.Context, adUnitId, adRequest, adSizes, customTemplateIds, cancellationToken).ConfigureAwait(false);
             }
             catch (Exception e)
             {
@@ -133,16 +131,16 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
                 // Loaders are held in locals the callbacks clear, keeping them referenced until
                 // their callback fires.
                 NativeTemplateLoader? nativeAdLoader = null;
-                nativeAdLoader = new NativeTemplateLoader(OnAdLoaded);
+                nativeAdLoader = new NativeTemplateLoader(OnCustomFormatAdLoaded);
                 
                 DfpAdListener? adListener = null;
                 adListener = new DfpAdListener(OnFailedToLoad);
 
-                AdManagerAdViewLoader? publisherAdViewLoader = null;
-                publisherAdViewLoader = new AdManagerAdViewLoader(OnCustomTemplateLoaded);
+                AdManagerAdViewLoader? bannerAdViewLoader = null;
+                bannerAdViewLoader = new AdManagerAdViewLoader(OnBannerAdLoaded);
 
                 var builder = new AdLoader.Builder(context, adUnitId)
-                    .ForAdManagerAdView(publisherAdViewLoader, adSizes.Select(ConvertAdSize).ToArray())
+                    .ForAdManagerAdView(bannerAdViewLoader, adSizes.Select(ConvertAdSize).ToArray())
                     .WithAdListener(adListener);
 
                 // With no template ids, a "0" format id is registered so a custom-format handler
@@ -161,13 +159,13 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
 
                 builder.Build().LoadAd(adRequest);
 
-                void OnCustomTemplateLoaded(AdManagerAdView ad)
+                void OnBannerAdLoaded(AdManagerAdView ad)
                 {
                     adTcs.TrySetResult(ad);
-                    publisherAdViewLoader = null;
+                    bannerAdViewLoader = null;
                 }
 
-                void OnAdLoaded(INativeCustomFormatAd ad)
+                void OnCustomFormatAdLoaded(INativeCustomFormatAd ad)
                 {
                     // The factory may return null for unknown format ids, so the task can complete
                     // with null even on a successful load.
@@ -246,16 +244,16 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
 
             if (CachedAdViews.TryGetValue(key, out var view))
             {
-                var publisherAdView = view as AdManagerAdView;
+                var adManagerAdView = view as AdManagerAdView;
 
-                if (publisherAdView != null)
+                if (adManagerAdView != null)
                 {
-                    if (publisherAdView.AdSize != null)
+                    if (adManagerAdView.AdSize != null)
                     {
-                        return publisherAdView.AdSize.Height;
+                        return adManagerAdView.AdSize.Height;
                     }
                     
-                    var firstAdSize = publisherAdView.GetAdSizes().FirstOrDefault();
+                    var firstAdSize = adManagerAdView.GetAdSizes().FirstOrDefault();
 
                     if (firstAdSize != null)
                     {
@@ -294,9 +292,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
                 parentViewGroup.RemoveView(adView);
             }
 
-            if (adView is AdManagerAdView publisherAdView)
+            if (adView is AdManagerAdView adManagerAdView)
             {
-                publisherAdView.Destroy();
+                adManagerAdView.Destroy();
             }
         }
     }

@@ -150,7 +150,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Controllers.Ads
         private string GetTextMelraTecAdvertiser(string? text)
         {
             string? result = $"DOOR {text}";
-            if (result is {Length: >= 18})
+            if (result is {Length: >= AppConstants.AdConstants.NativeAdCopy.MaxAllowedCharactersDraleVanCopy})
             {
                 return "VAN ONZE PARTNER".ToUpper();
             }

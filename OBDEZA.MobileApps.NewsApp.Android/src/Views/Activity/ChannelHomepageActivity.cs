@@ -109,7 +109,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
             // show.
             if (NavigationService.HomepageFragmentsNeedRefresh || NavigationService.LoginHasChanged)
             {
-                NavigationService.SetHomepageFragmentsNeedRefresh();
+                NavigationService.ClearHomepageFragmentsNeedRefresh();
                 NavigationService.LoginHasChanged = false;
                 RefreshFragmentsAndHeaders();
             }
