@@ -47,11 +47,11 @@ app.UseRouting();
 // The app's IRest<string> calls parse the answer as JSON, so "OK" goes out as a JSON string.
 IResult Ok() => Results.Json("OK");
 string User(HttpContext c) => store.UserOf(c.Request);
-string B(HttpContext c) => Store.Base(c.Request);
+string BaseUrl(HttpContext c) => Store.Base(c.Request);
 
 app.MapGet("/", () => "NewsApi stand-in");
 
-app.MapGet("/api/v2/settings", (HttpContext c) => store.SettingsJson(B(c)));
+app.MapGet("/api/v2/settings", (HttpContext c) => store.SettingsJson(BaseUrl(c)));
 app.MapGet("/api/v2/app/menu", () => store.MenuJson());
 
 app.MapPost("/api/v2/app/version", async (HttpContext c) =>
@@ -66,7 +66,7 @@ app.MapPost("/api/v2/app/version", async (HttpContext c) =>
         StoreVersion = storeVersion,
         UpdateType = code < version["MinimumVersionCode"].GetValue<int>() ? "Forced" : older ? "Suggested" : "None",
         Message = version["Message"].GetValue<string>(), UpdateText = version["UpdateText"].GetValue<string>(),
-        UpdateLink = B(c) + "/web/store", PostponeText = version["PostponeText"].GetValue<string>(),
+        UpdateLink = BaseUrl(c) + "/web/store", PostponeText = version["PostponeText"].GetValue<string>(),
         PostponeValueInHours = version["PostponeValueInHours"].GetValue<int>()
     };
 });
@@ -88,7 +88,7 @@ app.MapGet("/api/v2/page/extrapage/{id}", (string id, HttpContext c) =>
         {
             Metadata = new { BackgroundColor = "#FFFFFF", Section = new { Id = id, Name = "Read later" } },
             DataLayer = new Dictionary<string, string> { ["page_apppath"] = "/page/extrapage/readlater", ["page_type"] = "readlater", ["page_adv_sectiontree"] = "readlater" },
-            Widgets = new[] { store.ReadLaterWidget(User(c), B(c)) }
+            Widgets = new[] { store.ReadLaterWidget(User(c), BaseUrl(c)) }
         })
         : Results.NotFound());
 
@@ -112,7 +112,7 @@ app.MapGet("/api/v2/news/tag/{id}", (string id, HttpContext c) =>
 // saving and unsaving for later, and the reads ReadCounter posts to ArticleReadUri.
 app.MapGet("/api/v2/news/article/{id}", (string id, HttpContext c) =>
     store.Article(id) is ArticleData a
-        ? Results.Json(store.Detail(a, B(c), User(c), store.SignedIn(c.Request) != null, c.Request.Query["articlehash"].FirstOrDefault()))
+        ? Results.Json(store.Detail(a, BaseUrl(c), User(c), store.SignedIn(c.Request) != null, c.Request.Query["articlehash"].FirstOrDefault()))
         : Results.NotFound());
 
 app.MapMethods("/api/v2/news/article/{id}", new[] { "POST", "DELETE" }, (string id, HttpContext c) =>
@@ -125,7 +125,7 @@ app.MapMethods("/api/v2/news/article/{id}", new[] { "POST", "DELETE" }, (string 
         list.Remove(id);
         if (c.Request.Method == "POST") list.Insert(0, id);
     }
-    return Results.Json(store.Detail(a, B(c), user, store.SignedIn(c.Request) != null, null));
+    return Results.Json(store.Detail(a, BaseUrl(c), user, store.SignedIn(c.Request) != null, null));
 });
 
 app.MapPost("/api/v2/news/read/{id}", (string id) =>
@@ -136,7 +136,7 @@ app.MapPost("/api/v2/news/read/{id}", (string id) =>
 });
 
 app.MapGet("/api/v2/news/readlaterarticleids", (HttpContext c) => new { ArticleIds = store.ReadLaterOf(User(c)) });
-app.MapGet("/api/v2/personalised/readlater/{id?}", (HttpContext c) => new { Content = store.ReadLaterWidget(User(c), B(c)), SequenceNumber = 0, ItemType = 0 });
+app.MapGet("/api/v2/personalised/readlater/{id?}", (HttpContext c) => new { Content = store.ReadLaterWidget(User(c), BaseUrl(c)), SequenceNumber = 0, ItemType = 0 });
 
 // Lists: search (title, intro and topic names; also the matching topics), most read (by the reads
 // reported), highlights (marked in the data).
@@ -200,7 +200,7 @@ app.MapMethods("/api/v2/personalised/themes", new[] { "POST", "DELETE" }, async 
             if (c.Request.Method == "POST") set.Add((selector, theme)); else set.Remove((selector, theme));
         }
     }
-    return c.Request.Method == "POST" && widget != Guid.Empty ? Results.Json(store.Personalised(user, store.SignedIn(c.Request) != null, B(c))) : Ok();
+    return c.Request.Method == "POST" && widget != Guid.Empty ? Results.Json(store.Personalised(user, store.SignedIn(c.Request) != null, BaseUrl(c))) : Ok();
 });
 
 app.MapGet("/api/v2/personalised/data", (HttpContext c) => new
@@ -209,7 +209,7 @@ app.MapGet("/api/v2/personalised/data", (HttpContext c) => new
     PersonalisedThemes = store.ThemesOf(User(c)).Select(t => new { SelectorId = t.Selector, ThemeId = t.Theme }).ToList()
 });
 
-app.MapGet("/api/v2/personalised/states/{id?}", (HttpContext c) => store.Personalised(User(c), store.SignedIn(c.Request) != null, B(c)));
+app.MapGet("/api/v2/personalised/states/{id?}", (HttpContext c) => store.Personalised(User(c), store.SignedIn(c.Request) != null, BaseUrl(c)));
 
 app.MapGet("/api/v2/personalised/themes/search", (HttpContext c) =>
 {
@@ -248,13 +248,13 @@ app.MapGet("/api/v2/cities", () => new
 });
 
 // The briefing; asked for with an id (from a link, a push or the testers' code), the current one is sent.
-app.MapGet("/api/v2/briefing/{id?}", (HttpContext c) => store.BriefingJson(B(c)));
+app.MapGet("/api/v2/briefing/{id?}", (HttpContext c) => store.BriefingJson(BaseUrl(c)));
 
 // Navigation: a web path (cnt/{article}, a section slug, tag/{topic}) to the app's link information.
 app.MapGet("/api/v2/navigation/byurl/{**path}", (string path, HttpContext c) =>
 {
     var parts = (path ?? "").Trim('/').Split('/');
-    var b = B(c);
+    var b = BaseUrl(c);
     if (parts.Length >= 2 && parts[0] == "cnt" && store.Article(parts[1]) is ArticleData a)
         return Results.Json(store.Link("ArticleDetail", $"{b}/cnt/{a.ArticleId}", $"api/v2/news/article/{a.ArticleId}"));
     if (parts.Length >= 2 && parts[0] == "tag" && store.Tag(Uri.UnescapeDataString(parts[1])) is TagData t)

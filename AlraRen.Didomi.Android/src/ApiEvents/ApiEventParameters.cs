@@ -45,8 +45,8 @@ namespace AlraRen.Didomi.Android.ApiEvents
 
 			// The handle is set before FinishCreateInstance so that callbacks from the Java
 			// constructor can reach this peer.
-			var __h = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-			SetHandle (__h.Handle, JniHandleOwnership.TransferLocalRef);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 	}

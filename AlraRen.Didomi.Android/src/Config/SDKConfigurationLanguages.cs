@@ -46,8 +46,8 @@ namespace AlraRen.Didomi.Android.Config
 			// The handle is set before FinishCreateInstance, so Java code run by the constructor
 			// can map back to this object. GetType() lets a C# subclass create its matching Java
 			// type.
-			var __h = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-			SetHandle (__h.Handle, JniHandleOwnership.TransferLocalRef);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 

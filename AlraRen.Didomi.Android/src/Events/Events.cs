@@ -51,10 +51,10 @@ namespace AlraRen.Didomi.Android.Events
 
                 // Passing GetType() lets the runtime create the Java class that matches a managed
                 // subclass when one is used instead of this type.
-                var __id = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
+                var __r = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
                 // Ownership of the local reference passes to this object, so the reference must
                 // not be deleted here.
-                SetHandle(__id.Handle, JniHandleOwnership.TransferLocalRef);
+                SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance("()V", this, null);
             }
             finally
@@ -99,8 +99,8 @@ namespace AlraRen.Didomi.Android.Events
                 // parameters in the signature.
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
                 __args[0] = new JniArgumentValue(native_errorMessage);
-                var __id = _members.InstanceMethods.StartCreateInstance("(Ljava/lang/String;)V", this.GetType(), __args);
-                SetHandle(__id.Handle, JniHandleOwnership.TransferLocalRef);
+                var __r = _members.InstanceMethods.StartCreateInstance("(Ljava/lang/String;)V", this.GetType(), __args);
+                SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
                 // The same signature and arguments must be passed again so the Java constructor
                 // runs with errorMessage.
                 _members.InstanceMethods.FinishCreateInstance("(Ljava/lang/String;)V", this, __args);
@@ -179,8 +179,8 @@ namespace AlraRen.Didomi.Android.Events
             try
             {
 
-                var __id = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
-                SetHandle(__id.Handle, JniHandleOwnership.TransferLocalRef);
+                var __r = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
+                SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance("()V", this, null);
             }
             finally

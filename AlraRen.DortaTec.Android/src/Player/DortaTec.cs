@@ -116,17 +116,17 @@ namespace AlraRen.DortaTec.Android.Player {
 			const string __id = "(Landroid/content/Context;)V";
 			// The argument block is on the stack and only lives for this call. It must not be
 			// stored or captured.
-			var __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue ((incomingContext == null) ? IntPtr.Zero : ((global::Java.Lang.Object) incomingContext).Handle);
+			var __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((incomingContext == null) ? IntPtr.Zero : ((global::Java.Lang.Object) incomingContext).Handle);
 			// The runtime type is passed rather than typeof(DortaTec) so a managed subclass gets
 			// an instance of its own Java type, and its Java overrides then call back into the
 			// subclass.
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __jnienv);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
 			// The handle must be registered before FinishCreateInstance runs the Java constructor.
 			// Otherwise a callback made during construction would find no managed peer for this
 			// object.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-			_members.InstanceMethods.FinishCreateInstance (__id, this, __jnienv);
+			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 		}
 
 
@@ -295,12 +295,12 @@ namespace AlraRen.DortaTec.Android.Player {
 		public virtual unsafe void AddObserver (global::AlraRen.DortaTec.Android.Ui.Player.IDortaTecEventListener observer)
 		{
 			const string __id = "addObserver.(Lnl/pinch/dortatec/ui/player/DortaTecEventListener;)V";
-			var __jnienv = stackalloc JniArgumentValue [1];
+			var __args = stackalloc JniArgumentValue [1];
 			// The cast means an observer must derive from Java.Lang.Object. A plain C# class that
 			// only implements the interface throws InvalidCastException here. A null observer is
 			// passed to Java as a null reference.
-			__jnienv [0] = new JniArgumentValue ((observer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
-			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jnienv);
+			__args [0] = new JniArgumentValue ((observer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		}
 
 		static Delegate? cb_connectMediaBrowser;
@@ -357,11 +357,11 @@ namespace AlraRen.DortaTec.Android.Player {
 		public static unsafe global::AlraRen.DortaTec.Android.Player.DortaTec? GetInstance (global::Android.Content.Context? appContext)
 		{
 			const string __id = "getInstance.(Landroid/content/Context;)Lnl/pinch/dortatec/player/DortaTec;";
-			var __jnienv = stackalloc JniArgumentValue [1];
+			var __args = stackalloc JniArgumentValue [1];
 			// A null context is sent to Java as a null reference. How Java handles that is not
 			// checked here.
-			__jnienv [0] = new JniArgumentValue ((appContext == null) ? IntPtr.Zero : ((global::Java.Lang.Object) appContext).Handle);
-			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __jnienv);
+			__args [0] = new JniArgumentValue ((appContext == null) ? IntPtr.Zero : ((global::Java.Lang.Object) appContext).Handle);
+			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			// GetObject returns the managed peer already registered for the same Java object, if
 			// there is one. Otherwise it makes a new wrapper.
 			return global::Java.Lang.Object.GetObject<global::AlraRen.DortaTec.Android.Player.DortaTec> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
@@ -389,10 +389,10 @@ namespace AlraRen.DortaTec.Android.Player {
 		public virtual unsafe void Load (global::AlraRen.DortaTec.Android.Player.IPlayerItem? item)
 		{
 			const string __id = "load.(Lnl/pinch/dortatec/player/PlayerItem;)V";
-			var __jnienv = stackalloc JniArgumentValue [1];
+			var __args = stackalloc JniArgumentValue [1];
 			// A null item is passed to Java as a null reference. This method does no validation.
-			__jnienv [0] = new JniArgumentValue ((item == null) ? IntPtr.Zero : ((global::Java.Lang.Object) item).Handle);
-			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jnienv);
+			__args [0] = new JniArgumentValue ((item == null) ? IntPtr.Zero : ((global::Java.Lang.Object) item).Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		}
 
 		static Delegate? cb_onCleared;
@@ -513,11 +513,11 @@ namespace AlraRen.DortaTec.Android.Player {
 		public virtual unsafe void RemoveObserver (global::AlraRen.DortaTec.Android.Ui.Player.IDortaTecEventListener observer)
 		{
 			const string __id = "removeObserver.(Lnl/pinch/dortatec/ui/player/DortaTecEventListener;)V";
-			var __jnienv = stackalloc JniArgumentValue [1];
+			var __args = stackalloc JniArgumentValue [1];
 			// This must be given the same managed wrapper, and therefore the same Java object,
 			// that was passed to AddObserver, if Java removes by identity.
-			__jnienv [0] = new JniArgumentValue ((observer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
-			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jnienv);
+			__args [0] = new JniArgumentValue ((observer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		}
 
 		static Delegate? cb_rewind;
@@ -565,11 +565,11 @@ namespace AlraRen.DortaTec.Android.Player {
 		public virtual unsafe void Seek (long seekTo)
 		{
 			const string __id = "seek.(J)V";
-			var __jnienv = stackalloc JniArgumentValue [1];
+			var __args = stackalloc JniArgumentValue [1];
 			// The value is passed as a Java long as it stands. No range or sign check is made
 			// here.
-			__jnienv [0] = new JniArgumentValue (seekTo);
-			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jnienv);
+			__args [0] = new JniArgumentValue (seekTo);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		}
 
 		static Delegate? cb_stop;

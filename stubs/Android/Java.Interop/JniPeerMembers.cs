@@ -53,7 +53,7 @@ namespace Java.Interop
                 this.members = members;
             }
 
-            bool Consent => members.JniPeerTypeName == "io/didomi/sdk/Didomi";
+            bool IsConsentSdk => members.JniPeerTypeName == "io/didomi/sdk/Didomi";
 
             /// <summary>
             /// Java calling back an object made in managed code runs the member registered under
@@ -75,19 +75,19 @@ namespace Java.Interop
             }
 
             public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-                => Consent && encodedMember.StartsWith("getUserConsentStatusFor", StringComparison.Ordinal) ? new JniObjectReference(Java.Lang.Boolean.True.Handle) : default;
+                => IsConsentSdk && encodedMember.StartsWith("getUserConsentStatusFor", StringComparison.Ordinal) ? new JniObjectReference(Java.Lang.Boolean.True.Handle) : default;
             public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
             public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
             public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                if (Consent && encodedMember.StartsWith("onReady.", StringComparison.Ordinal))
+                if (IsConsentSdk && encodedMember.StartsWith("onReady.", StringComparison.Ordinal))
                     CallBack(parameters[0].Handle, "call", "()V");
             }
             public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
             public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
 
-            public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Consent && encodedMember == "isReady.()Z";
+            public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => IsConsentSdk && encodedMember == "isReady.()Z";
             public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
             public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
 

@@ -568,7 +568,6 @@ namespace Android.Widget
 
     }
 
-    /// <summary>Scrolls by keeping the scroll position; there is no content to measure.</summary>
     /// <summary>A container scrolled sideways; it holds its one child as a frame does.</summary>
     public partial class HorizontalScrollView : FrameLayout
     {
@@ -623,7 +622,6 @@ namespace Android.Widget
         }
     }
 
-    /// <summary>A home-screen widget layout description; nothing is shown, so the calls keep nothing.</summary>
     /// <summary>The views of a widget or of one of its list rows: keeps the texts, the list's adapter and click intents it is given.</summary>
     public partial class RemoteViews : Java.Lang.Object
     {

@@ -51,15 +51,15 @@ namespace Java.Interop {
 		/// </summary>
 		static Type Lookup (string[] mappings, string javaType)
 		{
-			string n = TypeManager.LookupTypeMapping (mappings, javaType);
+			string managedType = TypeManager.LookupTypeMapping (mappings, javaType);
 			// A name absent from the table yields null, which tells the runtime this class has no
 			// binding for it.
-			if (n == null) {
+			if (managedType == null) {
 				return null;
 			}
 			// Type.GetType returns null rather than throwing when the name cannot be resolved. A
 			// managed name that matches no loaded type therefore also ends up as null.
-			return Type.GetType (n);
+			return Type.GetType (managedType);
 		}
 				/// <summary>
 				/// Only one class is bound from this package.

@@ -130,10 +130,10 @@ namespace Java.Interop {
 		/// </summary>
 		static Type Lookup (string[] mappings, string javaType)
 		{
-			var r = TypeManager.LookupTypeMapping (mappings, javaType);
+			var managedType = TypeManager.LookupTypeMapping (mappings, javaType);
 			// The managed name carries no assembly, so Type.GetType only finds types in this
 			// assembly or the core library.
-			return r == null ? null : Type.GetType (r);
+			return managedType == null ? null : Type.GetType (managedType);
 		}
 
 	}

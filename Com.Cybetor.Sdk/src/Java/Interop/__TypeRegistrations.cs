@@ -36,10 +36,10 @@ namespace Java.Interop {
 
 		static Type Lookup (string[] mappings, string javaType)
 		{
-			var t = TypeManager.LookupTypeMapping (mappings, javaType);
+			var managedType = TypeManager.LookupTypeMapping (mappings, javaType);
 			// Null when the Java type has no entry, which lets the runtime fall back to its other
 			// type lookups.
-			return t == null ? null : Type.GetType(t);
+			return managedType == null ? null : Type.GetType(managedType);
 		}
 	}
 }
