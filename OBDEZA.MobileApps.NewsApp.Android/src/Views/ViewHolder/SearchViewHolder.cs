@@ -21,7 +21,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
         {
             // The item view itself must be the search view; any other view type makes this cast
             // throw.
-            _searchView = (SearchView)(object)itemView;
+            _searchView = (SearchView)itemView;
             _searchView.SearchTextUpdatedHandler += SearchTextUpdateInvoke;
             _searchView.SearchFocusChanged += SearchFocusChangedInvoke;
             _searchView.KeyboardListener = keyboardListener;

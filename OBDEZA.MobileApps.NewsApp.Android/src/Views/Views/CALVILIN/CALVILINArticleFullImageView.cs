@@ -97,9 +97,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
             // The badge and credit fonts come from the shared photo and video configuration, so
             // all image views use the same style.
             _articleBadge.Typeface = photoVideoConfiguration.BadgeCountFont.ToPlatformFont();
-            _articleBadge.TextSize = (float) photoVideoConfiguration.BadgeCountFont.Size;
+            _articleBadge.TextSize = photoVideoConfiguration.BadgeCountFont.Size;
             _articleCredit.Typeface = photoVideoConfiguration.CaptionLabelFont.ToPlatformFont();
-            _articleCredit.TextSize = (float) photoVideoConfiguration.CaptionLabelFont.Size;
+            _articleCredit.TextSize = photoVideoConfiguration.CaptionLabelFont.Size;
 
             // Forces the placeholder on every load; set to false to keep the old image while the
             // new one loads.

@@ -159,7 +159,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 
             var photoVideoConfiguration = App.Container.Resolve<IPhotoVideoConfiguration>();
             _articleCredit.Typeface = photoVideoConfiguration.CaptionLabelFont.ToPlatformFont();
-            _articleCredit.TextSize = (float) photoVideoConfiguration.CaptionLabelFont.Size;
+            _articleCredit.TextSize = photoVideoConfiguration.CaptionLabelFont.Size;
 
             _playButton = root.FindViewById<DortaTecItemButton>(Resource.Id.PlayButton);
             // The button and all its children are made non-clickable so taps reach the enclosing

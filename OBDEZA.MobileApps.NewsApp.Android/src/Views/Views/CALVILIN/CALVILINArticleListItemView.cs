@@ -77,14 +77,14 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
             _labelContainer = FindViewById<LinearLayout>(Resource.Id.labelContainer);
 
             _category.Typeface = _pageConfig.DefaultItemLabelFont.ToPlatformFont();
-            _category.TextSize = (float) _pageConfig.DefaultItemLabelFont.Size;
+            _category.TextSize = _pageConfig.DefaultItemLabelFont.Size;
 
             // The date starts visible; only the FullImage and ImageBehind styles hide it in
             // ResetViewData.
             _date.Visibility = ViewStates.Visible;
             _date.SetTextColor(_pageConfig.DefaultItemTimeColor.ToPlatformColor());
             _date.Typeface = _pageConfig.DefaultItemTimeFont.ToPlatformFont();
-            _date.TextSize = (float) _pageConfig.DefaultItemTimeFont.Size;
+            _date.TextSize = _pageConfig.DefaultItemTimeFont.Size;
         }
 
         public void ResetViewData(ArticleOverviewItemViewModel article, ArticleListItemViewStyle viewStyle,
@@ -103,7 +103,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 
                     _title.SetTextColor(_pageConfig.DefaultItemTitleColor.ToPlatformColor());
                     _title.Typeface = _pageConfig.DefaultItemTitleFont.ToPlatformFont();
-                    _title.TextSize = (float) _pageConfig.DefaultItemTitleFont.Size;
+                    _title.TextSize = _pageConfig.DefaultItemTitleFont.Size;
                     _title.SetAllCaps(false);
 
                     _category.SetTextColor(_pageConfig.DefaultItemCategoryColor.ToPlatformColor());
@@ -117,7 +117,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 
                     _title.SetTextColor(_pageConfig.FullImageItemTitleColor.ToPlatformColor());
                     _title.Typeface = _pageConfig.FullImageItemTitleFont.ToPlatformFont();
-                    _title.TextSize = (float) _pageConfig.FullImageItemTitleFont.Size;
+                    _title.TextSize = _pageConfig.FullImageItemTitleFont.Size;
                     _title.SetAllCaps(_pageConfig.FullImageTitleAllCaps);
 
                     _category.SetTextColor(_pageConfig.DefaultItemCategoryColor.ToPlatformColor());
@@ -129,7 +129,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 
                     _title.SetTextColor(_pageConfig.HorizontalImageBehindTitleColor.ToPlatformColor());
                     _title.Typeface = _pageConfig.HorizontalImageBehindTitleFont.ToPlatformFont();
-                    _title.TextSize = (float) _pageConfig.HorizontalImageBehindTitleFont.Size;
+                    _title.TextSize = _pageConfig.HorizontalImageBehindTitleFont.Size;
                     _title.SetAllCaps(_pageConfig.FullImageTitleAllCaps);
 
                     // ImageBehind uses the label colour for the category where the other styles
@@ -149,7 +149,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
             {
                 _label.SetTextColor(_pageConfig.DefaultItemPlusLabelColor.ToPlatformColor());
                 _label.Typeface = _pageConfig.DefaultItemPlusLabelFont.ToPlatformFont();
-                _label.TextSize = (float) _pageConfig.DefaultItemPlusLabelFont.Size;
+                _label.TextSize = _pageConfig.DefaultItemPlusLabelFont.Size;
                 _label.SetBackgroundColor(_pageConfig.DefaultItemPlusLabelBackgroundColor.ToPlatformColor());
                 // The container gets the same background as the label, so the plus label reads as
                 // one block.
@@ -161,7 +161,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
             {
                 _label.SetTextColor(_pageConfig.DefaultItemLabelColor.ToPlatformColor());
                 _label.Typeface = _pageConfig.DefaultItemLabelFont.ToPlatformFont();
-                _label.TextSize = (float) _pageConfig.DefaultItemLabelFont.Size;
+                _label.TextSize = _pageConfig.DefaultItemLabelFont.Size;
                 _label.SetBackgroundColor(_pageConfig.DefaultItemLabelBackgroundColor.ToPlatformColor());
                 _labelContainer.SetBackgroundColor(Color.Transparent);
 

@@ -67,17 +67,17 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 
             _title.SetTextColor(_pageOverviewConfiguration.DefaultItemTitleColor.ToPlatformColor());
             _title.Typeface = _pageOverviewConfiguration.DefaultItemTitleFont.ToPlatformFont();
-            _title.TextSize = (float) _pageOverviewConfiguration.DefaultItemTitleFont.Size;
+            _title.TextSize = _pageOverviewConfiguration.DefaultItemTitleFont.Size;
 
             _label.SetTextColor(_pageOverviewConfiguration.DefaultItemLabelColor.ToPlatformColor());
             _label.Typeface = _pageOverviewConfiguration.DefaultItemLabelFont.ToPlatformFont();
-            _label.TextSize = (float) _pageOverviewConfiguration.DefaultItemLabelFont.Size;
+            _label.TextSize = _pageOverviewConfiguration.DefaultItemLabelFont.Size;
             _label.SetBackgroundColor(_pageOverviewConfiguration.DefaultItemLabelBackgroundColor.ToPlatformColor());
 
             var configuration = App.Container.Resolve<Models.Configuration.IPageOverviewConfiguration>();
             _category.SetTextColor(configuration.DefaultItemCategoryColor.ToPlatformColor());
             _category.Typeface = configuration.DefaultItemLabelFont.ToPlatformFont();
-            _category.TextSize = (float) configuration.DefaultItemLabelFont.Size;
+            _category.TextSize = configuration.DefaultItemLabelFont.Size;
 
             _image.SetAspectRatio(_pageOverviewConfiguration.TiledItemImageAspectRatio);
 
@@ -121,7 +121,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
             {
                 _label.SetTextColor(_pageOverviewConfiguration.DefaultItemPlusLabelColor.ToPlatformColor());
                 _label.Typeface = _pageOverviewConfiguration.DefaultItemPlusLabelFont.ToPlatformFont();
-                _label.TextSize = (float) _pageOverviewConfiguration.DefaultItemPlusLabelFont.Size;
+                _label.TextSize = _pageOverviewConfiguration.DefaultItemPlusLabelFont.Size;
                 _label.SetBackgroundColor(
                     _pageOverviewConfiguration.DefaultItemPlusLabelBackgroundColor.ToPlatformColor());
                 _labelContainer.SetBackgroundColor(
@@ -132,7 +132,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
             {
                 _label.SetTextColor(_pageOverviewConfiguration.DefaultItemLabelColor.ToPlatformColor());
                 _label.Typeface = _pageOverviewConfiguration.DefaultItemLabelFont.ToPlatformFont();
-                _label.TextSize = (float) _pageOverviewConfiguration.DefaultItemLabelFont.Size;
+                _label.TextSize = _pageOverviewConfiguration.DefaultItemLabelFont.Size;
                 _label.SetBackgroundColor(
                     _pageOverviewConfiguration.DefaultItemLabelBackgroundColor.ToPlatformColor());
                 _labelContainer.SetBackgroundColor(Color.Transparent);

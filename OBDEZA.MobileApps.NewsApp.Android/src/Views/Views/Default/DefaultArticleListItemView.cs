@@ -98,7 +98,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
             _title.SetLineSpacing(0, _pageConfig.DefaultArticleListItemLineHeightMultiplier);
             _date.SetTextColor(_pageConfig.DefaultItemTimeColor.ToPlatformColor());
             _date.Typeface = _pageConfig.DefaultItemTimeFont.ToPlatformFont();
-            _date.TextSize = (float)_pageConfig.DefaultItemTimeFont.Size;
+            _date.TextSize = _pageConfig.DefaultItemTimeFont.Size;
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
                     _title.SetTextColor(_pageConfig.DefaultItemTitleColor.ToPlatformColor());
 
                     _title.Typeface = _pageConfig.DefaultItemTitleFont.ToPlatformFont();
-                    _title.TextSize = (float) _pageConfig.DefaultItemTitleFont.Size;
+                    _title.TextSize = _pageConfig.DefaultItemTitleFont.Size;
                     break;
                 }
 
@@ -127,7 +127,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
                     _title.SetTextColor(_pageConfig.FullImageItemTitleColor.ToPlatformColor());
 
                     _title.Typeface = _pageConfig.FullImageItemTitleFont.ToPlatformFont();
-                    _title.TextSize = (float) _pageConfig.FullImageItemTitleFont.Size;
+                    _title.TextSize = _pageConfig.FullImageItemTitleFont.Size;
                     _title.SetLineSpacing(0,1);
                     // FullImage and ImageBehind both follow the FullImageTitleAllCaps flag.
                     titleText = _pageConfig.FullImageTitleAllCaps ? titleText.ToUpper() : titleText;
@@ -140,7 +140,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
                     _title.SetTextColor(_pageConfig.HorizontalImageBehindTitleColor.ToPlatformColor());
 
                     _title.Typeface = _pageConfig.HorizontalImageBehindTitleFont.ToPlatformFont();
-                    _title.TextSize = (float) _pageConfig.HorizontalImageBehindTitleFont.Size;
+                    _title.TextSize = _pageConfig.HorizontalImageBehindTitleFont.Size;
                     _title.SetLineSpacing(0,1);
                     titleText = _pageConfig.FullImageTitleAllCaps ? titleText.ToUpper() : titleText;
                     break;
@@ -180,7 +180,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
                 _label.Visibility = ViewStates.Visible;
                 _label.Text = article.TeaserLabel;
                 _label.Typeface = _pageConfig.DefaultItemLabelFont.ToPlatformFont();
-                _label.TextSize = (float) _pageConfig.DefaultItemLabelFont.Size;
+                _label.TextSize = _pageConfig.DefaultItemLabelFont.Size;
                 _label.SetTextColor(article.TeaserForegroundColor.ToPlatformColor());
                 _label.SetBackgroundColor(article.TeaserBackgroundColor.ToPlatformColor());
             }

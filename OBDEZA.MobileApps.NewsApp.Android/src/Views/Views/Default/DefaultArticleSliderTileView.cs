@@ -81,7 +81,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
 
             _subTitle.SetTextColor(PageOverviewConfiguration.HorizontalImageTopItemSubTitleColor.ToPlatformColor());
             _subTitle.Typeface = PageOverviewConfiguration.HorizontalImageTopItemSubTitleFont.ToPlatformFont();
-            _subTitle.TextSize = (float) PageOverviewConfiguration.HorizontalImageTopItemSubTitleFont.Size;
+            _subTitle.TextSize = PageOverviewConfiguration.HorizontalImageTopItemSubTitleFont.Size;
 
             Click += ArticleClick;
         }
