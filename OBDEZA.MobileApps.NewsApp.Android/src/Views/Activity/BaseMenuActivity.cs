@@ -238,7 +238,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
             // Update login menu item (in the case that we just logged in or out)
-            if (requestCode == 1)
+            if (requestCode == (int)ActivityRequestCode.Login)
             {
                 MenuView?.SetLoginText();
             }

@@ -446,16 +446,16 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
 
         private void DrawerStateChanged(object sender, DrawerLayout.DrawerStateChangedEventArgs e)
         {
-            // State 0 is the idle drawer state. A non-idle state while a drawer is open means it
+            // A non-idle state while a drawer is open means it
             // has started moving, so all buttons go back to their normal icons.
-            if (IsDrawerOpen && e.NewState != 0)
+            if (IsDrawerOpen && e.NewState != DrawerLayout.StateIdle)
             {
                 RightCloseButton.Visibility = ViewStates.Gone;
                 LeftCloseButton.Visibility = ViewStates.Gone;
                 RightButton.Visibility = ViewStates.Visible;
                 LeftButton.Visibility = ViewStates.Visible;
             }
-            else if (IsDrawerOpen && e.NewState == 0)
+            else if (IsDrawerOpen && e.NewState == DrawerLayout.StateIdle)
             {
                 // Once idle with a drawer open, the close icon goes on the side opposite the open
                 // drawer. This restores the swap after a drag that began closing but settled open

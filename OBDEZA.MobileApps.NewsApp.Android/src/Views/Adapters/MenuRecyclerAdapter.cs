@@ -59,7 +59,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         /// Replaces the whole list and the selected position together; a null list leaves the menu
         /// empty rather than throwing.
         /// </summary>
-        public void UpdateData(List<MenuItemViewModel> menuItems, int selectedPosition = -1)
+        public void UpdateData(List<MenuItemViewModel> menuItems, int selectedPosition = NothingSelected)
         {
             _menuItems.Clear();
             _selectedPosition = selectedPosition;

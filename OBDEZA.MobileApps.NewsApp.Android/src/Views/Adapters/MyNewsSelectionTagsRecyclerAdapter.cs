@@ -90,7 +90,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
             }
         }
 
-        public void UpdateSuggestedTags(TagSearchOverviewViewModel? searchResults)
+        public void SetSearchResults(TagSearchOverviewViewModel? searchResults)
         {
             if (searchResults != null)
             {
@@ -105,7 +105,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
             }
         }        
         
-        public void UpdateSearchResults(TagSelectionOverviewViewModel? tagOverviews)
+        public void SetSuggestedTags(TagSelectionOverviewViewModel? tagOverviews)
         {
             // Cleared first, so a null or empty overview leaves no stale suggestions behind when
             // the list falls back to search mode.
@@ -305,7 +305,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                     {
                         // Result tags begin after the header and the search box, so position 2
                         // maps to index 0.
-                        tagHolder.Tag = _tagSearchOverview.Tags[position - 2];
+                        tagHolder.Tag = _tagSearchOverview.Tags[position - SearchModeHeadersCount];
                         break;
                     }
                 

@@ -148,8 +148,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
 
         private void TextViewLoginClick(object sender, EventArgs eventArgs)
         {
-            // 102 is passed as the request code for the login screen, and 101 for onboarding.
-            _navigationService.NavigateToPersonalisedLogin(_widget.CallToActionViewModel.LoginUrl, true, 102);
+            _navigationService.NavigateToPersonalisedLogin(_widget.CallToActionViewModel.LoginUrl, true, NavigationConstants.RequestCodes.PersonalisedOnboardingLoginKey);
         }
 
         private void ButtonCtaClick(object sender, EventArgs eventArgs)
@@ -158,7 +157,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
             // navigation parameter.
             var serializedWidget = _jsonParser.SerializeObject(_widget);
             _eventTracker.Track(_dataLayerFactory.CreatePersonalisedWidgetOnboardingOpen(_widget.EventCategory, _widget.CampaignCode));
-            _navigationService.NavigateTo(NavigationPage.PersonalisedOnBoarding, serializedWidget, 101);
+            _navigationService.NavigateTo(NavigationPage.PersonalisedOnBoarding, serializedWidget, NavigationConstants.RequestCodes.PersonalisedOnboardingKey);
         }
 
         #endregion
