@@ -109,7 +109,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
         /// </summary>
         private static Context ActivityStartContext => NewsAppApplication.Instance.CurrentActivity ?? Application.Context;
 
-        private ITranslate _t18;
+        private ITranslate _translate;
 
         /// <summary>
         /// Subscribes to the article controller's DataLoaded event. Dispose removes the handler, so
@@ -132,7 +132,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             IDeeplinkParser deeplinkParser,
             IExtraPageUrlParser extraPageUrlParser,
             IDeviceInformation deviceInfo,
-            ITranslate t18)
+            ITranslate translate)
             : base(PageSetup, dispatcher, jsonParser, settingsService, authenticationService,
                    cityContainerController, editionController, mySelectionController, menuController)
         {
@@ -144,7 +144,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             _deeplinkParser = deeplinkParser;
             _extraPageUrlParser = extraPageUrlParser;
             _deviceInfo = deviceInfo;
-            _t18 = t18;
+            _translate = translate;
             // Every LoadData call on the shared controller ends in opening the article loader
             // page, whichever caller started the load.
             _articleDetailController.DataLoaded += ArticleDetailControllerDataLoaded;
@@ -1010,10 +1010,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
                     var handler = new Handler(Looper.MainLooper);
                     handler.Post(() => {
                         DialogService.ShowConfirmationAlert(
-                            _t18.PodcastAlertTitle,
+                            _translate.PodcastAlertTitle,
                             pushNotificationMessage,
-                            _t18.Listen,
-                            _t18.Cancel).ContinueWith(
+                            _translate.Listen,
+                            _translate.Cancel).ContinueWith(
                             (response) =>
                             {
                                 // Playback runs unawaited; its errors are logged inside

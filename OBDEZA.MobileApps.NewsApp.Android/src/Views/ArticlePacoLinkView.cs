@@ -71,13 +71,13 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
             _articleLinkButton.SetTextSize(ComplexUnitType.Dip, configuration.LinkTextFont.Size);
             _articleLinkButton.Clickable = true;
             // The handler is never removed; it lives as long as the view.
-            _articleLinkButton.Click += OpenPacoModal;
+            _articleLinkButton.Click += OpenArticleInBrowser;
             _articleLinkButton.PaintFlags = PaintFlags.UnderlineText;
 
             SetBackgroundColor(configuration.BackgroundColor.ToPlatformColor());
         }
 
-        private void OpenPacoModal(object sender, System.EventArgs e)
+        private void OpenArticleInBrowser(object sender, System.EventArgs e)
         {
             _articlePacoLink.ArticleUri.OpenExternalBrowser();
         }

@@ -108,7 +108,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
             ImageViewSocialReadLater.Click += ReadLaterIconClicked;
             ImageViewSocialFacebookShare.Click += FacebookShareClicked;
             ImageViewSocialTwitterShare.Click += TwitterShareClicked;
-            ImageViewSocialWhatsAppShare.Click += GoogleShareClicked;
+            ImageViewSocialWhatsAppShare.Click += WhatsAppShareClicked;
             ImageViewSocialEmailShare.Click += EmailShareClicked;
         }
 
@@ -117,7 +117,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
             ImageViewSocialReadLater.Click -= ReadLaterIconClicked;
             ImageViewSocialFacebookShare.Click -= FacebookShareClicked;
             ImageViewSocialTwitterShare.Click -= TwitterShareClicked;
-            ImageViewSocialWhatsAppShare.Click -= GoogleShareClicked;
+            ImageViewSocialWhatsAppShare.Click -= WhatsAppShareClicked;
             ImageViewSocialEmailShare.Click -= EmailShareClicked;
             
             base.OnDetachedFromWindow();
@@ -161,7 +161,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
             TryExplicitShareIntent("com.twitter.android");
         }
         
-        private void GoogleShareClicked(object sender, EventArgs e)
+        private void WhatsAppShareClicked(object sender, EventArgs e)
         {
             TryExplicitShareIntent("com.whatsapp");
         }

@@ -134,11 +134,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
 
             foreach (var info in resInfo)
             {
-                var temp = info.ActivityInfo.PackageName;
+                var activityPackageName = info.ActivityInfo.PackageName;
 
                 // The match is a prefix match, so any package name that begins with the given one
                 // also qualifies; the first match in the query order wins.
-                if (temp.StartsWith(packageName))
+                if (activityPackageName.StartsWith(packageName))
                 {
                     sharingIntent.SetClassName(info.ActivityInfo.PackageName, info.ActivityInfo.Name);
                     found = true;

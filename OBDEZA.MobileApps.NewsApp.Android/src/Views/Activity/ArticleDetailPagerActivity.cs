@@ -278,11 +278,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Activity
 
             // Full opacity (255) marks a button as usable, and 50 dims it at the ends of the list.
             // The buttons are still clickable when dimmed.
-            var hasNext = _articleViewPager.CurrentItem < (_articleViewPager.Adapter.Count - 1) ? 255 : 50;
-            var hasPrevious = _articleViewPager.CurrentItem > 0 ? 255 : 50;
+            var nextAlpha = _articleViewPager.CurrentItem < (_articleViewPager.Adapter.Count - 1) ? 255 : 50;
+            var previousAlpha = _articleViewPager.CurrentItem > 0 ? 255 : 50;
 
-            PrevButton.ImageAlpha = hasPrevious;
-            NextButton.ImageAlpha = hasNext;
+            PrevButton.ImageAlpha = previousAlpha;
+            NextButton.ImageAlpha = nextAlpha;
         }
 
         protected override void ShowShareSheet()

@@ -96,8 +96,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         public override Fragment GetItem(int position)
         {
             TPageObject pageObject = PagesData[position];
-            // Index 82 already throws when position is past the end, so this check only passes
-            // through to the factory.
+            // Indexing PagesData on the line above already throws when position is past the end, so
+            // this check only passes through to the factory.
             Fragment fragment = PagesData.Count > position ? Factory.Create(pageObject) : null;
             FragmentsForPages[pageObject] = new WeakReference<Fragment>(fragment);
             return fragment;

@@ -77,8 +77,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                 return new MenuCityHeaderViewHolder(header, _menuConfiguration, _settingsService, _navigationService);
             }
 
-            var type = (LayoutInflater)parent.Context.GetSystemService("layout_inflater");
-            var view = type.Inflate(Resource.Layout.menu_sub_link, parent, false);
+            var layoutInflater = (LayoutInflater)parent.Context.GetSystemService("layout_inflater");
+            var view = layoutInflater.Inflate(Resource.Layout.menu_sub_link, parent, false);
             return new MenuCityViewHolder(view, this, _menuConfiguration, _eventTracker, _dataLayerFactory, _navigationService);
         }
 

@@ -842,9 +842,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         /// </summary>
         private void AddArticleList(WidgetViewModel vm, List<SectionTypeCellHelper> cellTypes, List<object> cellData, int index, bool addHeader = true)
         {
-            var hideImagesForNetworkChange = false;
-            var isReadLaterWidget = false;
-            var readLabelId = "";
+            var isPersonalisedWidget = false;
+            var isReadLaterEditMode = false;
+            var readLaterListId = "";
             ArticleListWidgetViewModel articleListWidgetViewModel = null;
 
             switch (vm)
@@ -863,13 +863,13 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                     // Edit mode switches the vertical rows to their options-enabled types. Each of
                     // those articles gets the selected list id so the option button can edit that
                     // list.
-                    isReadLaterWidget = readLaterWidget.ShowEditMode;
+                    isReadLaterEditMode = readLaterWidget.ShowEditMode;
                     articleListWidgetViewModel = readLaterWidget.ArticleListWidget;
-                    readLabelId = readLaterWidget.SelectedReadLaterListId.ToString();
+                    readLaterListId = readLaterWidget.SelectedReadLaterListId.ToString();
                     break;
 
                 case PersonalisedArticleListWidgetViewModel personalizedWidget:
-                    hideImagesForNetworkChange = true;
+                    isPersonalisedWidget = true;
                     articleListWidgetViewModel = (vm as PersonalisedArticleListWidgetViewModel)?.ArticleListWidgetViewModel;
                     if (articleListWidgetViewModel != null && articleListWidgetViewModel.Articles.Count == 0)
                     {
@@ -889,7 +889,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
             {
                 case ArticleListViewModelLayoutType.Vertical:
 
-                    if (hideImagesForNetworkChange)
+                    if (isPersonalisedWidget)
                     {
                         AddArticleHeader((vm as PersonalisedArticleListWidgetViewModel), cellTypes, cellData, index, addHeader);
                     }
@@ -906,12 +906,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                         {
                             case ArticleListItemStyle.Left:
                                 // Row holds the article's index within the widget.
-                                cellTypes.Add(CreateSectionTypeCellHelper(index, isReadLaterWidget ? CellType.ArticleVerticalLeftOptionsEnabled : CellType.ArticleVerticalLeft, j));
+                                cellTypes.Add(CreateSectionTypeCellHelper(index, isReadLaterEditMode ? CellType.ArticleVerticalLeftOptionsEnabled : CellType.ArticleVerticalLeft, j));
                                 break;
 
                             case ArticleListItemStyle.Right:
                                 cellTypes.Add(CreateSectionTypeCellHelper(index,
-                                    isReadLaterWidget ? CellType.ArticleVerticalRightOptionsEnabled : CellType.ArticleVerticalRight, j));
+                                    isReadLaterEditMode ? CellType.ArticleVerticalRightOptionsEnabled : CellType.ArticleVerticalRight, j));
                                 break;
 
                             case ArticleListItemStyle.Full:
@@ -920,16 +920,16 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
                             default:
                                 cellTypes.Add(CreateSectionTypeCellHelper(index,
-                                    isReadLaterWidget ? CellType.ArticleVerticalNoImageOptionsEnabled : CellType.ArticleVerticalNoImage, j));
+                                    isReadLaterEditMode ? CellType.ArticleVerticalNoImageOptionsEnabled : CellType.ArticleVerticalNoImage, j));
                                 break;
                         }
 
                         // Article font can be selected by customer and should be the same for all articles
                         article.ItemFont = articleListWidgetViewModel.StyleConfiguration.ItemFont;
 
-                        if (isReadLaterWidget)
+                        if (isReadLaterEditMode)
                         {
-                            article.ReadLaterId = readLabelId;
+                            article.ReadLaterId = readLaterListId;
                         }
 
                         cellData.Add(article);
@@ -944,7 +944,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
                 case ArticleListViewModelLayoutType.Tiled:
 
-                    if (hideImagesForNetworkChange)
+                    if (isPersonalisedWidget)
                     {
                         AddArticleHeader((vm as PersonalisedArticleListWidgetViewModel), cellTypes, cellData, index, addHeader);
                     }
@@ -957,7 +957,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                     // index of the pair's first article. An odd count leaves a single-article last
                     // row. With 5 articles the rows start at 0, 2 and 4, and the last row holds
                     // one article.
-                    for (int j = 0; j < articleListWidgetViewModel.Articles.Count; j = j += 2)
+                    for (int j = 0; j < articleListWidgetViewModel.Articles.Count; j += 2)
                     {
                         var sublist = articleListWidgetViewModel.Articles.GetRange(j, ((j + 2) > articleListWidgetViewModel.Articles.Count) ? 1 : 2);
 
@@ -986,7 +986,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
                 case ArticleListViewModelLayoutType.HorizontalScroll:
 
-                    if (hideImagesForNetworkChange)
+                    if (isPersonalisedWidget)
                     {
                         AddArticleHeader((vm as PersonalisedArticleListWidgetViewModel), cellTypes, cellData, index, addHeader);
                     }
@@ -1003,7 +1003,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
                 case ArticleListViewModelLayoutType.HorizontalScrollImageBehind:
 
-                    if (hideImagesForNetworkChange)
+                    if (isPersonalisedWidget)
                     {
                         AddArticleHeader((vm as PersonalisedArticleListWidgetViewModel), cellTypes, cellData, index, addHeader);
                     }
@@ -1018,7 +1018,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
                 case ArticleListViewModelLayoutType.HorizontalScrollFullWidth:
 
-                    if (hideImagesForNetworkChange)
+                    if (isPersonalisedWidget)
                     {
                         AddArticleHeader((vm as PersonalisedArticleListWidgetViewModel), cellTypes, cellData, index, addHeader);
                     }
@@ -1233,7 +1233,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
             AddArticleList(newData, newCellTypes, newCellData, section);
 
-            cellTypes.InsertRange(sectionIndex, newCellTypes); ;
+            cellTypes.InsertRange(sectionIndex, newCellTypes);
             cellData.InsertRange(sectionIndex, newCellData);
 
             _cellTypes = cellTypes;
@@ -1283,7 +1283,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
                 AddArticleList(paalw, newCellTypes, newCellData, section);
             }
 
-            cellTypes.InsertRange(sectionIndex, newCellTypes); ;
+            cellTypes.InsertRange(sectionIndex, newCellTypes);
             cellData.InsertRange(sectionIndex, newCellData);
 
             _cellTypes = cellTypes;
@@ -1321,7 +1321,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
             AddReadLaterEmptyState(readLaterWidgetViewModel, newCellTypes, newCellData, section);
 
-            cellTypes.InsertRange(sectionIndex, newCellTypes); ;
+            cellTypes.InsertRange(sectionIndex, newCellTypes);
             cellData.InsertRange(sectionIndex, newCellData);
 
             _cellTypes = cellTypes;

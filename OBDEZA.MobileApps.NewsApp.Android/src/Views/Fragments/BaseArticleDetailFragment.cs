@@ -159,12 +159,12 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 
         private readonly IGDPRService _gdprService;
         private readonly ICxenseService _cxenseService;
-        private readonly ITranslate _t18;
+        private readonly ITranslate _translate;
         private readonly HtmlCssConfiguration _htmlCssConfiguration;
         private readonly string _prerollUrl;
         private SegmentType _userSegment;
         private List<INativeAd> _unseenNativeAds = new List<INativeAd>();
-        private CancellationTokenSource _tcs;
+        private CancellationTokenSource _adRequestsCancellation;
 
         /// <summary>
         /// Setting visibility also triggers tracking and ads, because a pager sets this hint on
@@ -365,7 +365,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             _picasso = LifetimeScope.Resolve<Picasso>();
             _gdprService = LifetimeScope.Resolve<IGDPRService>();
             _cxenseService = LifetimeScope.Resolve<ICxenseService>();
-            _t18 = LifetimeScope.Resolve<ITranslate>();
+            _translate = LifetimeScope.Resolve<ITranslate>();
             AuthController = LifetimeScope.Resolve<IAuthenticationController>();
             AdsService = LifetimeScope.Resolve<IAdsService<View>>();
             SettingsService = LifetimeScope.Resolve<ISettingsService>();
@@ -595,7 +595,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             AdsService.Clear();
             // Cancelling stops ad requests that are still in flight, which then end as swallowed
             // cancellations in ShowAds.
-            _tcs.Cancel();
+            _adRequestsCancellation.Cancel();
 
             _articleAuthorTextView?.Dispose();
             _articleDateTextView?.Dispose();
@@ -703,7 +703,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         /// </summary>
         private void SetInitialData()
         {
-            _tcs = new CancellationTokenSource();
+            _adRequestsCancellation = new CancellationTokenSource();
             ArticleDetailController.ArticleBase = CurrentArticle;
             ArticleDateTextView.Text = FormatArticleDate(CurrentArticle);
             ArticleTitleTextView.Text = CurrentArticle.Title;
@@ -923,7 +923,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 _userSegment = _cxenseService.GetSegmentTypeForUser().Result;
                 UserSegmentLoaded = true;
             }
-            return _t18.SalesEntryForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
+            return _translate.SalesEntryForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
         }
         private void ReadLaterManagerOnArticleSavedOrDeleted(object sender, ReadLaterArticleSavedDeleted e)
         {
@@ -986,7 +986,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
 
             // The same segment and the same inverted IsPlus flag are used as in GetSalesEntry, so
             // the URL matches the phrase shown.
-            var url = _t18.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
+            var url = _translate.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
 
             if (string.IsNullOrEmpty(url))
             {
@@ -1205,9 +1205,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // Pulling down past the top gives a negative Y, so the image scales up. Y = -100 on a
             // 400 px tall image gives a scale of 1 + 100/400 = 1.25. Y = 0 gives a scale of
             // exactly 1.
-            var alpha = (1.0f + (float)(0 - args.Y) / ArticleImageView.Height);
-            ArticleImageView.ScaleX = alpha;
-            ArticleImageView.ScaleY = alpha;
+            var scale = (1.0f + (float)(0 - args.Y) / ArticleImageView.Height);
+            ArticleImageView.ScaleX = scale;
+            ArticleImageView.ScaleY = scale;
             // In the over-scroll case the image and top banner move at half the scroll distance,
             // whatever ParallaxScrollSpeed is set to.
             ArticleImageView.TranslationY = args.Y / 2f;
@@ -1595,7 +1595,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         }
 
         /// <summary>
-        /// Cancellation from _tcs, which OnDestroy cancels, is expected and swallowed. Other
+        /// Cancellation from _adRequestsCancellation, which OnDestroy cancels, is expected and swallowed. Other
         /// failures are logged so that the ads never break the article screen.
         /// </summary>
         private async Task ShowAds()
@@ -1650,7 +1650,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                     ArticleDetailController.Data?.DataLayer,
                     AppConstants.AdConstants.ArticleDetail.AdBelowIntro.Slot,
                     true,
-                    _tcs.Token).ConfigureAwait(false);
+                    _adRequestsCancellation.Token).ConfigureAwait(false);
 
                 if (adViewBelowIntro != null)
                 {
@@ -1665,7 +1665,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                     ArticleDetailController.Data?.DataLayer,
                     AppConstants.AdConstants.ArticleDetail.AdBelowArticle.Slot,
                     true,
-                    _tcs.Token).ConfigureAwait(false);
+                    _adRequestsCancellation.Token).ConfigureAwait(false);
 
                 if (adviewBelowArticle != null)
                 {
@@ -1680,7 +1680,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                     ArticleDetailController.Data?.DataLayer,
                     AppConstants.AdConstants.ArticleDetail.AdBottomPage.Slot,
                     true,
-                    _tcs.Token).ConfigureAwait(false);
+                    _adRequestsCancellation.Token).ConfigureAwait(false);
 
                 if (adViewBottomPage != null)
                 {
@@ -1695,7 +1695,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                     ArticleDetailController.Data?.DataLayer,
                     AppConstants.AdConstants.ArticleDetail.AdLigatus.Slot,
                     true,
-                    _tcs.Token).ConfigureAwait(false);
+                    _adRequestsCancellation.Token).ConfigureAwait(false);
 
                 if (adViewBottomLigatus != null)
                 {
@@ -1713,7 +1713,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                     ArticleDetailController.Data?.DataLayer,
                     "1",
                     true,
-                    _tcs.Token).ConfigureAwait(false);
+                    _adRequestsCancellation.Token).ConfigureAwait(false);
 
             var adViewNativeArticle1 = await AdsService.GetAdView("native",
                 adUnitId,
@@ -1722,7 +1722,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 ArticleDetailController.Data?.DataLayer,
                 "1",
                 true,
-                _tcs.Token).ConfigureAwait(false);
+                _adRequestsCancellation.Token).ConfigureAwait(false);
 
             var adViewNativeArticle2 = await AdsService.GetAdView("native",
                 adUnitId,
@@ -1731,7 +1731,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 ArticleDetailController.Data?.DataLayer,
                 "2",
                 true,
-                _tcs.Token).ConfigureAwait(false);
+                _adRequestsCancellation.Token).ConfigureAwait(false);
 
             // Unlike the other paths, DRALEVAN free ads are placed only if all three views arrived.
             // If any one is missing, none are shown.

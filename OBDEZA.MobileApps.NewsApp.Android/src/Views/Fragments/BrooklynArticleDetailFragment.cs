@@ -100,7 +100,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         private readonly IPlatformLoginProvider _loginProvider;
         private readonly IPlatformMeteringProvider _meteringProvider;
         private readonly ICxenseService _cxenseService;
-        private readonly ITranslate _t18;
+        private readonly ITranslate _translate;
         private readonly IGDPRService _gdprService;
         private readonly HtmlCssConfiguration _htmlCssConfiguration;
         private readonly NavigationService _navigationService;
@@ -274,7 +274,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             _dataLayerFactory = _lifetimeScope.Resolve<NewsAppEventDataLayerFactory>();
             _gdprService = _lifetimeScope.Resolve<IGDPRService>();
             _cxenseService = _lifetimeScope.Resolve<ICxenseService>();
-            _t18 = _lifetimeScope.Resolve<ITranslate>();
+            _translate = _lifetimeScope.Resolve<ITranslate>();
             _unseenNativeAds = new List<INativeAd>();
             // CSS settings for the body are fixed here from the configured font, size and colours,
             // so a configuration change only shows in new fragments.
@@ -582,7 +582,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         {
             if (!_articleLoaded) return;
 
-            var url = _t18.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
+            var url = _translate.UrlForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
 
             if (string.IsNullOrEmpty(url))
                 return;
@@ -1146,7 +1146,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 _userSegmentLoaded = true;
             }
 
-            return _t18.SalesEntryForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
+            return _translate.SalesEntryForSegmentType(_userSegment, !_articleDetailViewModel.IsPlus);
         }
 
         private void UnregisterRelatedViewSubscriptions()
@@ -1207,10 +1207,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // Iterates a copy because seen ads are removed from the list inside the loop.
             foreach (var adView in new List<INativeAd>(_unseenNativeAds))
             {
-                var sticky = adView as View;
+                var adAsView = adView as View;
                 // Records the impression once any part of the ad is on screen, then drops the ad
                 // so it is recorded only once.
-                if (sticky.GetLocalVisibleRect(adBounds))
+                if (adAsView.GetLocalVisibleRect(adBounds))
                 {
                     adView.RecordImpression();
                     _unseenNativeAds.Remove(adView);

@@ -197,15 +197,14 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
             // OnCreateView.
             _mainView.Visibility = ViewStates.Visible;
 
-            // Search results fill the suggested list and the selection data fills the other list,
-            // following the adapter's method names.
+            // Search results go to the result list and the selection data to the suggestions.
             if (ongoingSearch)
             {
-                _myNewsSelectionTagsRecyclerAdapter.UpdateSuggestedTags(_tagSearchOverviewContainerController.Data);
+                _myNewsSelectionTagsRecyclerAdapter.SetSearchResults(_tagSearchOverviewContainerController.Data);
             }
             else
             {
-                _myNewsSelectionTagsRecyclerAdapter.UpdateSearchResults(_tagSelectionOverviewContainerController.Data);
+                _myNewsSelectionTagsRecyclerAdapter.SetSuggestedTags(_tagSelectionOverviewContainerController.Data);
             }
         }
 

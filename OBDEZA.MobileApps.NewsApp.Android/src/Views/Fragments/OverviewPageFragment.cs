@@ -559,10 +559,10 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
         /// </summary>
         private void IntentReceived(object sender, Intent e)
         {
-            var intentData = e.GetStringExtra("com.valnerio.scrolltotopchannel");
-            var metaData = _overviewPageContainerController.Data?.Metadata?.Section?.Id;
+            var scrollToTopSectionId = e.GetStringExtra("com.valnerio.scrolltotopchannel");
+            var currentSectionId = _overviewPageContainerController.Data?.Metadata?.Section?.Id;
 
-            if (!(string.IsNullOrEmpty(intentData) || string.IsNullOrEmpty(metaData)) && intentData.Equals(metaData))
+            if (!(string.IsNullOrEmpty(scrollToTopSectionId) || string.IsNullOrEmpty(currentSectionId)) && scrollToTopSectionId.Equals(currentSectionId))
             {
                 _recyclerView.SmoothScrollToPosition(0);
                 _viewTracker.ResetTrackEventFlag();

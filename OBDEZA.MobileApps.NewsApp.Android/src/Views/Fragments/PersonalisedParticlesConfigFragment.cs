@@ -109,9 +109,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Fragments
                 _mhViewModel = new WeakReference<PersonalisedParticlesMHViewModel>((PersonalisedParticlesMHViewModel)activity.MHViewModel);
                 return;
             }
-            if(Activity is PersonalisedParticlesOnboardingActivity activity2)
+            if(Activity is PersonalisedParticlesOnboardingActivity onboardingActivity)
             {
-                _mhViewModel = new WeakReference<PersonalisedParticlesMHViewModel>((PersonalisedParticlesMHViewModel)activity2.MHViewModel);
+                _mhViewModel = new WeakReference<PersonalisedParticlesMHViewModel>((PersonalisedParticlesMHViewModel)onboardingActivity.MHViewModel);
                 return;
             }
         }

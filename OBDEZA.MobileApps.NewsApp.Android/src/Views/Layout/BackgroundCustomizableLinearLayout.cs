@@ -44,11 +44,11 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Layout
         {
         }
 
-        public void OnBitmapLoaded(Bitmap drawable, Picasso.LoadedFrom p1)
+        public void OnBitmapLoaded(Bitmap bitmap, Picasso.LoadedFrom p1)
         {
             // The bitmap is wrapped with the context's resources so it is scaled for the screen
             // density.
-            Background = new BitmapDrawable(Context?.Resources, drawable);
+            Background = new BitmapDrawable(Context?.Resources, bitmap);
         }
 
         public void OnPrepareLoad(Drawable drawable)

@@ -116,9 +116,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
             // count stays in range.
             for (var i = 0; i < MAX_TAGS_COLLAPSED; i++)
             {
-                var pt = new TagView(ItemView.Context);
-                pt.SetTag(_tags[i]);
-                FlowLayoutTags.AddView(pt);
+                var tagView = new TagView(ItemView.Context);
+                tagView.SetTag(_tags[i]);
+                FlowLayoutTags.AddView(tagView);
             }
         }
 
@@ -126,9 +126,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
         {
             foreach (var tag in _tags)
             {
-                var pt = new TagView(ItemView.Context);
-                pt.SetTag(tag);
-                FlowLayoutTags.AddView(pt);
+                var tagView = new TagView(ItemView.Context);
+                tagView.SetTag(tag);
+                FlowLayoutTags.AddView(tagView);
             }
         }
 

@@ -53,8 +53,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
         private void SetBackgroundColor(int viewId, Color color)
         {
             // The view is used once to set its colour, so its wrapper is disposed right after.
-            using var treeTopLeftView = ItemView.FindViewById<View>(viewId);
-            treeTopLeftView.SetBackgroundColor(color);
+            using var view = ItemView.FindViewById<View>(viewId);
+            view.SetBackgroundColor(color);
         }
 
         private void MoreInfoClick(object sender, EventArgs e)

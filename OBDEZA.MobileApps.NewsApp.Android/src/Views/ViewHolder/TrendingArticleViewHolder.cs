@@ -176,8 +176,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder
         {
             // The tracking event carries the row's displayed number and the article title.
             ArticleItemClickListener.OnArticleItemClicked(Article, null);
-            var eventArray = DataLayerFactory.CreateTrendingArticleEventDataLayer(Number, Article.Title);
-            EventTracker.Track(eventArray);
+            EventTracker.Track(DataLayerFactory.CreateTrendingArticleEventDataLayer(Number, Article.Title));
         }
     }
 }

@@ -25,14 +25,14 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views
         {
             var view = Inflate(Context, Resource.Layout.service_unavailable_view, this);
             // Height is 75% of the screen width in pixels, e.g. 1080 px wide gives 810 px.
-            var screenWidth = global::Android.App.Application.Context.Resources.DisplayMetrics.WidthPixels * 0.75;
+            var backgroundHeight = global::Android.App.Application.Context.Resources.DisplayMetrics.WidthPixels * 0.75;
             var backgroundColor = Color.LightGray;
 
             using (var background = view.FindViewById<RelativeLayout>(Resource.Id.loading_background))
             {
                 // Light grey with alpha 180 of 255, so the background is partly transparent.
                 background.SetBackgroundColor(Color.Argb(180, backgroundColor.R, backgroundColor.G, backgroundColor.B));
-                background.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, (int)screenWidth);
+                background.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, (int)backgroundHeight);
             }
         }
     }

@@ -66,7 +66,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 
             // Subscribed once here and removed only in Dispose, so reusing the view never stacks
             // handlers.
-            Click += TagClick;
+            Click += RelatedArticleClick;
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
             _imageView.SetImage(_relatedArticle.Image, _relatedArticle.OverlayType, _relatedArticle.LinkedImagesCount, CdnImageHelper.Thumb);
         }
 
-        private void TagClick(object sender, EventArgs e)
+        private void RelatedArticleClick(object sender, EventArgs e)
         {
             // The event carries whatever article was set last, which may be null if RelatedArticle
             // was never assigned.
@@ -120,7 +120,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
             if (disposing && !_disposed)
             {
                 _disposed = true;
-                Click -= TagClick;
+                Click -= RelatedArticleClick;
             }
 
             base.Dispose(disposing);

@@ -63,7 +63,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
             _articleListItemView = (IArticleListItemView)_relatedView.FindViewById(Resource.Id.tagView);
             _imageView = (IArticleImageView)_relatedView.FindViewById(Resource.Id.tagImage);
             _imageView.SetAspectRatio(_pageOverviewConfig.DefaultItemImageAspectRatio);
-            Click += TagClick;
+            Click += RelatedArticleClick;
         }
 
         public ArticleOverviewItemViewModel RelatedArticle { get; set; }
@@ -101,7 +101,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
             _imageView.SetImage(RelatedArticle.Image, RelatedArticle.OverlayType, RelatedArticle.LinkedImagesCount, CdnImageHelper.Thumb);
         }
 
-        private void TagClick(object sender, EventArgs e)
+        private void RelatedArticleClick(object sender, EventArgs e)
         {
             RelatedClickHandler?.Invoke(sender, new RelatedClickEventArgs(RelatedArticle));
         }
@@ -112,7 +112,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.Default
             {
                 // Detaches the handler added in Initialize so the view holds no reference to it
                 // after disposal.
-                Click -= TagClick;
+                Click -= RelatedArticleClick;
             }
 
             base.Dispose(disposing);

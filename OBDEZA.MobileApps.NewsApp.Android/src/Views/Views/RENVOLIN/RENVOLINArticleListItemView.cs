@@ -162,8 +162,8 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.RENVOLIN
 
             // Only the sum of the two lengths is used, so the order of label and category doesn't
             // matter here. Empty or null parts count as zero.
-            var start = category == null ? 0 : category.Length;
-            var end = label == null ? 0 : label.Length;
+            var categoryLength = category == null ? 0 : category.Length;
+            var labelLength = label == null ? 0 : label.Length;
 
             var allParts = new List<string>();
 
@@ -177,7 +177,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.RENVOLIN
             var span = new SpannableString(labelAndTitle);
             // With both parts, 1 is added for the space between them. With one part, the prefix
             // length alone, for example "NEWS Match" gives 4.
-            var displacement = end + start + (hasBothLabels ? 1 : 0);
+            var displacement = labelLength + categoryLength + (hasBothLabels ? 1 : 0);
             if (!string.IsNullOrEmpty(label) || !string.IsNullOrEmpty(category))
             {
                 // The label is the color of the initial part of the string, before the space

@@ -60,7 +60,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.RENVOLIN
             _plusTeaser = _relatedView.FindViewById<ImageView>(Resource.Id.plus_teaser);
             // The aspect ratio is set once at creation, not per article.
             _imageView.SetAspectRatio(pageOverviewConfiguration.DefaultItemImageAspectRatio);
-            Click += TagClick;
+            Click += RelatedArticleClick;
         }
 
         public ArticleOverviewItemViewModel RelatedArticle
@@ -114,7 +114,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.RENVOLIN
             _articleListItemView.UpdateTeaserMargins(regularMargin, regularMargin, regularMargin, regularMargin);
         }
 
-        private void TagClick(object sender, EventArgs e)
+        private void RelatedArticleClick(object sender, EventArgs e)
         {
             // The event fires even when no related article has been set.
             RelatedClickHandler?.Invoke(sender, new RelatedClickEventArgs(_relatedArticle));
@@ -127,7 +127,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.RENVOLIN
             if(disposing && !_disposed)
             {
                 _disposed = true;
-                Click -= TagClick;
+                Click -= RelatedArticleClick;
             }
 
             base.Dispose(disposing);

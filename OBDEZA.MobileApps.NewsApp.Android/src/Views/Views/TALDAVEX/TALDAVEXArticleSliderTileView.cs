@@ -78,14 +78,14 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.TALDAVEX
             // && binds tighter than ||. The four-line settings apply when there is neither label
             // nor date, or the tile is in a slider, or the article is a plus article. Otherwise
             // the three-line settings apply.
-            var labelSettings = string.IsNullOrEmpty(Article.TeaserLabel) 
+            var lineSettings = string.IsNullOrEmpty(Article.TeaserLabel) 
                 && hideDate 
                 || PlacedInSlider
                 || Article.IsPlus
                     ? new ArticleListItemViewLineSettings(0, 4, 4)
                     : new ArticleListItemViewLineSettings(0, 3, 3);
 
-            _listItemView.ResetViewData(Article, ArticleListItemViewStyle.Default, labelSettings, LabelSetting.TeaserCategory, hideDate);
+            _listItemView.ResetViewData(Article, ArticleListItemViewStyle.Default, lineSettings, LabelSetting.TeaserCategory, hideDate);
             // The plus ratio is used only for plus articles placed in a slider.
             _image.SetAspectRatio(PlacedInSlider && Article.IsPlus
                 ? PageOverviewConfiguration.TiledPlusItemImageAspectRatio
