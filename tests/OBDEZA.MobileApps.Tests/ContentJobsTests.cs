@@ -27,6 +27,7 @@ using OBDEZA.MobileApps.NewsApp.PodcastService;
 using OBDEZA.MobileApps.NewsApp.Polls;
 using OBDEZA.MobileApps.NewsApp.Screens.Controllers;
 using OBDEZA.MobileApps.NewsApp.Screens.ReadLater;
+using OBDEZA.MobileApps.NewsApp.Screens.ViewModels.PageOverview;
 using OBDEZA.MobileApps.NewsApp.Tracking;
 using OBDEZA.MobileApps.NewsApp.ViewModels;
 using OBDEZA.MobileApps.Services.Configuration;
@@ -215,8 +216,7 @@ namespace OBDEZA.MobileApps.Tests
             var last = new PersonalisedArticleListWidgetViewModel { PublishedWidgetDefinitionId = Guid.NewGuid() };
             page.Widgets.Insert(0, first);
             page.Widgets.Add(last);
-            var activity = new AppCompatActivity();
-            var rows = new PageOverviewRecyclerAdapter(_app, _app.Resolve<IAndroidPageOverviewConfiguration>(), activity.SupportFragmentManager, activity) { ChannelData = page };
+            var rows = Rows(page);
             CellType[] Types() => Enumerable.Range(0, rows.ItemCount).Select(i => (CellType)rows.GetItemViewType(i)).ToArray();
             var before = Types();
 
@@ -259,9 +259,11 @@ namespace OBDEZA.MobileApps.Tests
 
         /// <summary>A page's rows, as its screen's adapter makes them from the page.</summary>
         private async Task<PageOverviewRecyclerAdapter> Rows(string section)
+            => Rows(await _app.Resolve<ChannelOverviewContainerController>().LoadDataAsync(section));
+
+        private PageOverviewRecyclerAdapter Rows(PageOverviewViewModel page)
         {
             var activity = new AppCompatActivity();
-            var page = await _app.Resolve<ChannelOverviewContainerController>().LoadDataAsync(section);
             return new PageOverviewRecyclerAdapter(_app, _app.Resolve<IAndroidPageOverviewConfiguration>(), activity.SupportFragmentManager, activity) { ChannelData = page };
         }
 

@@ -78,8 +78,8 @@ namespace OBDEZA.MobileApps.Tests
             var stored = CrossSettings.Current;
             SpinWait.SpinUntil(() => stored.GetValueOrDefault("MHAppSettings", "").Contains(_app.BaseUrl) && stored.GetValueOrDefault("MHAppSettingsAppVersion", 0) > 0, 5000);
             using var unreachable = new ScriptedApi();
-            var restarted = unreachable.Serving(() => new SettingsService(app.Resolve<IRest>(), app.Resolve<IJsonParser>(), app.Resolve<IAppConfig>(),
-                app.Resolve<IConnectivity>(), new SettingsServiceStorageJsonProvider(app.Resolve<IDeviceInformation>()), app.Resolve<IDeviceInformation>()));
+            var restarted = await unreachable.Serving(() => Task.FromResult(new SettingsService(app.Resolve<IRest>(), app.Resolve<IJsonParser>(), app.Resolve<IAppConfig>(),
+                app.Resolve<IConnectivity>(), new SettingsServiceStorageJsonProvider(app.Resolve<IDeviceInformation>()), app.Resolve<IDeviceInformation>())));
             await restarted.Initialize();
 
             Assert.Equal(_app.BaseUrl + "/cdn", restarted.GetSetting<string>(SettingIdentifier.CDNURL));
@@ -95,7 +95,7 @@ namespace OBDEZA.MobileApps.Tests
             var client = App.Container.Resolve<IAuthenticationClient>();
             var cookies = new List<Cookie> { new Cookie("session-jwt", "a", "/", "newsportal.example"), new Cookie("session-jwt", "b", "/", "www.newsportal.example") };
 
-            var result = await api.ServingAsync(() => client.AuthenticateWithCookies(cookies, "phone", null));
+            var result = await api.Serving(() => client.AuthenticateWithCookies(cookies, "phone", null));
 
             Assert.Equal("reader@example.com", result.UserAccount.Email);
             Assert.Equal(1, api.Hits["www.newsportal.example/account/getappidentity"]);
@@ -130,23 +130,8 @@ namespace OBDEZA.MobileApps.Tests
                 return _prefix + path;
             }
 
-            /// <summary>Makes what the app builds while its API base URL points at this listener.</summary>
-            public T Serving<T>(Func<T> make)
-            {
-                var api = System.Environment.GetEnvironmentVariable("NEWSAPP_API_BASE_URL");
-                System.Environment.SetEnvironmentVariable("NEWSAPP_API_BASE_URL", _prefix.TrimEnd('/'));
-                try
-                {
-                    return make();
-                }
-                finally
-                {
-                    System.Environment.SetEnvironmentVariable("NEWSAPP_API_BASE_URL", api);
-                }
-            }
-
-            /// <summary>Runs what the app does, for at most 10 s, while its API base URL points at this listener.</summary>
-            public async Task<T> ServingAsync<T>(Func<Task<T>> run)
+            /// <summary>Makes or runs what the app does, for at most 10 s, while its API base URL points at this listener.</summary>
+            public async Task<T> Serving<T>(Func<Task<T>> run)
             {
                 var api = System.Environment.GetEnvironmentVariable("NEWSAPP_API_BASE_URL");
                 System.Environment.SetEnvironmentVariable("NEWSAPP_API_BASE_URL", _prefix.TrimEnd('/'));
