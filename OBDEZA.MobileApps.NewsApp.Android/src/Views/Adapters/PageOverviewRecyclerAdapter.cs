@@ -1212,8 +1212,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         {
             var section = _channelData.Widgets.IndexOf(widget);
 
-            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => IsWidgetRow(ct, section));
-            var sectionIndex = sectionTypeCell != null ? _cellTypes.IndexOf(sectionTypeCell) : FindInsertPosition(section);
+            var sectionIndex = FindInsertPosition(section);
 
             var cellTypes = _cellTypes;
             var cellData = _cellData;
@@ -1251,8 +1250,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         {
             var section = _channelData.Widgets.IndexOf(widget);
 
-            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => IsWidgetRow(ct, section));
-            var sectionIndex = sectionTypeCell != null ? _cellTypes.IndexOf(sectionTypeCell) : FindInsertPosition(section);
+            var sectionIndex = FindInsertPosition(section);
 
             var cellTypes = _cellTypes;
             var cellData = _cellData;
@@ -1300,8 +1298,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
         {
             var section = _channelData.Widgets.IndexOf(widget);
 
-            var sectionTypeCell = _cellTypes.FirstOrDefault(ct => IsWidgetRow(ct, section));
-            var sectionIndex = sectionTypeCell != null ? _cellTypes.IndexOf(sectionTypeCell) : FindInsertPosition(section);
+            var sectionIndex = FindInsertPosition(section);
 
             var cellTypes = _cellTypes;
             var cellData = _cellData;
@@ -1339,7 +1336,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Adapters
 
         private int FindInsertPosition(int section)
         {
-            var index = _cellTypes.FindIndex(ct => ct.Section > section);
+            var index = _cellTypes.FindIndex(ct => IsWidgetRow(ct, section));
+            if (index < 0)
+                index = _cellTypes.FindIndex(ct => ct.Section > section);
             return index >= 0 ? index : _cellTypes.Count - 1;
         }
 
