@@ -16,6 +16,7 @@ using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
 using OBDEZA.MobileApps.NewsApp.Android.Configuration;
 using OBDEZA.MobileApps.NewsApp.Android.Helpers;
 using OBDEZA.MobileApps.NewsApp.Android.Navigation;
+using OBDEZA.MobileApps.NewsApp.Android.Views;
 using OBDEZA.MobileApps.NewsApp.Android.Views.Adapters;
 using OBDEZA.MobileApps.NewsApp.Android.Views.ViewHolder;
 using OBDEZA.MobileApps.NewsApp.Managers;
@@ -205,6 +206,11 @@ namespace OBDEZA.MobileApps.Tests
             var request = (AdManagerAdRequest)AdLoader.Loads.Last(l => l.AdUnitId == "/0000/newsapp-stand-in/news").Request;
             Assert.All(rows.ChannelData.DataLayer, e => Assert.Equal(e.Value, request.CustomTargeting.GetString(e.Key)));
             Assert.Equal(ViewStates.Gone, ad.ItemView.FindViewById(Resource.Id.FrameLayout1).Visibility);
+
+            // An ad as wide as the screen sits on the next row, with no bottom margin.
+            var container = new AdContainerView(new AppCompatActivity());
+            container.AddAdView(new AdManagerAdView(new AppCompatActivity()) { AdSize = new Android.Gms.Ads.AdSize(10_000, 250) });
+            Assert.Equal(0, ((FrameLayout.LayoutParams)container.FindViewById(Resource.Id.FrameLayout1).LayoutParameters).BottomMargin);
         }
 
         [Fact]

@@ -61,6 +61,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
                 float? adWidth = adView.AdSize?.Width;
                 float deviceWidth = _deviceWidth;
 
+                // ShowContainerLayout sets both margins to 20 dp before the check below.
+                ShowContainerLayout();
+
                 // An ad at least as wide as the screen in dp loses its bottom margin; the
                 // comparison is false whenever the ad has no size.
                 if (adWidth >= deviceWidth && adWidth != null)
@@ -69,10 +72,6 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views
                     props.BottomMargin = 0;
                     FrameLayoutRoot.LayoutParameters = props;
                 }
-
-                // ShowContainerLayout runs after the check and resets the bottom margin to 20 dp,
-                // overriding the zero set just above.
-                ShowContainerLayout();
             }
             else
             {
