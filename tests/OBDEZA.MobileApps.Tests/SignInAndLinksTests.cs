@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
+using Android.Content;
 using Autofac;
 using OBDEZA.MobileApps.Components.Authentication;
 using OBDEZA.MobileApps.NewsApp.Android.Bootstrap;
@@ -78,8 +79,27 @@ namespace OBDEZA.MobileApps.Tests
             Assert.True(navigation.ShouldHandleUrl(false, "https://www.newsbrand.example/cnt/10002"));
             Assert.False(navigation.ShouldHandleUrl(false, "https://newsbrand.example.elsewhere.test/cnt/10002"));
 
+            // A link's query goes on to the page that it opens, after a single '?'.
+            var opened = new OpenedScreens();
+            ActivityHost.Host = opened;
+            try { await navigation.NavigateTo(Android.Net.Uri.Parse("https://www.newsbrand.example/sport?utm_source=mail")); }
+            finally { ActivityHost.Host = null; }
+            Assert.Matches(@"^api/v2/news/section/[^?]+\?utm_source=mail$", opened.Intents.Single().Extras.GetString("com.valnerio.intentextras.section"));
+
             // Newsletter links are only translated when the TranslateDeeplinks feature is on.
             Assert.Equal(HyperlinkTypeEnum.Undefined, (await Handle(UniversalLinkType.NewsLetterDeeplink, "https://interactief.newsbrand.example/app-newsletter/x")).HyperlinkType);
+        }
+
+        /// <summary>Keeps the screens the app asks to open.</summary>
+        private class OpenedScreens : IActivityHost
+        {
+            public List<Intent> Intents { get; } = new List<Intent>();
+
+            public void StartActivity(Context context, Intent intent, int? requestCode) => Intents.Add(intent);
+
+            public void Finish(Activity activity) { }
+
+            public void SendBroadcast(Context context, Intent intent) { }
         }
     }
 }

@@ -1057,7 +1057,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Navigation
             // Nothing changes unless both the query and the API-relative URL are non-empty.
             if (string.IsNullOrEmpty(query)) return;
             if (string.IsNullOrEmpty(hyperlinkTypeInformation?.ApiRelativeUrl)) return;
-            hyperlinkTypeInformation.ApiRelativeUrl += "?" + query;
+            hyperlinkTypeInformation.ApiRelativeUrl += "?" + query.TrimStart('?');
         }
 
         protected virtual void Dispose(bool disposing)
