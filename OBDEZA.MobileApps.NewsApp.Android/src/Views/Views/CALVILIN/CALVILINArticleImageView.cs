@@ -37,7 +37,7 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
         private ImageView _articleType;
         private TextView _articleCredit;
         private DortaTecItemButton _playButton;
-        private WeakReference<RequestManager> _requestManagerGlide;
+        private RequestManager _requestManagerGlide;
 
         public bool ShowBadgeCount { get; set; }
         public bool AlwaysUsePlaceholder { get; set; }
@@ -145,9 +145,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
 
             if (context != null)
             {
-                // Held weakly so the view does not keep the Glide request manager alive on its
-                // own; if it has been collected, GIFs load through Picasso as stills.
-                _requestManagerGlide = new WeakReference<RequestManager>(Glide.With(context));
+                // Without a context there is no request manager, and GIFs load through Picasso as
+                // stills.
+                _requestManagerGlide = Glide.With(context);
             }
 
             // Inflate uses the view's own Context, which is set even on the Java-handle path.
@@ -196,9 +196,9 @@ namespace OBDEZA.MobileApps.NewsApp.Android.Views.Views.CALVILIN
                 _cdnUrlBuilder.CleanedDownloadUrl(image.ImageUrl), properties.Width, properties.Height, properties.Quality);
 
             // Check if the image should be loaded as a gif instead of just loading the image
-            if (image.ImageUrl.EndsWith(".gif", StringComparison.CurrentCultureIgnoreCase) && _requestManagerGlide != null && _requestManagerGlide.TryGetTarget(out RequestManager requestManager))
+            if (image.ImageUrl.EndsWith(".gif", StringComparison.CurrentCultureIgnoreCase) && _requestManagerGlide != null)
             {
-                requestManager
+                _requestManagerGlide
                     .Load(convertedImageUrl)
                     .DiskCacheStrategy(DiskCacheStrategy.Source) // Cache only the original gif instead of transformed gif version from Glide
                     .Into(_articleImage);
