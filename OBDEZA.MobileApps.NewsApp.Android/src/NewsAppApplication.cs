@@ -63,14 +63,15 @@ namespace OBDEZA.MobileApps.NewsApp.Android
 
             RegisterActivityLifecycleCallbacks(this);
 
+            // A fresh process starts with no background time recorded, so it is cleared before
+            // AddObserver can replay OnStart; AppBackgrounded sets it again each time the app
+            // leaves the foreground.
+            ApplicationSettings.LastEnteredBackground = default(DateTime?);
+
             // ProcessLifecycleOwner raises OnStart and OnStop for the whole app rather than per
             // activity, so AppForegrounded and AppBackgrounded run once per move between
             // foreground and background.
             ProcessLifecycleOwner.Get().Lifecycle.AddObserver(this);
-
-            // A fresh process starts with no background time recorded; AppBackgrounded sets it
-            // again each time the app leaves the foreground.
-            ApplicationSettings.LastEnteredBackground = default(DateTime?);
 
             Tracking.PerformanceMonitoring.Service.StopTrace(MHTrace.Startup);
         }
