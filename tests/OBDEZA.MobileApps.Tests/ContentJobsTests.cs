@@ -207,7 +207,7 @@ namespace OBDEZA.MobileApps.Tests
             Assert.All(rows.ChannelData.DataLayer, e => Assert.Equal(e.Value, request.CustomTargeting.GetString(e.Key)));
             Assert.Equal(ViewStates.Gone, ad.ItemView.FindViewById(Resource.Id.FrameLayout1).Visibility);
 
-            // An ad as wide as the screen sits on the next row, with no bottom margin.
+            // An ad as wide as the screen keeps no bottom margin.
             var container = new AdContainerView(new AppCompatActivity());
             container.AddAdView(new AdManagerAdView(new AppCompatActivity()) { AdSize = new Android.Gms.Ads.AdSize(10_000, 250) });
             Assert.Equal(0, ((FrameLayout.LayoutParams)container.FindViewById(Resource.Id.FrameLayout1).LayoutParameters).BottomMargin);
